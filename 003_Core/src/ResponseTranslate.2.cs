@@ -1,0 +1,24 @@
+using LuaInterface;
+
+/// <summary>
+/// Base for the reply translators. SetTarget casts with "as", so a wrong message type leaves the
+/// target null.
+/// </summary>
+public abstract class ResponseTranslate
+{
+
+	public abstract void SetTarget(object target);
+
+	public abstract void Execute(LuaFunction commandFunc);
+
+	/// <summary>
+	/// Null values are dropped here, so callers don't need to check each value.
+	/// </summary>
+	protected void ExecuteValueType(string name, object value, LuaFunction commandFunc)
+	{
+		if (value != null)
+		{
+			commandFunc.Call((short) 1, name, value);
+		}
+	}
+}

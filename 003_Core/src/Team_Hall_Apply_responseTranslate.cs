@@ -1,0 +1,80 @@
+using UnityEngine;
+using PBMessage;
+using LuaInterface;
+
+/// <summary>
+/// Sends the team returned by a hall application, if any.
+/// </summary>
+public class Team_Hall_Apply_responseTranslate : ResponseTranslate
+{
+	public PBMessage.Team_Hall_Apply_response target;
+
+	public Team_Hall_Apply_responseTranslate()
+	{
+	}
+
+	public Team_Hall_Apply_responseTranslate(PBMessage.Team_Hall_Apply_response target)
+	{
+		this.target = target;
+	}
+
+    public override void SetTarget(object target)
+    {
+        // Any other message type yields null here.
+        this.target = target as PBMessage.Team_Hall_Apply_response ;
+    }
+	public override void Execute(LuaFunction commandFunc)
+    {
+		// With no team the script receives no calls at all.
+		if(target.team!=null)
+		{
+			ParsePBTeamObj(target.team, "team", commandFunc);
+		}
+    }
+
+	private void ParsePBMemberObj(PBMember obj, string fieldName, LuaFunction commandFunc)
+	{
+		// Member fields go out in a fixed order. name is optional, and everything else is always
+		// sent.
+		commandFunc.Call((short)2, fieldName);
+		ExecuteValueType("id", obj.id, commandFunc);
+		if(obj.name!=null)
+		{
+			ExecuteValueType("name", obj.name, commandFunc);
+		}
+		ExecuteValueType("level", obj.level, commandFunc);
+		ExecuteValueType("fight", obj.fight, commandFunc);
+		ExecuteValueType("job", obj.job, commandFunc);
+		ExecuteValueType("equip", obj.equip, commandFunc);
+		ExecuteValueType("cloth", obj.cloth, commandFunc);
+		ExecuteValueType("is_player", obj.is_player, commandFunc);
+		ExecuteValueType("status", obj.status, commandFunc);
+		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
+		commandFunc.Call((short)3, fieldName);
+	}
+
+	private void ParsePBTeamObj(PBTeam obj, string fieldName, LuaFunction commandFunc)
+	{
+		// Team record, bracketed by code 2 and code 3 under the name "team".
+		commandFunc.Call((short)2, fieldName);
+		ExecuteValueType("id", obj.id, commandFunc);
+		ExecuteValueType("levelMin", obj.levelMin, commandFunc);
+		ExecuteValueType("levelMax", obj.levelMax, commandFunc);
+		// A null member list sends nothing. An empty list sends code 4 and code 3 only.
+		if(obj.member!=null)
+		{	commandFunc.Call((short)4, "member");
+			for(int i=0;i<obj.member.Count;i++)
+			{
+				PBMember item=obj.member[i];
+				// Null members are skipped without a placeholder.
+				if(item != null)
+					ParsePBMemberObj(item, string.Empty, commandFunc);
+			}
+			commandFunc.Call((short)3, "member");
+		}
+		ExecuteValueType("roleNum", obj.roleNum, commandFunc);
+		ExecuteValueType("type", obj.type, commandFunc);
+		ExecuteValueType("team_boss_id", obj.team_boss_id, commandFunc);
+		commandFunc.Call((short)3, fieldName);
+	}
+}
