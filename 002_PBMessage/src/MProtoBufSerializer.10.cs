@@ -84,12 +84,12 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         int eleId = pBMessage_Elemental_Talend_Up_request.eleId;
         // Header byte 0x08 is field 1 with varint wire type. A zero still costs two bytes (0x08
         // 0x00). A negative value is sign-extended to 64 bits and takes 10 bytes after the header.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(eleId, protoWriter);
         int skillId = pBMessage_Elemental_Talend_Up_request.skillId;
         // Header byte 0x10 is field 2 with varint wire type. For skillId 300 the record is 0x10
         // 0xAC 0x02.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(skillId, protoWriter);
         // Extension data always goes last, so unknown fields that are sent again follow the known
         // ones wherever they sat in the input.
@@ -161,7 +161,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int elementalId = pBMessage_Elemental_upRank_request.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(elementalId, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Elemental_upRank_request, protoWriter);
     }
@@ -218,7 +218,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int elementalId = pBMessage_Elemental_upStar_request.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(elementalId, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Elemental_upStar_request, protoWriter);
     }
@@ -370,20 +370,20 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int scene = pBMessage_EnterSceneOK_response.scene;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(scene, protoWriter);
         int sceneOnlyId = pBMessage_EnterSceneOK_response.sceneOnlyId;
         // Header byte 0x10 is field 2, varint.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(sceneOnlyId, protoWriter);
         int x = pBMessage_EnterSceneOK_response.x;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(x, protoWriter);
         int y = pBMessage_EnterSceneOK_response.y;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(y, protoWriter);
         int face = pBMessage_EnterSceneOK_response.face;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(face, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_EnterSceneOK_response, protoWriter);
     }
@@ -489,7 +489,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int id = pBMessage_Equip_exchange_draw_request.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(id, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Equip_exchange_draw_request, protoWriter);
     }
@@ -619,13 +619,13 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int container_type = pBMessage_Equip_open_hole_request.container_type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(container_type, protoWriter);
         int id = pBMessage_Equip_open_hole_request.id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(id, protoWriter);
         int index = pBMessage_Equip_open_hole_request.index;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(index, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Equip_open_hole_request, protoWriter);
     }
@@ -706,10 +706,10 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int pos = pBMessage_Equip_qianghua_request.pos;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(pos, protoWriter);
         int num = pBMessage_Equip_qianghua_request.num;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(num, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Equip_qianghua_request, protoWriter);
     }
@@ -777,7 +777,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int num = pBMessage_Equip_qianghua_response.num;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(num, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Equip_qianghua_response, protoWriter);
     }
@@ -833,7 +833,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int pos = pBMessage_Equip_take_off_request.pos;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(pos, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Equip_take_off_request, protoWriter);
     }
@@ -889,10 +889,10 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int equipId = pBMessage_Equip_take_on_request.equipId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(equipId, protoWriter);
         int pos = pBMessage_Equip_take_on_request.pos;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(pos, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Equip_take_on_request, protoWriter);
     }
@@ -961,7 +961,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
 
         int pos = pBMessage_Equip_upstar_request.pos;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
         ProtoWriter.WriteInt32(pos, protoWriter);
         ProtoWriter.AppendExtensionData(pBMessage_Equip_upstar_request, protoWriter);
     }

@@ -172,9 +172,9 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel {
 					{
 						System.Collections.Generic.List<PBMessage.Field_Boss_Rank> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						// The null argument selects this class's Field_Boss_Rank overload, which
+						// The typed null argument selects this class's Field_Boss_Rank overload, which
 						// creates and registers the entry itself.
-						PBMessage.Field_Boss_Rank value = Read(null, reader);
+						PBMessage.Field_Boss_Rank value = Read((PBMessage.Field_Boss_Rank)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(value);
 					}
@@ -633,7 +633,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel {
 						SubItemToken token = ProtoReader.StartSubItem(reader);
 						// Each friend is read into a new instance, and consecutive entries are
 						// collected in one run through TryReadFieldHeader.
-						PBMessage.PBFriend value = Read(null, reader);
+						PBMessage.PBFriend value = Read((PBMessage.PBFriend)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(value);
 					}
@@ -808,7 +808,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel {
 					{
 						System.Collections.Generic.List<PBMessage.PBFriend> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						PBMessage.PBFriend value = Read(null, reader);
+						PBMessage.PBFriend value = Read((PBMessage.PBFriend)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(value);
 					}
@@ -1067,7 +1067,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel {
 					{
 						System.Collections.Generic.List<PBMessage.FlashSaleInfo> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						PBMessage.FlashSaleInfo value = Read(null, reader);
+						PBMessage.FlashSaleInfo value = Read((PBMessage.FlashSaleInfo)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(value);
 					}

@@ -21,7 +21,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         int stall = a.stall;
         // A header is (field << 3) | wire type. Field 1 as Varint is the single byte 0x08, and
         // field 7 is 0x38.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         // A negative int32 is sign-extended to 64 bits on the wire, so -1 takes ten bytes rather
         // than one.
         ProtoBuf.ProtoWriter.WriteInt32(stall, b);
@@ -42,19 +42,19 @@ public sealed partial class MProtoBufSerializer : TypeModel
             }
         }
         int discountValue = a.discount_value;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(discountValue, b);
         int originalCost = a.originalCost;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(originalCost, b);
         int presentPrice = a.presentPrice;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(presentPrice, b);
         int overTime = a.overTime;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(overTime, b);
         int state = a.state;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(state, b);
         // Unknown fields go last, after every known one, so a message that is read and written
         // again keeps data this code does not understand.
@@ -212,10 +212,10 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Forge_request), a.GetType());
         }
         int equipOnlyId = a.equip_only_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(equipOnlyId, b);
         bool isUseStoneForSkill = a.is_use_stone_for_skill;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         // A bool is a varint 0 or 1, so false still costs two bytes: 0x10 0x00.
         ProtoBuf.ProtoWriter.WriteBoolean(isUseStoneForSkill, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -279,7 +279,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Forge_response), a.GetType());
         }
         int equipOnlyId = a.equip_only_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(equipOnlyId, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -327,7 +327,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Function_Push_Remove_response), a.GetType());
         }
         int id = a.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(id, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -376,13 +376,13 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.fund_response), a.GetType());
         }
         int fundId = a.fund_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(fundId, b);
         int price = a.price;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(price, b);
         int boughtGot = a.boughtGot;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(boughtGot, b);
         // Each reward pair is its own field 4 entry with header 0x22. A null list writes nothing.
         if (a.reward != null)
@@ -401,12 +401,12 @@ public sealed partial class MProtoBufSerializer : TypeModel
         {
             foreach (int current2 in a.has_got_reward)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(current2, b);
             }
         }
         int state = a.state;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(state, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -471,7 +471,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                                     SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
                                     // HasSubValue turns false once the block's length prefix is
                                     // used up, which ends the packed run.
-                                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+                                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
                                     {
                                         hasGotReward.Add(b.ReadInt32());
                                     }
@@ -567,7 +567,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Get_bag_request), a.GetType());
         }
         int type = a.type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(type, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -612,7 +612,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Get_bag_response), a.GetType());
         }
         int type = a.type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(type, b);
         // A null container leaves field 2 out entirely. On read, a.container then keeps whatever
         // it held before.
@@ -747,7 +747,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Get_Cdk_response), a.GetType());
         }
         int itemId = a.itemId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(itemId, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -795,13 +795,13 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.get_charge_reward_request), a.GetType());
         }
         int id = a.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(id, b);
         int type = a.type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(type, b);
         int charge = a.charge;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(charge, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -880,7 +880,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         {
             foreach (int current in a.elementalId)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(current, b);
             }
         }
@@ -918,7 +918,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                 if (b.WireType == ProtoBuf.WireType.String)
                 {
                     SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
                     {
                         elementalId.Add(b.ReadInt32());
                     }

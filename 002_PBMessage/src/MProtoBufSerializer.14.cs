@@ -58,7 +58,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                     SubItemToken token = ProtoReader.StartSubItem(reader);
                     // A null target makes every element a fresh instance, so two list entries
                     // never share an object.
-                    global::PBMessage.PBElemental item = Read(null, reader);
+                    global::PBMessage.PBElemental item = Read((global::PBMessage.PBElemental)null, reader);
                     ProtoReader.EndSubItem(token, reader);
                     list2.Add(item);
                 }
@@ -207,7 +207,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                                             {
                                                 List<global::PBMessage.PBPair> list2 = tujianFetters;
                                                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                                                global::PBMessage.PBPair item = Read(null, reader);
+                                                global::PBMessage.PBPair item = Read((global::PBMessage.PBPair)null, reader);
                                                 ProtoReader.EndSubItem(token, reader);
                                                 list2.Add(item);
                                             }
@@ -273,7 +273,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                         {
                             List<global::PBMessage.PBPair> list4 = skill_pool;
                             SubItemToken token2 = ProtoReader.StartSubItem(reader);
-                            global::PBMessage.PBPair item = Read(null, reader);
+                            global::PBMessage.PBPair item = Read((global::PBMessage.PBPair)null, reader);
                             ProtoReader.EndSubItem(token2, reader);
                             list4.Add(item);
                         }
@@ -320,7 +320,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                 {
                     List<global::PBMessage.PBElemental> list = elementals;
                     SubItemToken token4 = ProtoReader.StartSubItem(reader);
-                    global::PBMessage.PBElemental item = Read(null, reader);
+                    global::PBMessage.PBElemental item = Read((global::PBMessage.PBElemental)null, reader);
                     ProtoReader.EndSubItem(token4, reader);
                     list.Add(item);
                 }
@@ -392,7 +392,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                 {
                     List<global::PBMessage.PBEquipSlot> list = equipSlot;
                     SubItemToken token = ProtoReader.StartSubItem(reader);
-                    global::PBMessage.PBEquipSlot item = Read(null, reader);
+                    global::PBMessage.PBEquipSlot item = Read((global::PBMessage.PBEquipSlot)null, reader);
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(item);
                 }
@@ -544,7 +544,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                     {
                         List<global::PBMessage.PBFriend> list2 = values;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        global::PBMessage.PBFriend item = Read(null, reader);
+                        global::PBMessage.PBFriend item = Read((global::PBMessage.PBFriend)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         list2.Add(item);
                     }

@@ -21,18 +21,18 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		// Fields 1 to 4 are written unconditionally, so a zero guid, level, exp or vipLevel still
 		// goes on the wire. A reader therefore always sees them, unlike the later scalar fields.
 		long guid = get_role_info_response.guid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		// WriteInt64 on a Varint header encodes a negative value as a ten-byte varint, not zigzag.
 		// For example, -1 costs ten bytes, while 300 costs two.
 		ProtoWriter.WriteInt64(guid, dest);
 		int level = get_role_info_response.level;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(level, dest);
 		int exp = get_role_info_response.exp;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(exp, dest);
 		int vipLevel = get_role_info_response.vipLevel;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(vipLevel, dest);
 		List<PBMessage.PBPair> attrs = get_role_info_response.attrs;
 		// A null list and an empty list both produce no bytes, so a reader cannot tell them apart.
@@ -98,7 +98,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		// value read back the same. This is what keeps the message compact.
 		if (today_online_time != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(today_online_time, dest);
 		}
 		List<int> closed_page = get_role_info_response.closed_page;
@@ -111,14 +111,14 @@ public sealed partial class MProtoBufSerializer : TypeModel
 			{
 				// Each element costs a header byte plus its varint. For example, three values
 				// under 128 take 6 bytes, whereas a packed encoding would take 5.
-				ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item3, dest);
 			}
 		}
 		int select_skill_group = get_role_info_response.select_skill_group;
 		if (select_skill_group != 0)
 		{
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(select_skill_group, dest);
 		}
 		List<PBMessage.PBPair> skills = get_role_info_response.skills;
@@ -148,7 +148,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		int up_job = get_role_info_response.up_job;
 		if (up_job != 0)
 		{
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(up_job, dest);
 		}
 		List<PBMessage.PBPair> train_propertys = get_role_info_response.train_propertys;
@@ -178,31 +178,31 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		int boss_times = get_role_info_response.boss_times;
 		if (boss_times != 0)
 		{
-			ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(boss_times, dest);
 		}
 		int ap = get_role_info_response.ap;
 		if (ap != 0)
 		{
-			ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(ap, dest);
 		}
 		int sid = get_role_info_response.sid;
 		if (sid != 0)
 		{
-			ProtoWriter.WriteFieldHeader(21, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(sid, dest);
 		}
 		int can_read_mail_num = get_role_info_response.can_read_mail_num;
 		if (can_read_mail_num != 0)
 		{
-			ProtoWriter.WriteFieldHeader(22, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(22, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(can_read_mail_num, dest);
 		}
 		int can_sign = get_role_info_response.can_sign;
 		if (can_sign != 0)
 		{
-			ProtoWriter.WriteFieldHeader(23, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(can_sign, dest);
 		}
 		List<int> has_got_online_reward = get_role_info_response.has_got_online_reward;
@@ -211,7 +211,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 			List<int> list = has_got_online_reward;
 			foreach (int item8 in list)
 			{
-				ProtoWriter.WriteFieldHeader(24, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(24, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item8, dest);
 			}
 		}
@@ -221,7 +221,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 			List<int> list = close_id;
 			foreach (int item9 in list)
 			{
-				ProtoWriter.WriteFieldHeader(25, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(25, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item9, dest);
 			}
 		}
@@ -252,7 +252,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		int team_boss_times = get_role_info_response.team_boss_times;
 		if (team_boss_times != 0)
 		{
-			ProtoWriter.WriteFieldHeader(28, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(28, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(team_boss_times, dest);
 		}
 		List<int> shopRefreshTimes = get_role_info_response.shopRefreshTimes;
@@ -261,7 +261,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 			List<int> list = shopRefreshTimes;
 			foreach (int item12 in list)
 			{
-				ProtoWriter.WriteFieldHeader(29, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(29, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item12, dest);
 			}
 		}
@@ -271,26 +271,26 @@ public sealed partial class MProtoBufSerializer : TypeModel
 			List<int> list = has_got_welfare_level_reward;
 			foreach (int item13 in list)
 			{
-				ProtoWriter.WriteFieldHeader(30, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(30, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item13, dest);
 			}
 		}
 		int can_welfare_dia_to_gold_free = get_role_info_response.can_welfare_dia_to_gold_free;
 		if (can_welfare_dia_to_gold_free != 0)
 		{
-			ProtoWriter.WriteFieldHeader(31, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(31, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(can_welfare_dia_to_gold_free, dest);
 		}
 		int welfare_get_ap_last_hour = get_role_info_response.welfare_get_ap_last_hour;
 		if (welfare_get_ap_last_hour != 0)
 		{
-			ProtoWriter.WriteFieldHeader(32, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(32, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(welfare_get_ap_last_hour, dest);
 		}
 		int is_die = get_role_info_response.is_die;
 		if (is_die != 0)
 		{
-			ProtoWriter.WriteFieldHeader(33, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(33, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(is_die, dest);
 		}
 		PBMessage.RoleSysTemSet_request systemset = get_role_info_response.systemset;
@@ -308,7 +308,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 			List<int> list = mission_id;
 			foreach (int item14 in list)
 			{
-				ProtoWriter.WriteFieldHeader(35, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(35, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item14, dest);
 			}
 		}
@@ -318,38 +318,38 @@ public sealed partial class MProtoBufSerializer : TypeModel
 			List<int> list = guides;
 			foreach (int item15 in list)
 			{
-				ProtoWriter.WriteFieldHeader(36, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(36, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item15, dest);
 			}
 		}
 		int pk = get_role_info_response.pk;
 		if (pk != 0)
 		{
-			ProtoWriter.WriteFieldHeader(37, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(37, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(pk, dest);
 		}
 		int guide_doing = get_role_info_response.guide_doing;
 		if (guide_doing != 0)
 		{
-			ProtoWriter.WriteFieldHeader(38, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(38, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(guide_doing, dest);
 		}
 		int has_bought_times = get_role_info_response.has_bought_times;
 		if (has_bought_times != 0)
 		{
-			ProtoWriter.WriteFieldHeader(39, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(39, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(has_bought_times, dest);
 		}
 		int pvp_times = get_role_info_response.pvp_times;
 		if (pvp_times != 0)
 		{
-			ProtoWriter.WriteFieldHeader(40, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(40, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(pvp_times, dest);
 		}
 		int pvp_win_times = get_role_info_response.pvp_win_times;
 		if (pvp_win_times != 0)
 		{
-			ProtoWriter.WriteFieldHeader(41, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(41, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(pvp_win_times, dest);
 		}
 		long guild_id = get_role_info_response.guild_id;
@@ -357,7 +357,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		// negative id still takes ten bytes.
 		if (guild_id != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(42, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(42, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(guild_id, dest);
 		}
 		List<PBMessage.PBThree> activitys = get_role_info_response.activitys;
@@ -375,19 +375,19 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		int fashion_cloth = get_role_info_response.fashion_cloth;
 		if (fashion_cloth != 0)
 		{
-			ProtoWriter.WriteFieldHeader(44, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(44, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(fashion_cloth, dest);
 		}
 		int fashion_equip = get_role_info_response.fashion_equip;
 		if (fashion_equip != 0)
 		{
-			ProtoWriter.WriteFieldHeader(45, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(45, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(fashion_equip, dest);
 		}
 		int pay_type = get_role_info_response.pay_type;
 		if (pay_type != 0)
 		{
-			ProtoWriter.WriteFieldHeader(46, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(46, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(pay_type, dest);
 		}
 		string guild_name = get_role_info_response.guild_name;
@@ -404,7 +404,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		int boss_buy_times = get_role_info_response.boss_buy_times;
 		if (boss_buy_times != 0)
 		{
-			ProtoWriter.WriteFieldHeader(48, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(48, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(boss_buy_times, dest);
 		}
 		// Must stay last. It re-emits fields this type does not model, so unknown data survives a

@@ -308,10 +308,10 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         long role_id = instance.role_id;
         // Scalar fields are written even when zero. For example, role_id 0 still costs two bytes:
         // header 0x08 and value 0x00.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(role_id, dest);
         int type = instance.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         // type is an int32 varint, so a negative value takes ten bytes on the wire instead of at
         // most five.
         ProtoWriter.WriteInt32(type, dest);
@@ -374,10 +374,10 @@ public sealed partial class MProtoBufSerializer : TypeModel {
     private static void Write(PBMessage.Guild_Battle_Index_Info_response instance, ProtoWriter dest) {
         if((object)instance.GetType() != typeof(PBMessage.Guild_Battle_Index_Info_response)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Guild_Battle_Index_Info_response), instance.GetType());
         int status = instance.status;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(status, dest);
         int battle_status = instance.battle_status;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(battle_status, dest);
         if(instance.guild_list != null)
         {
@@ -396,7 +396,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
         // reward is written even when it is 0, so the field is always present.
         int reward = instance.reward;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(reward, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -495,7 +495,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
     private static void Write(PBMessage.Guild_Battle_Info_request instance, ProtoWriter dest) {
         if((object)instance.GetType() != typeof(PBMessage.Guild_Battle_Info_request)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Guild_Battle_Info_request), instance.GetType());
         int type = instance.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(type, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -616,16 +616,16 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         long killer_id = instance.killer_id;
         // Field 1 uses header byte 0x08. Its 64-bit width must match the ReadInt64 in case 1 of
         // the Read below.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(killer_id, dest);
         long dead_id = instance.dead_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt64(dead_id, dest);
         int kill_num = instance.kill_num;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(kill_num, dest);
         int dead_kill_num = instance.dead_kill_num;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(dead_kill_num, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -715,10 +715,10 @@ public sealed partial class MProtoBufSerializer : TypeModel {
     private static void Write(PBMessage.Guild_Battle_King_Fight_Info_response instance, ProtoWriter dest) {
         if((object)instance.GetType() != typeof(PBMessage.Guild_Battle_King_Fight_Info_response)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Guild_Battle_King_Fight_Info_response), instance.GetType());
         int total_score = instance.total_score;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(total_score, dest);
         int enemy_total_score = instance.enemy_total_score;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(enemy_total_score, dest);
         // scores and camp_info are separate repeated fields, 3 and 4. Each Read case keeps its own
         // fNum, so runs of 3 and runs of 4 are collected independently.
@@ -866,7 +866,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
             ProtoWriter.WriteString(killer_name, dest);
         }
         int kill_job = instance.kill_job;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(kill_job, dest);
         // The header for dead_name is (3 << 3) | 2 = 0x1A.
         if(instance.dead_name != null)
@@ -876,7 +876,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
             ProtoWriter.WriteString(dead_name, dest);
         }
         int dead_job = instance.dead_job;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(dead_job, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }

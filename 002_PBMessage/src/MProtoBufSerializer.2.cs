@@ -18,7 +18,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
         // Zero is still written; no field is skipped for holding its default. For example, id 300
         // goes out as header byte 0x08 followed by 0xAC 0x02, three bytes in all.
         long pData5 = (long)obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(pData5, dest);
         // A null list writes nothing, and so does an empty one. The reader cannot tell either case
         // from a message without field 2.
@@ -35,7 +35,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
         }}
         // Negative values are sign-extended to 64 bits, so -1 costs ten bytes on the wire.
         long pData10 = (long)obj.attackId;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt64(pData10, dest);
         // Re-emits the raw bytes of fields this reader did not recognise, so an older build passes
         // them along untouched.
@@ -104,13 +104,13 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if ((object)obj.GetType() != (object)typeof(PBMessage.Add_skills_response)) { ThrowUnexpectedSubtype(typeof(PBMessage.Add_skills_response), obj.GetType()); }
         long pData33 = (long)obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(pData33, dest);
         int pData34 = (int)obj.skillId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(pData34, dest);
         int pData35 = (int)obj.level;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(pData35, dest);
         ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
@@ -158,7 +158,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
         // Duplicate ids are written as they stand; nothing is removed.
         if(nested_ids73 != null) { var list73 = nested_ids73; foreach(long val in list73) {
             long pData75 = (long)val;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt64(pData75, dest);
         }}
         ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
@@ -189,7 +189,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
                         // Inside a packed block, values are read until the block's length is used
                         // up. A block of length 0 adds nothing.
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                         {
                             list73.Add((long)source.ReadInt64());
                         }
@@ -317,7 +317,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
         List<long> nested_ids76 = obj.ids;
         if(nested_ids76 != null) { var list76 = nested_ids76; foreach(long val in list76) {
             long pData78 = (long)val;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt64(pData78, dest);
         }}
         ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
@@ -343,7 +343,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
                     else
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                         {
                             list76.Add((long)source.ReadInt64());
                         }
@@ -487,7 +487,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if ((object)obj.GetType() != (object)typeof(PBMessage.Ap_request)) { ThrowUnexpectedSubtype(typeof(PBMessage.Ap_request), obj.GetType()); }
         int pData100 = (int)obj.times;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(pData100, dest);
         ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }
@@ -520,10 +520,10 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if ((object)obj.GetType() != (object)typeof(PBMessage.Ap_response)) { ThrowUnexpectedSubtype(typeof(PBMessage.Ap_response), obj.GetType()); }
         int pData104 = (int)obj.ap;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(pData104, dest);
         int pData105 = (int)obj.has_bought_times;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(pData105, dest);
         ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
     }

@@ -76,18 +76,18 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		Int64 l = value.id;// default(Int64)
 		// The field-1 varint header is one byte, (1 << 3) | 0 = 0x08. An id of 300 then follows as
 		// the two varint bytes 0xAC 0x02.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);// id
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);// id
 		ProtoWriter.WriteInt64(l, dest);
 
 		// Unlike mail_num, the other integers are written even when zero. rank = 0 costs two
 		// bytes: header 0x10 ((2 << 3) | 0) and value 0x00. A negative Int32 is sign-extended to a
 		// ten-byte varint.
 		Int32 i = value.rank;// default(Int32)
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);// rank
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);// rank
 		ProtoWriter.WriteInt32(i, dest);
 
 		Int32 i1 = value.logo;// default(Int32)
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);// logo
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);// logo
 		ProtoWriter.WriteInt32(i1, dest);
 
 		string s = value.name;// default(string)
@@ -100,19 +100,19 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		}
 
 		Int32 i2 = value.level;// default(Int32)
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);// level
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);// level
 		ProtoWriter.WriteInt32(i2, dest);
 
 		Int32 i3 = value.num;// default(Int32)
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);// num
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);// num
 		ProtoWriter.WriteInt32(i3, dest);
 
 		Int32 i4 = value.limit_lv;// default(Int32)
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);// limit_lv
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);// limit_lv
 		ProtoWriter.WriteInt32(i4, dest);
 
 		Int32 i5 = value.is_check;// default(Int32)
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);// is_check
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);// is_check
 		ProtoWriter.WriteInt32(i5, dest);
 
 		s = value.leader_name;// default(string)
@@ -123,7 +123,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		}
 
 		Int32 i6 = value.money;// default(Int32)
-		ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);// money
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);// money
 		ProtoWriter.WriteInt32(i6, dest);
 
 		s = value.notice;// default(string)
@@ -134,19 +134,19 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		}
 
 		Int32 i7 = value.job;// default(Int32)
-		ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);// job
+		ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);// job
 		ProtoWriter.WriteInt32(i7, dest);
 
 		Int32 i8 = value.donate;// default(Int32)
-		ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);// donate
+		ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);// donate
 		ProtoWriter.WriteInt32(i8, dest);
 
 		Int32 i9 = value.member_money;// default(Int32)
-		ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);// member_money
+		ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);// member_money
 		ProtoWriter.WriteInt32(i9, dest);
 
 		Int32 i10 = value.donate_num;// default(Int32)
-		ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);// donate_num
+		ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);// donate_num
 		ProtoWriter.WriteInt32(i10, dest);
 
 		Int32 i11 = value.mail_num;// default(Int32)
@@ -154,7 +154,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		// field 16 and keeps the value the instance was constructed with.
 		if (i11 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);// mail_num
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);// mail_num
 			ProtoWriter.WriteInt32(i11, dest);
 		}
 
@@ -330,7 +330,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		}
 
 		Int32 i = value.index;// default(Int32)
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);// index
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);// index
 		ProtoWriter.WriteInt32(i, dest);
 
 		ProtoWriter.AppendExtensionData(value, dest);
@@ -550,15 +550,15 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		// normal_mission_num, pick_mission_num and reward are written even when zero, two bytes
 		// each in that case.
 		Int32 i = value.normal_mission_num;// default(Int32)
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);// normal_mission_num
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);// normal_mission_num
 		ProtoWriter.WriteInt32(i, dest);
 
 		Int32 i1 = value.pick_mission_num;// default(Int32)
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);// pick_mission_num
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);// pick_mission_num
 		ProtoWriter.WriteInt32(i1, dest);
 
 		Int32 i2 = value.reward;// default(Int32)
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);// reward
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);// reward
 		ProtoWriter.WriteInt32(i2, dest);
 
 		ProtoWriter.AppendExtensionData(value, dest);
@@ -619,7 +619,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		// type is always written. A negative value costs eleven bytes, one for the header and ten
 		// for the sign-extended varint.
 		Int32 i = value.type;// default(Int32)
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);// type
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);// type
 		ProtoWriter.WriteInt32(i, dest);
 
 		ProtoWriter.AppendExtensionData(value, dest);

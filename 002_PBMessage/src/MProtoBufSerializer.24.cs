@@ -89,7 +89,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     // HasSubValue turns false once the packed block's declared length is used up,
                     // so the loop cannot run into the next field.
-                    while (ProtoReader.HasSubValue(WireType.Varint, source))
+                    while (ProtoReader.HasSubValue(WireType.Variant, source))
                     {
                         rewards.Add(source.ReadInt32());
                     }
@@ -215,7 +215,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         // Page is written even when it is 0, unlike the zero-skipping in Login_request. For
         // example, page 3 is encoded as 08 03, and page 0 as 08 00.
         int page__ = obj.page;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(page__, dest);
         // This re-emits the unknown fields captured by Read, so a decode followed by an encode
         // does not drop them.
@@ -346,7 +346,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         int type__ = obj.type;
         // WriteInt32 on a varint sign-extends negative values. A negative type such as -1
         // therefore costs 10 bytes after the header, while 0 to 127 cost one byte.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(type__, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -395,10 +395,10 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         }
         // role_id is a 64-bit varint. Ids below 128 take one byte, and negative ids take 10.
         long role_id__ = obj.role_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(role_id__, dest);
         int job__ = obj.job;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(job__, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -457,7 +457,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.King_Push_Other_Action_response), obj.GetType());
         }
         int type__ = obj.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(type__, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -513,7 +513,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
             while (enumerator.MoveNext())
             {
                 long guid = enumerator.Current;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(guid, dest);
             }
         }
@@ -543,7 +543,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
                 if (source.WireType == WireType.String)
                 {
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    while (ProtoReader.HasSubValue(WireType.Varint, source))
+                    while (ProtoReader.HasSubValue(WireType.Variant, source))
                     {
                         // Each guid is read as a 64-bit varint in the same order it was written.
                         // Duplicates are kept, not merged.
@@ -605,7 +605,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         // A pfType of 0 is indistinguishable on the wire from an absent field.
         if (pfType__ != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(pfType__, dest);
         }
         string brand__ = obj.brand;
@@ -623,13 +623,13 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         int gender__ = obj.gender;
         if (gender__ != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(gender__, dest);
         }
         int netType__ = obj.netType;
         if (netType__ != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(netType__, dest);
         }
         string operators__ = obj.operators;
@@ -659,7 +659,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         int age__ = obj.age;
         if (age__ != 0)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteInt32(age__, dest);
         }
         string version__ = obj.version;
@@ -672,7 +672,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         int sid__ = obj.sid;
         if (sid__ != 0)
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
             ProtoWriter.WriteInt32(sid__, dest);
         }
         string token__ = obj.token;
@@ -684,7 +684,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         int id__ = obj.id;
         if (id__ != 0)
         {
-            ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
             ProtoWriter.WriteInt32(id__, dest);
         }
         // Field 16 is the first field whose header needs two bytes: (16 << 3) | 0 = 128 encodes as
@@ -692,7 +692,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
         int appid__ = obj.appid;
         if (appid__ != 0)
         {
-            ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
             ProtoWriter.WriteInt32(appid__, dest);
         }
         string sign__ = obj.sign;

@@ -1,5 +1,4 @@
 using global::System;
-using global::MProtoBuf;
 
         public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeModel
         {

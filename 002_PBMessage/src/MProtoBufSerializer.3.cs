@@ -19,13 +19,13 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ThrowUnexpectedSubtype(typeof (PBMessage.arena_open_response), a.GetType());
         }
         int num = a.my_ranking;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         int num2 = a.badge_num;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num2, b);
         int num3 = a.refresh_num;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(num3, b);
         // Both null and empty sign are left off. A reader then keeps whatever sign its target
         // already holds.
@@ -35,7 +35,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoWriter.WriteString(a.sign, b);
         }
         int num4 = a.battle_num;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteInt32(num4, b);
         // Repeated ints are written unpacked, with one header per element. For 1, 2, 3 that is
         // 0x30 01 0x30 02 0x30 03. Read accepts this form as well as the packed one. A null list
@@ -48,7 +48,7 @@ while (i < list.Count)
             {
                 int num5 = list[i];
                 i++;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
                 ProtoWriter.WriteInt32(num5, b);
             }
         }
@@ -87,7 +87,7 @@ while (i < list3.Count)
             }
         }
         int num6 = a.score;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
         ProtoWriter.WriteInt32(num6, b);
         if (a.got_score != null)
         {
@@ -97,7 +97,7 @@ while (i < list4.Count)
             {
                 int num7 = list4[i];
                 i++;
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
                 ProtoWriter.WriteInt32(num7, b);
             }
         }
@@ -109,17 +109,17 @@ while (i < list5.Count)
             {
                 int num8 = list5[i];
                 i++;
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
                 ProtoWriter.WriteInt32(num8, b);
             }
         }
         // Field 12 (header 0x60) and field 13 (header 0x68) are written even when zero, like the
         // other scalars.
         int num9 = a.buyed_battle_num;
-        ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
         ProtoWriter.WriteInt32(num9, b);
         int num10 = a.my_top_rank;
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
         ProtoWriter.WriteInt32(num10, b);
         // Unknown fields captured by Read are emitted last, after all known fields, whatever their
         // position in the original input.
@@ -231,7 +231,7 @@ while (i < list5.Count)
                     SubItemToken token = ProtoReader.StartSubItem(b);
                     // HasSubValue stays true until the packed block's length is used up. An empty
                     // block adds no elements.
-                    while (ProtoReader.HasSubValue(WireType.Varint, b))
+                    while (ProtoReader.HasSubValue(WireType.Variant, b))
                     {
                         list.Add(b.ReadInt32());
                     }
@@ -260,7 +260,7 @@ while (i < list5.Count)
                     SubItemToken token2 = ProtoReader.StartSubItem(b);
                     // Each entry is read into a fresh instance (null target), so repeated entries
                     // never merge into one another.
-                    PBMessage.Rank_info rank_info = Read(null, b);
+                    PBMessage.Rank_info rank_info = Read((PBMessage.Rank_info)null, b);
                     ProtoReader.EndSubItem(token2, b);
                     list3.Add(rank_info);
                 }
@@ -284,7 +284,7 @@ while (i < list5.Count)
                 {
                     List<PBMessage.Rank_info> list5 = list4;
                     SubItemToken token3 = ProtoReader.StartSubItem(b);
-                    PBMessage.Rank_info rank_info2 = Read(null, b);
+                    PBMessage.Rank_info rank_info2 = Read((PBMessage.Rank_info)null, b);
                     ProtoReader.EndSubItem(token3, b);
                     list5.Add(rank_info2);
                 }
@@ -327,7 +327,7 @@ while (i < list5.Count)
                 else
                 {
                     SubItemToken token4 = ProtoReader.StartSubItem(b);
-                    while (ProtoReader.HasSubValue(WireType.Varint, b))
+                    while (ProtoReader.HasSubValue(WireType.Variant, b))
                     {
                         list6.Add(b.ReadInt32());
                     }
@@ -359,7 +359,7 @@ while (i < list5.Count)
                 else
                 {
                     SubItemToken token5 = ProtoReader.StartSubItem(b);
-                    while (ProtoReader.HasSubValue(WireType.Varint, b))
+                    while (ProtoReader.HasSubValue(WireType.Variant, b))
                     {
                         list7.Add(b.ReadInt32());
                     }
@@ -473,7 +473,7 @@ while (i < list.Count)
                     List<PBMessage.Rank_info> list2 = list;
                     SubItemToken token = ProtoReader.StartSubItem(b);
                     // Each ranking entry is read into a new Rank_info, not into an existing one.
-                    PBMessage.Rank_info rank_info = Read(null, b);
+                    PBMessage.Rank_info rank_info = Read((PBMessage.Rank_info)null, b);
                     ProtoReader.EndSubItem(token, b);
                     list2.Add(rank_info);
                 }
@@ -555,7 +555,7 @@ while (i < list.Count)
         }
         // type is always written, so 0 goes out as 0x08 0x00 rather than being omitted.
         int num = a.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -612,7 +612,7 @@ while (i < list.Count)
             {
                 int num = list[i];
                 i++;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(num, b);
             }
         }
@@ -661,7 +661,7 @@ while (i < list.Count)
                 else
                 {
                     SubItemToken token = ProtoReader.StartSubItem(b);
-                    while (ProtoReader.HasSubValue(WireType.Varint, b))
+                    while (ProtoReader.HasSubValue(WireType.Variant, b))
                     {
                         list.Add(b.ReadInt32());
                     }
@@ -736,7 +736,7 @@ while (i < list.Count)
                     List<PBMessage.PBPair> list2 = list;
                     SubItemToken token = ProtoReader.StartSubItem(b);
                     // Every PBPair entry is read into a new instance.
-                    PBMessage.PBPair pbpair = Read(null, b);
+                    PBMessage.PBPair pbpair = Read((PBMessage.PBPair)null, b);
                     ProtoReader.EndSubItem(token, b);
                     list2.Add(pbpair);
                 }
@@ -761,10 +761,10 @@ while (i < list.Count)
         // Both ints are always written, field 1 then field 2. A negative value takes ten bytes as
         // a varint, because WriteInt32 sign-extends it to 64 bits.
         int id = a.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(id, b);
         int num = a.num;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -873,7 +873,7 @@ while (i < list.Count)
                 {
                     List<PBMessage.Rank_info> list2 = list;
                     SubItemToken token = ProtoReader.StartSubItem(b);
-                    PBMessage.Rank_info rank_info = Read(null, b);
+                    PBMessage.Rank_info rank_info = Read((PBMessage.Rank_info)null, b);
                     ProtoReader.EndSubItem(token, b);
                     list2.Add(rank_info);
                 }
@@ -906,7 +906,7 @@ while (i < list.Count)
             ProtoWriter.EndSubItem(token, b);
         }
         int id = a.id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(id, b);
         ProtoWriter.AppendExtensionData(a, b);
     }

@@ -19,7 +19,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         int num1 = instance.type;
         // A negative int32 is sign-extended to 64 bits as a varint, so it takes ten bytes on the
         // wire, while 0 to 127 take one.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         List<long> longList = instance.content;
         if(longList != null)
@@ -28,7 +28,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             {
                 // Each value gets its own header (the unpacked form). Three entries become three
                 // field-2 varints, not one length-prefixed block. Read accepts both forms.
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(item, writer);
             }
         }
@@ -81,7 +81,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                     SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
                     // HasSubValue stays true until the packed block's declared length is used up.
                     // EndSubItem then returns the reader to the enclosing message.
-                    while (ProtoReader.HasSubValue(WireType.Varint, reader)){
+                    while (ProtoReader.HasSubValue(WireType.Variant, reader)){
                         content.Add(reader.ReadInt64());
                     }
                     ProtoReader.EndSubItem(subItemToken, reader);
@@ -120,7 +120,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoWriter.WriteString(s1, writer);
         }
         int num1 = instance.model_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         string s2 = instance.title;
         // An empty title is not sent, so a reader sees the field as absent and keeps whatever
@@ -150,10 +150,10 @@ public sealed partial class MProtoBufSerializer : TypeModel
             }
         }
         int num2 = instance.time;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num2, writer);
         int num3 = instance.type;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num3, writer);
         List<string> items_2 = instance.wildcard;
         if(items_2 != null)
@@ -231,7 +231,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                     {
                         List<PBMessage.PBPair> list = pbPairList;
                         SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-                        PBMessage.PBPair pbPair = MProtoBufSerializer.Read(null, reader);
+                        PBMessage.PBPair pbPair = MProtoBufSerializer.Read((PBMessage.PBPair)null, reader);
                         ProtoReader.EndSubItem(subItemToken, reader);
                         list.Add(pbPair);
                     }
@@ -338,7 +338,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                         SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
                         // Each equip is decoded into a new object, never into one already in the
                         // list.
-                        PBMessage.PBEquip pbEquip = MProtoBufSerializer.Read(null, reader);
+                        PBMessage.PBEquip pbEquip = MProtoBufSerializer.Read((PBMessage.PBEquip)null, reader);
                         ProtoReader.EndSubItem(subItemToken, reader);
                         list.Add(pbEquip);
                     }
@@ -356,7 +356,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                     {
                         List<PBMessage.PBItem> list = pbItemList;
                         SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-                        PBMessage.PBItem pbItem = MProtoBufSerializer.Read(null, reader);
+                        PBMessage.PBItem pbItem = MProtoBufSerializer.Read((PBMessage.PBItem)null, reader);
                         ProtoReader.EndSubItem(subItemToken, reader);
                         list.Add(pbItem);
                     }
@@ -386,7 +386,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if(obj.GetType() != typeof(PBMessage.PBMember))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.PBMember), obj.GetType());
         long num1 = instance.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num1, writer);
         string s = instance.name;
         if(s != null)
@@ -395,38 +395,38 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoWriter.WriteString(s, writer);
         }
         int num2 = instance.level;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num2, writer);
         int num3 = instance.fight;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num3, writer);
         int num4 = instance.job;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num4, writer);
         int num5 = instance.equip;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num5, writer);
         int num6 = instance.cloth;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num6, writer);
         int num7 = instance.is_player;
         // When 0 is left out, a reader building a fresh object still ends with 0. A reader merging
         // into an existing object keeps that object's old value instead.
         if(num7 != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt32(num7, writer);
         }
         int num8 = instance.status;
         if(num8 != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(num8, writer);
         }
         int num9 = instance.is_follow;
         if(num9 != 0)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             ProtoWriter.WriteInt32(num9, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);
@@ -541,7 +541,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if(obj.GetType() != typeof(PBMessage.PBMessage))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.PBMessage), obj.GetType());
         int num1 = instance.code;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         byte[] numArray = instance.content;
         if(numArray != null)
@@ -552,7 +552,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         int num2 = instance.result;
         if(num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(num2, writer);
         }
         List<string> items = instance.resultParams;
@@ -643,10 +643,10 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if(obj.GetType() != typeof(PBMessage.PBMission))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.PBMission), obj.GetType());
         int num1 = instance.mission_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         int num2 = instance.status;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num2, writer);
         List<PBMessage.PBPair> detail = instance.detail;
         if(detail != null)
@@ -662,13 +662,13 @@ public sealed partial class MProtoBufSerializer : TypeModel
         int num3 = instance.des;
         if(num3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(num3, writer);
         }
         int num4 = instance.wanted_id;
         if(num4 != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(num4, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);
@@ -711,7 +711,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                         SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
                         // Each pair is decoded into a new object, so detail entries never share
                         // state with one another.
-                        PBMessage.PBPair pbPair = MProtoBufSerializer.Read(null, reader);
+                        PBMessage.PBPair pbPair = MProtoBufSerializer.Read((PBMessage.PBPair)null, reader);
                         ProtoReader.EndSubItem(subItemToken, reader);
                         list.Add(pbPair);
                     }
@@ -752,16 +752,16 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if(obj.GetType() != typeof(PBMessage.PBMissionWanted))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.PBMissionWanted), obj.GetType());
         int num1 = instance.loc;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         int num2 = instance.mission_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num2, writer);
         int num3 = instance.status;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num3, writer);
         int num4 = instance.quality;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num4, writer);
         ProtoWriter.AppendExtensionData(instance, writer);
     }

@@ -94,7 +94,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
                     global::System.Collections.Generic.List<global::PBMessage.PBPair> arg7 = lst;
                     global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                     // Each element is read into a fresh PBPair, bounded by its own length prefix.
-                    global::PBMessage.PBPair val2 = Read(null, reader);
+                    global::PBMessage.PBPair val2 = Read((global::PBMessage.PBPair)null, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(val, reader);
                     arg7.Add(val2);
                 }
@@ -290,7 +290,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
                 {
                     global::System.Collections.Generic.List<global::PBMessage.PBPair64> arg7 = lst;
                     global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                    global::PBMessage.PBPair64 val2 = Read(null, reader);
+                    global::PBMessage.PBPair64 val2 = Read((global::PBMessage.PBPair64)null, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(val, reader);
                     arg7.Add(val2);
                 }
@@ -353,7 +353,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
                 {
                     global::System.Collections.Generic.List<global::PBMessage.PBPair> arg7 = lst;
                     global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                    global::PBMessage.PBPair val2 = Read(null, reader);
+                    global::PBMessage.PBPair val2 = Read((global::PBMessage.PBPair)null, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(val, reader);
                     arg7.Add(val2);
                 }
@@ -508,7 +508,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
                 {
                     global::System.Collections.Generic.List<global::PBMessage.PBPair> arg7 = lst;
                     global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                    global::PBMessage.PBPair val2 = Read(null, reader);
+                    global::PBMessage.PBPair val2 = Read((global::PBMessage.PBPair)null, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(val, reader);
                     arg7.Add(val2);
                 }

@@ -1,5 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-using global::MProtoBuf;
 using global::System;
 using global::System.Collections.Generic;
 
@@ -98,19 +97,19 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		if(((object)instance).GetType() != typeof(global::PBMessage.PBWorldBossResult))
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.PBWorldBossResult), ((object)instance).GetType());
 		var __pb_inst_hurt = instance.hurt;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_hurt, dest);
 		var __pb_inst_behurt = instance.behurt;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_behurt, dest);
 		var __pb_inst_cure = instance.cure;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_cure, dest);
 		var __pb_inst_score = instance.score;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_score, dest);
 		var __pb_inst_rank = instance.rank;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_rank, dest);
 		// Preserved unknown fields are appended after all known fields, keeping a read-then-write
 		// round trip lossless for them.
@@ -164,7 +163,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		if(((object)instance).GetType() != typeof(global::PBMessage.PBZodiacRank))
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.PBZodiacRank), ((object)instance).GetType());
 		var __pb_inst_rank = instance.rank;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_rank, dest);
 		// A null name produces no field 2 at all. An empty string is still written, as header 0x12
 		// followed by length 0x00.
@@ -175,7 +174,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 			global::ProtoBuf.ProtoWriter.WriteString(__pb_inst_name, dest);
 		}
 		var __pb_inst_score = instance.score;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_score, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -225,15 +224,15 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		{
 			foreach(var __pb_inst_id in instance.id)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_id, dest);
 			}
 		}
 		var __pb_inst_hurt = instance.hurt;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_hurt, dest);
 		var __pb_inst_score = instance.score;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_score, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -253,7 +252,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 				if(source.WireType == global::ProtoBuf.WireType.String)
 				{
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) __pbn__id.Add(source.ReadInt32());
+					while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) __pbn__id.Add(source.ReadInt32());
 					global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 				}
 				else {
@@ -290,7 +289,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		if(((object)instance).GetType() != typeof(global::PBMessage.Personal_Boss_Look_Rank_request))
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Personal_Boss_Look_Rank_request), ((object)instance).GetType());
 		var __pb_inst_instance_id = instance.instance_id;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_instance_id, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -373,7 +372,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		if(((object)instance).GetType() != typeof(global::PBMessage.Push_Change_Auto_response))
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Push_Change_Auto_response), ((object)instance).GetType());
 		var __pb_inst_is_auto = instance.is_auto;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_is_auto, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -415,7 +414,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		}
 		// type is written even when the item list is null or empty.
 		var __pb_inst_type = instance.type;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_type, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -460,12 +459,12 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		if(((object)instance).GetType() != typeof(global::PBMessage.Pvp_Action_request))
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Pvp_Action_request), ((object)instance).GetType());
 		var __pb_inst_role_id = instance.role_id;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		// WriteInt64 keeps the full 64-bit range. Reading it back with ReadInt32 would fail or
 		// truncate, so the reader below pairs it with ReadInt64.
 		global::ProtoBuf.ProtoWriter.WriteInt64(__pb_inst_role_id, dest);
 		var __pb_inst_action = instance.action;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_action, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -504,10 +503,10 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		if(((object)instance).GetType() != typeof(global::PBMessage.Pvp_Invite_request))
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Pvp_Invite_request), ((object)instance).GetType());
 		var __pb_inst_role_id = instance.role_id;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt64(__pb_inst_role_id, dest);
 		var __pb_inst_type = instance.type;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_type, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -543,7 +542,7 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 		if(((object)instance).GetType() != typeof(global::PBMessage.Pvp_Push_Invite_response))
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Pvp_Push_Invite_response), ((object)instance).GetType());
 		var __pb_inst_role_id = instance.role_id;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt64(__pb_inst_role_id, dest);
 		// A null name is omitted. The other fields are still written, so a receiver sees role_id,
 		// lv, job and type without a name.
@@ -554,13 +553,13 @@ public sealed partial class MProtoBufSerializer : global::ProtoBuf.Meta.TypeMode
 			global::ProtoBuf.ProtoWriter.WriteString(__pb_inst_name, dest);
 		}
 		var __pb_inst_lv = instance.lv;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_lv, dest);
 		var __pb_inst_job = instance.job;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_job, dest);
 		var __pb_inst_type = instance.type;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(__pb_inst_type, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}

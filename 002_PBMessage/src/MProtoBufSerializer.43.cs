@@ -40,7 +40,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         // lose its extra data, so it is rejected with an exception instead.
         if (((object)obj).GetType() != typeof(PBMessage.Reborn_Push_response)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Reborn_Push_response), ((object)obj).GetType());
         int valueToSerialize = obj.type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // type is written even when it is zero, unlike fields 2 to 4, so a reader always sees
         // field 1. A negative value is sign-extended to 64 bits and takes ten varint bytes. With
         // the header, type = -1 costs 11 bytes.
@@ -50,19 +50,19 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         // constructed object starts with.
         if (valueToSerialize1 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize1, writer);
         }
         int valueToSerialize2 = obj.free_times;
         if (valueToSerialize2 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize2, writer);
         }
         int valueToSerialize3 = obj.coin_times;
         if (valueToSerialize3 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize3, writer);
         }
         // Retained unknown fields are appended after the known ones, so they travel on when the
@@ -120,7 +120,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         }
         long valueToSerialize1 = obj.id;
         // id is always written, including zero.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(valueToSerialize1, writer);
         string valueToSerialize2 = obj.token;
         // token is skipped when it is null or empty, so the reader cannot distinguish an empty
@@ -174,7 +174,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         if (((object)obj).GetType() != typeof(PBMessage.Red_Bag_Info_request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Red_Bag_Info_request), ((object)obj).GetType());
         // id is always written, so the request carries field 1 even when id is zero.
         int valueToSerialize = obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -205,22 +205,22 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         // Fields 1 to 6 are always written, including zeros. send_name is skipped only when it is
         // null.
         int valueToSerialize = obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize, writer);
         int valueToSerialize1 = obj.itemId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize1, writer);
         long valueToSerialize2 = obj.send_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(valueToSerialize2, writer);
         int valueToSerialize3 = obj.send_job;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize3, writer);
         int valueToSerialize4 = obj.send_vip;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize4, writer);
         int valueToSerialize5 = obj.send_level;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize5, writer);
         string valueToSerialize6 = obj.send_name;
         if (valueToSerialize6 != default(string))
@@ -243,20 +243,20 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         int valueToSerialize7 = obj.reset;
         // Fields 9 to 11 are always written, even when zero. Field 12 is written only when it is
         // nonzero.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize7, writer);
         int valueToSerialize8 = obj.status;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize8, writer);
         int valueToSerialize9 = obj.num;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize9, writer);
         int valueToSerialize10 = obj.times;
         if (valueToSerialize10 != default(int))
         {
             // The header for field 12 is still one byte, 0x60, which is (12 << 3) | 0. Headers
             // grow to two bytes only from field 16 on.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize10, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -368,7 +368,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
         int valueToSerialize = obj.times;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -458,7 +458,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         if (((object)obj).GetType() != typeof(PBMessage.Refuse_addTemp_friend_request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Refuse_addTemp_friend_request), ((object)obj).GetType());
         // id is always written, including zero.
         long valueToSerialize = obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(valueToSerialize, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -488,7 +488,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         if (((object)obj).GetType() != typeof(PBMessage.Remove_Buff_response)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Remove_Buff_response), ((object)obj).GetType());
         long valueToSerialize = obj.id;
         // id is always written, before any buff ids.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(valueToSerialize, writer);
         var listValue = obj.remBuffs;
         if (listValue != null)
@@ -497,7 +497,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
                 // Each buff id gets its own header (unpacked). For example, id 7 costs two bytes:
                 // header 0x10, which is (2 << 3) | 0, then 0x07. A null or empty list writes
                 // nothing, so the reader cannot tell the two apart.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(item, writer);
             }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -532,7 +532,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
                         var token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // HasSubValue stays true until the end of the length-delimited block, so
                         // an empty packed block adds nothing to the list.
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             listValue.Add(reader.ReadInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
@@ -552,10 +552,10 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
         if (((object)obj).GetType() != typeof(PBMessage.Remove_Skills_response)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Remove_Skills_response), ((object)obj).GetType());
         long valueToSerialize = obj.id;
         // Both id and remSkill are written unconditionally, zeros included.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(valueToSerialize, writer);
         int valueToSerialize1 = obj.remSkill;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(valueToSerialize1, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }

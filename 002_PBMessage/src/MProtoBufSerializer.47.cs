@@ -784,4 +784,564 @@ public sealed partial class MProtoBufSerializer : TypeModel
 		}
 		return obj;
 	}
+	private static void Write(PBMessage.Spirit_Fam_Look_Checkpoint_request obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Spirit_Fam_Look_Checkpoint_request)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Spirit_Fam_Look_Checkpoint_request), ((object)obj).GetType());
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.checkpoint_Id, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Spirit_Fam_Look_Checkpoint_request Read(PBMessage.Spirit_Fam_Look_Checkpoint_request obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Look_Checkpoint_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.checkpoint_Id = source.ReadInt32();
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Look_Checkpoint_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Spirit_Fam_Look_Checkpoint_request();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Spirit_Fam_Look_Checkpoint_response obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Spirit_Fam_Look_Checkpoint_response)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Spirit_Fam_Look_Checkpoint_response), ((object)obj).GetType());
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.times, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.total, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.buyTimes, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Spirit_Fam_Look_Checkpoint_response Read(PBMessage.Spirit_Fam_Look_Checkpoint_response obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Look_Checkpoint_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.times = source.ReadInt32();
+				continue;
+			case 2:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Look_Checkpoint_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.total = source.ReadInt32();
+				continue;
+			case 3:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Look_Checkpoint_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.buyTimes = source.ReadInt32();
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Look_Checkpoint_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Spirit_Fam_Look_Checkpoint_response();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Spirit_Fam_Open_response obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Spirit_Fam_Open_response)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Spirit_Fam_Open_response), ((object)obj).GetType());
+		ProtoBuf.SubItemToken token;
+		if (obj.Chapter_Star != null) foreach (var x in obj.Chapter_Star)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+				token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
+				Write(x, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+		if (obj.has_got_reward != null) foreach (var x in obj.has_got_reward)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+				token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
+				Write(x, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+		if (obj.hidden_Info != null) foreach (var x in obj.hidden_Info)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+				token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
+				Write(x, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Spirit_Fam_Open_response Read(PBMessage.Spirit_Fam_Open_response obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Open_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				List<PBMessage.PBPair> Chapter_Star = obj.Chapter_Star;
+				if (Chapter_Star == null) Chapter_Star = new List<PBMessage.PBPair>();
+				int subFieldNumber = source.FieldNumber;
+				do
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+					Chapter_Star.Add(Read((PBMessage.PBPair)null, source));
+					ProtoBuf.ProtoReader.EndSubItem(token, source);
+				} while (source.TryReadFieldHeader(subFieldNumber));
+				continue;
+			case 2:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Open_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				List<PBMessage.PBPair> has_got_reward = obj.has_got_reward;
+				if (has_got_reward == null) has_got_reward = new List<PBMessage.PBPair>();
+				int subFieldNumber2 = source.FieldNumber;
+				do
+				{
+					ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
+					has_got_reward.Add(Read((PBMessage.PBPair)null, source));
+					ProtoBuf.ProtoReader.EndSubItem(token2, source);
+				} while (source.TryReadFieldHeader(subFieldNumber2));
+				continue;
+			case 3:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Open_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				List<PBMessage.PBSpiritFamHidden> hidden_Info = obj.hidden_Info;
+				if (hidden_Info == null) hidden_Info = new List<PBMessage.PBSpiritFamHidden>();
+				int subFieldNumber3 = source.FieldNumber;
+				do
+				{
+					ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoReader.StartSubItem(source);
+					hidden_Info.Add(Read((PBMessage.PBSpiritFamHidden)null, source));
+					ProtoBuf.ProtoReader.EndSubItem(token3, source);
+				} while (source.TryReadFieldHeader(subFieldNumber3));
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Open_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Spirit_Fam_Open_response();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Spirit_Fam_reward_request obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Spirit_Fam_reward_request)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Spirit_Fam_reward_request), ((object)obj).GetType());
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.checkpoint_id, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.box_id, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Spirit_Fam_reward_request Read(PBMessage.Spirit_Fam_reward_request obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_reward_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.checkpoint_id = source.ReadInt32();
+				continue;
+			case 2:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_reward_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.box_id = source.ReadInt32();
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_reward_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Spirit_Fam_reward_request();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Spirit_Fam_reward_response obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Spirit_Fam_reward_response)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Spirit_Fam_reward_response), ((object)obj).GetType());
+		ProtoBuf.SubItemToken token;
+		if (obj.items != null) foreach (var x in obj.items)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+				token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
+				Write(x, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Spirit_Fam_reward_response Read(PBMessage.Spirit_Fam_reward_response obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_reward_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				List<PBMessage.PBPair> items = obj.items;
+				if (items == null) items = new List<PBMessage.PBPair>();
+				int subFieldNumber = source.FieldNumber;
+				do
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+					items.Add(Read((PBMessage.PBPair)null, source));
+					ProtoBuf.ProtoReader.EndSubItem(token, source);
+				} while (source.TryReadFieldHeader(subFieldNumber));
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_reward_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Spirit_Fam_reward_response();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Spirit_Fam_Target_Updata_response obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Spirit_Fam_Target_Updata_response)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Spirit_Fam_Target_Updata_response), ((object)obj).GetType());
+		ProtoBuf.SubItemToken token;
+		if (obj.target != null) foreach (var x in obj.target)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+				token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
+				Write(x, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Spirit_Fam_Target_Updata_response Read(PBMessage.Spirit_Fam_Target_Updata_response obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Target_Updata_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				List<PBMessage.PBSFamTarget> target = obj.target;
+				if (target == null) target = new List<PBMessage.PBSFamTarget>();
+				int subFieldNumber = source.FieldNumber;
+				do
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+					target.Add(Read((PBMessage.PBSFamTarget)null, source));
+					ProtoBuf.ProtoReader.EndSubItem(token, source);
+				} while (source.TryReadFieldHeader(subFieldNumber));
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Spirit_Fam_Target_Updata_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Spirit_Fam_Target_Updata_response();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Sprite_state_send_response obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Sprite_state_send_response)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Sprite_state_send_response), ((object)obj).GetType());
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt64(obj.guid, dest);
+		if (obj.states != null) foreach (int x in obj.states)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(x, dest);
+			}
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Sprite_state_send_response Read(PBMessage.Sprite_state_send_response obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Sprite_state_send_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.guid = source.ReadInt64();
+				continue;
+			case 2:
+				if (obj == null)
+				{
+					obj = new PBMessage.Sprite_state_send_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				List<int> states = obj.states;
+				if (states == null) states = new List<int>();
+				if (source.WireType == ProtoBuf.WireType.String)
+				{
+					ProtoBuf.SubItemToken packed2 = ProtoBuf.ProtoReader.StartSubItem(source);
+					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) states.Add(source.ReadInt32());
+					ProtoBuf.ProtoReader.EndSubItem(packed2, source);
+					continue;
+				}
+				int subFieldNumber2 = source.FieldNumber;
+				do
+				{
+					states.Add(source.ReadInt32());
+				} while (source.TryReadFieldHeader(subFieldNumber2));
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Sprite_state_send_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Sprite_state_send_response();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Success_capacity_info_response obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Success_capacity_info_response)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Success_capacity_info_response), ((object)obj).GetType());
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.num, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Success_capacity_info_response Read(PBMessage.Success_capacity_info_response obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Success_capacity_info_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.type = source.ReadInt32();
+				continue;
+			case 2:
+				if (obj == null)
+				{
+					obj = new PBMessage.Success_capacity_info_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.num = source.ReadInt32();
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Success_capacity_info_response();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Success_capacity_info_response();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.synthesis_request obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.synthesis_request)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.synthesis_request), ((object)obj).GetType());
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.times, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.synthesis_request Read(PBMessage.synthesis_request obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.synthesis_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.id = source.ReadInt32();
+				continue;
+			case 2:
+				if (obj == null)
+				{
+					obj = new PBMessage.synthesis_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.times = source.ReadInt32();
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.synthesis_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.synthesis_request();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Team_Add_Robot_request obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Team_Add_Robot_request)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Team_Add_Robot_request), ((object)obj).GetType());
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.action, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Team_Add_Robot_request Read(PBMessage.Team_Add_Robot_request obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Team_Add_Robot_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.action = source.ReadInt32();
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Team_Add_Robot_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Team_Add_Robot_request();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
+	private static void Write(PBMessage.Team_Apply_request obj, ProtoBuf.ProtoWriter dest)
+	{
+		if (((object)obj).GetType() != typeof(PBMessage.Team_Apply_request)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Team_Apply_request), ((object)obj).GetType());
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.teamId, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+	}
+	private static PBMessage.Team_Apply_request Read(PBMessage.Team_Apply_request obj, ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) switch (fieldNumber)
+		{
+			case 1:
+				if (obj == null)
+				{
+					obj = new PBMessage.Team_Apply_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				obj.teamId = source.ReadInt32();
+				continue;
+			default:
+				if (obj == null)
+				{
+					obj = new PBMessage.Team_Apply_request();
+					ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+				}
+				source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+				continue;
+		}
+		if (obj == null)
+		{
+			obj = new PBMessage.Team_Apply_request();
+			ProtoBuf.ProtoReader.NoteObject((object)obj, source);
+		}
+		return obj;
+	}
 }

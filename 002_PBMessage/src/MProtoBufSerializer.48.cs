@@ -7,6 +7,19 @@ using ProtoBuf.Meta;
 
 public sealed partial class MProtoBufSerializer : TypeModel
 {
+	private static void Write(Team_Boss_Info_response team_Boss_Info_response, ProtoWriter protoWriter)
+	{
+		if (team_Boss_Info_response.GetType() != typeof(Team_Boss_Info_response))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(Team_Boss_Info_response), team_Boss_Info_response.GetType());
+		}
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
+		ProtoWriter.WriteInt32(team_Boss_Info_response.id, protoWriter);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
+		ProtoWriter.WriteInt32(team_Boss_Info_response.times, protoWriter);
+		ProtoWriter.AppendExtensionData(team_Boss_Info_response, protoWriter);
+	}
+
 	/// <summary>
 	/// Reads id and times as int32 varints. A field absent from the stream keeps its default, and a
 	/// field that appears twice keeps the last value read.

@@ -51,7 +51,7 @@ public sealed partial class MProtoBufSerializer : TypeModel{
         int num = instance.id;
         // Written even when zero, unlike the counters in the teams list response. Field 1 as a
         // varint has header byte 0x08, so an id of 5 encodes as 08 05 and 300 as 08 AC 02.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // A negative Int32 is sign-extended to 64 bits in varint form, so after the header it
         // always takes ten bytes.
         ProtoWriter.WriteInt32(num, dest);
@@ -87,7 +87,7 @@ public sealed partial class MProtoBufSerializer : TypeModel{
         {
         if(instance.GetType() != typeof(global::PBMessage.Team_Hall_Create_request)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Team_Hall_Create_request), instance.GetType());
         int num = instance.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -173,7 +173,7 @@ public sealed partial class MProtoBufSerializer : TypeModel{
         // otherId is 64-bit on both sides. The writer's WriteInt64 must match the reader's
         // ReadInt64, and ids above Int32.MaxValue need the wider type.
         long num = instance.otherId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -252,10 +252,10 @@ public sealed partial class MProtoBufSerializer : TypeModel{
         {
         if(instance.GetType() != typeof(global::PBMessage.Team_Hall_Get_Teams_request)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Team_Hall_Get_Teams_request), instance.GetType());
         int num = instance.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         int num2 = instance.action;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -310,14 +310,14 @@ public sealed partial class MProtoBufSerializer : TypeModel{
         // whatever value the instance already held.
         if (num != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         int num2 = instance.boss_id;
         if (num2 != 0)
         {
             // Field 3 as a varint has header byte 0x18. Like times, it is omitted when zero.
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         if(null != (val = instance.team))
@@ -402,10 +402,10 @@ public sealed partial class MProtoBufSerializer : TypeModel{
         {
         if(instance.GetType() != typeof(global::PBMessage.Team_Hall_Handle_Invite_request)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Team_Hall_Handle_Invite_request), instance.GetType());
         int num = instance.teamId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         int num2 = instance.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -489,10 +489,10 @@ public sealed partial class MProtoBufSerializer : TypeModel{
         {
         if(instance.GetType() != typeof(global::PBMessage.Team_Hall_Invite_request)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Team_Hall_Invite_request), instance.GetType());
         long num = instance.otherId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num, dest);
         int num2 = instance.inviteType;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -527,7 +527,7 @@ public sealed partial class MProtoBufSerializer : TypeModel{
         {
         if(instance.GetType() != typeof(global::PBMessage.Team_Hall_Match_request)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.Team_Hall_Match_request), instance.GetType());
         int num = instance.action;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }

@@ -55,7 +55,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 			{
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Chat_Get_Info_request), obj.GetType());
 			}
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(obj.only_id, writer);
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -312,7 +312,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Chat_Receive_request), obj.GetType());
 			}
 			int channel_id = obj.channel_id;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(channel_id, writer);
 			System.Collections.Generic.List<int> ids = obj.ids;
 			if (ids != null)
@@ -329,13 +329,13 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 						break;
 					}
 					int value = list[num];
-					ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 					num++;
 				}
 			}
 			int type = obj.type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(type, writer);
 			string text = obj.content;
 			if (text != null)
@@ -344,10 +344,10 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.WriteString(text, writer);
 			}
 			long role_id = obj.role_id;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(role_id, writer);
 			int time = obj.time;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(time, writer);
 			System.Collections.Generic.List<int> concerns = obj.concerns;
 			if (concerns != null)
@@ -364,7 +364,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 						break;
 					}
 					int value2 = list2[num4];
-					ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+					ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 					ProtoBuf.ProtoWriter.WriteInt32(value2, writer);
 					num4++;
 				}
@@ -384,7 +384,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 						break;
 					}
 					int value3 = list3[num7];
-					ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+					ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
 					ProtoBuf.ProtoWriter.WriteInt32(value3, writer);
 					num7++;
 				}
@@ -468,7 +468,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 												else
 												{
 													global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-													while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+													while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 													{
 														list.Add(reader.ReadInt32());
 													}
@@ -501,7 +501,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 											else
 											{
 												global::ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(reader);
-												while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+												while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 												{
 													list2.Add(reader.ReadInt32());
 												}
@@ -582,7 +582,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 						else
 						{
 							global::ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoReader.StartSubItem(reader);
-							while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+							while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 							{
 								list3.Add(reader.ReadInt32());
 							}
@@ -618,14 +618,14 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 			long role_id = obj.role_id;
 			if (role_id != 0L)
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt64(role_id, writer);
 			}
 			int channel_id = obj.channel_id;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(channel_id, writer);
 			int type = obj.type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(type, writer);
 			string text = obj.content;
 			if (text != null)
@@ -663,19 +663,19 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 			int job = obj.job;
 			if (job != 0)
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(job, writer);
 			}
 			int lv = obj.lv;
 			if (lv != 0)
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(lv, writer);
 			}
 			int time = obj.time;
 			if (time != 0)
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(time, writer);
 			}
 			System.Collections.Generic.List<PBMessage.PBString> concerns = obj.concerns;
@@ -713,7 +713,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 						break;
 					}
 					int value = list3[num5];
-					ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+					ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
 					ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 					num5++;
 				}
@@ -845,7 +845,7 @@ public sealed partial class MProtoBufSerializer : ProtoBuf.Meta.TypeModel
 															else
 															{
 																global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-																while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+																while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 																{
 																	list2.Add(reader.ReadInt32());
 																}

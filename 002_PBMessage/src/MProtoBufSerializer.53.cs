@@ -20,10 +20,10 @@ public sealed partial class MProtoBufSerializer : TypeModel
         long guid = a.guid;
         // A varint field 1 has the tag byte (1 << 3) | 0 = 8. Field numbers up to 15 keep the tag
         // to one byte.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt64(guid, b);
         int camp = a.camp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         // int32 is written without zigzag encoding, so a negative camp such as -1 takes ten bytes
         // on the wire, not one.
         ProtoWriter.WriteInt32(camp, b);
@@ -106,10 +106,10 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.UpdateSpriteCamp_response), a.GetType());
         }
         long guid = a.guid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt64(guid, b);
         int camp = a.camp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(camp, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -180,7 +180,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.UserInfo), a.GetType());
         }
         long userId = a.userId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt64(userId, b);
         string userName = a.userName;
         if (userName != null)
@@ -189,19 +189,19 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoWriter.WriteString(userName, b);
         }
         int job = a.job;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(job, b);
         int vipLevel = a.vipLevel;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteInt32(vipLevel, b);
         int lv = a.level;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteInt32(lv, b);
         int diamond = a.diamond;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
         ProtoWriter.WriteInt32(diamond, b);
         int userCapacity = a.userCapacity;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
         ProtoWriter.WriteInt32(userCapacity, b);
         string registerDate = a.registerDate;
         if (registerDate != null)
@@ -219,7 +219,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         // chatBan is written only when true. A reader treats the missing field as false.
         if (chatBan)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
             ProtoWriter.WriteBoolean(chatBan, b);
         }
         string chatBanEndDate = a.chatBanEndDate;
@@ -478,7 +478,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.UserItemInfo), a.GetType());
         }
         int uuid = a.uuid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(uuid, b);
         string itemName = a.itemName;
         if (itemName != null && itemName != "")
@@ -487,7 +487,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             ProtoWriter.WriteString(itemName, b);
         }
         int itemNumber = a.itemNumber;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(itemNumber, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -578,10 +578,10 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.UseSkill_Front_request), a.GetType());
         }
         long itemId = a.itemId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt64(itemId, b);
         int skillId = a.skillId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(skillId, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -646,7 +646,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.VIP_Buy_Gift_request), a.GetType());
         }
         int gift_id = a.gift_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(gift_id, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -702,17 +702,17 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.VIP_Charge_response), a.GetType());
         }
         int vip = a.vip;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(vip, b);
         int vip_exp = a.vip_exp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(vip_exp, b);
         System.Collections.Generic.List<int> products = a.products;
         if (products != null)
         {
             foreach (int current in products)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 ProtoWriter.WriteInt32(current, b);
             }
         }
@@ -721,7 +721,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         {
             foreach (int current2 in vip_gifts)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                 ProtoWriter.WriteInt32(current2, b);
             }
         }
@@ -778,7 +778,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                                 if (b.WireType == WireType.String)
                                 {
                                     SubItemToken token = ProtoReader.StartSubItem(b);
-                                    while (ProtoReader.HasSubValue(WireType.Varint, b))
+                                    while (ProtoReader.HasSubValue(WireType.Variant, b))
                                     {
                                         list.Add(b.ReadInt32());
                                     }
@@ -816,7 +816,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                             if (b.WireType == WireType.String)
                             {
                                 SubItemToken token = ProtoReader.StartSubItem(b);
-                                while (ProtoReader.HasSubValue(WireType.Varint, b))
+                                while (ProtoReader.HasSubValue(WireType.Variant, b))
                                 {
                                     list2.Add(b.ReadInt32());
                                 }
@@ -960,16 +960,16 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.War_arena_get_falg_kill_info_response), a.GetType());
         }
         long killer_id = a.killer_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt64(killer_id, b);
         long dead_id = a.dead_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt64(dead_id, b);
         int killer_job = a.killer_job;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(killer_job, b);
         int dead_job = a.dead_job;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteInt32(dead_job, b);
         ProtoWriter.AppendExtensionData(a, b);
     }

@@ -175,7 +175,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (obj.GetType() != typeof(PBMessage.Zodiac_buy_buff_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Zodiac_buy_buff_request), obj.GetType());
         int num2 = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // Under the protobuf int32 rules a negative id is sign-extended to a 10-byte varint. An id
         // of -1 takes 10 bytes, while 1 takes one.
         ProtoWriter.WriteInt32(num2, dest);
@@ -231,7 +231,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (obj.GetType() != typeof(PBMessage.Zodiac_get_reward_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Zodiac_get_reward_request), obj.GetType());
         int num2 = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -281,7 +281,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (obj.GetType() != typeof(PBMessage.Zodiac_open_hide_box_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Zodiac_open_hide_box_request), obj.GetType());
         int num2 = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -497,7 +497,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Zodiac_open_rank_response), obj.GetType());
         // my_rank is always written as field 1, zero included, before any rankInfo entries.
         int num2 = obj.my_rank;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         List<PBMessage.PBZodiacRank> list3 = obj.rankInfo;
         if (list3 != null)
@@ -606,7 +606,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                     int c = en.Current;
                     // Each element gets its own header. For field 1 with the varint wire type that
                     // header is (1<<3)|0 = 0x08, so [3, 5] becomes 08 03 08 05.
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(c, dest);
                 }
             }
@@ -619,19 +619,19 @@ public sealed partial class MProtoBufSerializer : TypeModel
         int num2 = obj.today_score;
         // Scalar fields are written even when they are zero; no default value is skipped. A
         // today_score of 0 still goes out as 0x10 0x00.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         int num3 = obj.now_zodiac;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         int num4 = obj.now_zodiac_info;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num4, dest);
         int num5 = obj.life;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num5, dest);
         int num6 = obj.today_stars;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num6, dest);
         // The buff entries are field 7 and follow the six scalar fields. Fields are written in
         // ascending number order, with extension data last.
@@ -714,7 +714,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                             // HasSubValue turns false at the end of the length prefix. The loop
                             // therefore stops at the packed block's boundary, not at the end of
                             // the message, and an empty packed block adds no values.
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
                                 today_zodiac.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
                         }
@@ -848,7 +848,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (obj.GetType() != typeof(PBMessage.Zodiac_open_score_reward_response))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Zodiac_open_score_reward_response), obj.GetType());
         int num2 = obj.score;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         // has_got_reward is written unpacked after the score. An empty list produces no field 2,
         // the same as null.
@@ -861,7 +861,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                 while (en.MoveNext())
                 {
                     int c = en.Current;
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(c, dest);
                 }
             }
@@ -919,7 +919,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
                         else
                         {
                             SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
                                 has_got_reward.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
                         }

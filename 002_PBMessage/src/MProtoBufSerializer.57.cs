@@ -42,7 +42,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 				{
 					List<PBPair> list6 = list5;
 					SubItemToken token5 = ProtoReader.StartSubItem(source);
-					PBPair item6 = Read(null, source);
+					PBPair item6 = Read((PBPair)null, source);
 					ProtoReader.EndSubItem(token5, source);
 					list6.Add(item6);
 				}
@@ -63,7 +63,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 				{
 					List<PBPair> list4 = list3;
 					SubItemToken token3 = ProtoReader.StartSubItem(source);
-					PBPair item4 = Read(null, source);
+					PBPair item4 = Read((PBPair)null, source);
 					ProtoReader.EndSubItem(token3, source);
 					list4.Add(item4);
 				}
@@ -132,7 +132,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
 				{
 					List<PBPair> list2 = list;
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					PBPair item = Read(null, source);
+					PBPair item = Read((PBPair)null, source);
 					ProtoReader.EndSubItem(token, source);
 					list2.Add(item);
 				}

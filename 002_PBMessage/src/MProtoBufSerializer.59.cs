@@ -9,7 +9,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
     /// the result of that read. Each key from 0 to 569 maps to exactly one message type. Any key
     /// outside that range makes the method return null without reading from source.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {
         // The key is a plain position, not a protobuf field number or a wire tag, and no type
         // information is checked against it. Inserting, removing or reordering a case changes

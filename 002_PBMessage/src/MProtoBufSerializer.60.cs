@@ -1,7 +1,6 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
 using PBMessage;
-using PBConfig;
 public sealed partial class MProtoBufSerializer : TypeModel
 {
     /// <summary>

@@ -18,7 +18,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         int num = obj.lv;
         // Field 1 with varint wire type gives the header byte 08. Field 2 gives 10 and field 3
         // gives 18.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // WriteInt32 uses a plain varint, not zigzag. A small value such as lv 5 takes one byte
         // after the header (08 05). A value of 300 takes two bytes (AC 02), and any negative value
         // takes ten.
@@ -73,7 +73,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         // elevate is always written, so false appears on the wire as 08 00 rather than being left
         // out.
         bool flag = obj.elevate;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(flag, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -112,12 +112,12 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Ele_Tujian_upExp_response))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Ele_Tujian_upExp_response), ((object) obj).GetType());
         int num1 = obj.lv;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         // exp goes after lv so that fields appear in ascending number order. Readers accept either
         // order.
         int num2 = obj.exp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -160,15 +160,15 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Elemental_add_exp_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_add_exp_request), ((object) obj).GetType());
         int num1 = obj.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = obj.itemId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         // num is written even when zero, so a request for zero items is still distinguishable from
         // one that lacks field 3 only by extension data, not by the field itself.
         int num3 = obj.num;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -217,15 +217,15 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Elemental_add_exp_response))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_add_exp_response), ((object) obj).GetType());
         int num1 = obj.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = obj.level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         // Level and exp are sent together so the receiver can apply both from a single message. A
         // negative exp would cost ten bytes on the wire.
         int num3 = obj.exp;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -276,11 +276,11 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Elemental_add_fighting_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_add_fighting_request), ((object) obj).GetType());
         int num1 = obj.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         // type is always written, unlike index below, so a zero type is still present on the wire.
         int num2 = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         int num3 = obj.index;
         // index is written only when it is nonzero, so a zero index and a missing index produce
@@ -288,7 +288,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         // example, elementalId 7, type 2, index 0 encodes as 08 07 10 02 and nothing more.
         if (num3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
@@ -340,10 +340,10 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Elemental_cancel_fighting_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_cancel_fighting_request), ((object) obj).GetType());
         int num1 = obj.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         int num3 = obj.index;
         // Same rule as the add request: a zero index is left off the wire. A reader that fills a
@@ -351,7 +351,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         // that object already held.
         if (num3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
@@ -401,7 +401,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Elemental_create_add_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_create_add_request), ((object) obj).GetType());
         int num = obj.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -497,7 +497,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Elemental_Forget_Skill_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_Forget_Skill_request), ((object) obj).GetType());
         int num = obj.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -540,7 +540,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         // carries only extension data, and it may be empty.
         if (num1 != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num1, dest);
         }
         int num2 = obj.eleIdB;
@@ -548,7 +548,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
         // reader must not assume the fields arrive as a pair.
         if (num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
@@ -595,7 +595,7 @@ public sealed partial class MProtoBufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_skill_pool_add_request), ((object) obj).GetType());
         // skillId is always written, so a skill id of 0 is present as 08 00.
         int num = obj.skillId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -634,11 +634,11 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Elemental_studySkill_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_studySkill_request), ((object) obj).GetType());
         int num1 = obj.elementalId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         // Field order matches the number order: elementalId is field 1 and skillId is field 2.
         int num2 = obj.skillId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -683,11 +683,11 @@ public sealed partial class MProtoBufSerializer : TypeModel
         if (((object) obj).GetType() != typeof(PBMessage.Elemental_Talend_Start_request))
             TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Elemental_Talend_Start_request), ((object) obj).GetType());
         int num1 = obj.eleId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         // skillId is field 2 here, after eleId as field 1, and both are always written.
         int num2 = obj.skillId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }

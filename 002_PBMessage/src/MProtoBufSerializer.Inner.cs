@@ -57,7 +57,8 @@ private static global::PBMessage.Guild_Search_response Read(global::PBMessage.Gu
     }
 
     // An empty payload still produces a new instance, so this method never returns null.
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Search_response(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Search_response(), source);
+    return obj;
 }
 private static void Write(global::PBMessage.Guild_Send_Mail_All_request obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -85,7 +86,7 @@ private static global::PBMessage.Guild_Send_Mail_All_request Read(global::PBMess
                 if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Send_Mail_All_request(), source);
                 var tmp1 = source.ReadString();
                 // The null check keeps any existing content if ReadString yields null.
-                if (tmp1 is not null) obj.content = tmp1;
+                if (tmp1 != null) obj.content = tmp1;
                 break;
             default:
                 if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Send_Mail_All_request(), source);
@@ -94,7 +95,9 @@ private static global::PBMessage.Guild_Send_Mail_All_request Read(global::PBMess
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Send_Mail_All_request(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Send_Mail_All_request(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Guild_Set_Condition_request obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -139,7 +142,8 @@ private static global::PBMessage.Guild_Set_Condition_request Read(global::PBMess
 
     // A message with no fields yields limit_lv and is_auto as the type's initial values, since
     // nothing is assigned.
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Set_Condition_request(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Set_Condition_request(), source);
+    return obj;
 }
 private static void Write(global::PBMessage.Guild_Shop_Buy_request obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -178,7 +182,9 @@ private static global::PBMessage.Guild_Shop_Buy_request Read(global::PBMessage.G
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Shop_Buy_request(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Shop_Buy_request(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Guild_Tech_Up_Lv_request obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -207,7 +213,9 @@ private static global::PBMessage.Guild_Tech_Up_Lv_request Read(global::PBMessage
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Tech_Up_Lv_request(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Tech_Up_Lv_request(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Guild_Up_Level_request obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -236,7 +244,9 @@ private static global::PBMessage.Guild_Up_Level_request Read(global::PBMessage.G
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Up_Level_request(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Up_Level_request(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Guild_Update_Logo_request obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -266,7 +276,9 @@ private static global::PBMessage.Guild_Update_Logo_request Read(global::PBMessag
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Update_Logo_request(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Update_Logo_request(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Guild_Update_Name_request obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -290,7 +302,7 @@ private static global::PBMessage.Guild_Update_Name_request Read(global::PBMessag
                 if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Update_Name_request(), source);
                 var tmp1 = source.ReadString();
                 // A name sent as an empty string is stored as empty, not treated as absent.
-                if (tmp1 is not null) obj.name = tmp1;
+                if (tmp1 != null) obj.name = tmp1;
                 break;
             default:
                 if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Update_Name_request(), source);
@@ -299,7 +311,9 @@ private static global::PBMessage.Guild_Update_Name_request Read(global::PBMessag
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Update_Name_request(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Update_Name_request(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Guild_Update_Notice_request obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -323,7 +337,7 @@ private static global::PBMessage.Guild_Update_Notice_request Read(global::PBMess
                 if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Update_Notice_request(), source);
                 var tmp1 = source.ReadString();
                 // notice follows the same rule: null is never assigned, and empty is kept.
-                if (tmp1 is not null) obj.notice = tmp1;
+                if (tmp1 != null) obj.notice = tmp1;
                 break;
             default:
                 if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Update_Notice_request(), source);
@@ -332,7 +346,9 @@ private static global::PBMessage.Guild_Update_Notice_request Read(global::PBMess
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Guild_Update_Notice_request(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Guild_Update_Notice_request(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Handbook_achievement_open_response obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -351,7 +367,7 @@ private static void Write(global::PBMessage.Handbook_achievement_open_response o
     var tmp3 = obj.complete_achievement;
     // Null skips the field entirely. The ints are written unpacked, with one header per value: [3,
     // 5] becomes 0x10 0x03 0x10 0x05.
-    if (tmp3 is not null)
+    if (tmp3 != null)
     {
         foreach (var val3 in tmp3)
         {
@@ -419,7 +435,9 @@ private static global::PBMessage.Handbook_achievement_open_response Read(global:
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Handbook_achievement_open_response(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Handbook_achievement_open_response(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Handbook_daily_open_response obj, global::ProtoBuf.ProtoWriter dest)
 {
@@ -440,7 +458,7 @@ private static void Write(global::PBMessage.Handbook_daily_open_response obj, gl
         }
     }
     var tmp4 = obj.can_get_schedule_reward;
-    if (tmp4 is not null)
+    if (tmp4 != null)
     {
         foreach (var val4 in tmp4)
         {
@@ -452,7 +470,7 @@ private static void Write(global::PBMessage.Handbook_daily_open_response obj, gl
         }
     }
     var tmp5 = obj.today_score_reward;
-    if (tmp5 is not null)
+    if (tmp5 != null)
     {
         foreach (var val5 in tmp5)
         {
@@ -461,7 +479,7 @@ private static void Write(global::PBMessage.Handbook_daily_open_response obj, gl
         }
     }
     var tmp6 = obj.has_score_reward;
-    if (tmp6 is not null)
+    if (tmp6 != null)
     {
         foreach (var val6 in tmp6)
         {
@@ -569,7 +587,9 @@ private static global::PBMessage.Handbook_daily_open_response Read(global::PBMes
         }
     }
 
-    return obj ?? global::ProtoBuf.ProtoReader.NoteObject(new global::PBMessage.Handbook_daily_open_response(), source);
+    if (obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PBMessage.Handbook_daily_open_response(), source);
+
+    return obj;
 }
 private static void Write(global::PBMessage.Handbook_info_response obj, global::ProtoBuf.ProtoWriter dest)
 {

@@ -22,7 +22,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		id = value.id;
 		// A field key is (field number << 3) | wire type. Field 1 as Varint is 0x08, and field 1
 		// as String (length-delimited) is 0x0A.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// The value is written even when it is zero, so the field is always present on the wire. A
 		// negative int32 is sign-extended and takes 10 bytes; -1 becomes ten bytes, not one.
 		ProtoWriter.WriteInt32(id, writer);
@@ -79,7 +79,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		}
 		int id;
 		id = value.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
 		// A null sub-message is left out entirely. After a read, the member keeps whatever it
 		// already held.
@@ -173,21 +173,21 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		}
 		int status;
 		status = value.status;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(status, writer);
 		int id;
 		id = value.id;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
 		int openfun;
 		openfun = value.openfun;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(openfun, writer);
 		int time;
 		// Unlike the other fields, time is omitted when it is 0. A reader then keeps its own
 		// current value, which is 0 for a new instance.
 		if ((time = value.time) != 0) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(time, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -254,7 +254,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		}
 		int id;
 		id = value.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
 		ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -310,15 +310,15 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		}
 		int myrank;
 		myrank = value.my_rank;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(myrank, writer);
 		int myvalue;
 		myvalue = value.my_value;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(myvalue, writer);
 		int time;
 		time = value.time;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(time, writer);
 		List<PBActRankConfig> configs;
 		if ((configs = value.configs) != null) {
@@ -338,7 +338,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 				while (enumerator3.MoveNext()) {
 					// Int lists are written unpacked, with one key per element. Three items cost
 					// three keys plus three varints.
-					ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(enumerator3.Current, writer);
 				}
 			}
@@ -437,7 +437,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 					// Inside a packed block, values are read until its length is used up. An empty
 					// block adds nothing but still leaves the list non-null.
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+					while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
 						value.status.Add(reader.ReadInt32());
 					}
 					ProtoReader.EndSubItem(token, reader);
@@ -468,7 +468,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		}
 		int itemType;
 		itemType = value.type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(itemType, writer);
 		List<PBActRank> ranks;
 		if ((ranks = value.ranks) != null) {
@@ -542,7 +542,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		if ((ids = value.ids) != null) {
 			using (List<int>.Enumerator enumerator = ids.GetEnumerator()) {
 				while (enumerator.MoveNext()) {
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(enumerator.Current, writer);
 				}
 			}
@@ -572,7 +572,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 					} while (reader.TryReadFieldHeader(fieldNumber));
 				} else {
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+					while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
 						value.ids.Add(reader.ReadInt32());
 					}
 					ProtoReader.EndSubItem(token, reader);
@@ -603,11 +603,11 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		}
 		int index;
 		index = value.index;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(index, writer);
 		int id;
 		id = value.id;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
 		ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -719,7 +719,7 @@ public sealed partial class MProtoBufSerializer : TypeModel {
 		}
 		long id;
 		id = value.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// The id is an int64 varint. Positive ids up to 2^63-1 take at most 9 bytes, and negative
 		// ids take 10.
 		ProtoWriter.WriteInt64(id, writer);

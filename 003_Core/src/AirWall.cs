@@ -1,6 +1,4 @@
-using Core.Utils;
 using Fight.Core;
-using Core.Data;
 using UnityEngine;
 using System.Collections.Generic;
 using Core;

@@ -6,7 +6,7 @@ public class AreaCheckCube : AreaCheckBase
 {
     private Vector3 size;
     private float m_offAngle;
-    public void StartCheck(Transform target, Vector3 size, Vector3 offPosition, float offAngle, System.Action<List<Entity>> checkDoneHandler)
+    public void StartCheck(Transform target, Vector3 size, Vector3 offPosition, float offAngle, System.Action<List<Entity>> checkDoneHandler = null)
     {
         this.checkDoneHandler = checkDoneHandler;
         areaTarget = target;

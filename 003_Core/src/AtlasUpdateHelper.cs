@@ -5,7 +5,6 @@ using System.IO;
 using System.Collections;
 using System.Xml.Serialization;
 using Core.Manager;
-using Core.Components;
 using Fight.Core;
 using Root;
 
@@ -54,7 +53,7 @@ public class AtlasUpdateHelper : UnityEngine.MonoBehaviour
 
     private void LoadAtlas()
 	{
-        foreach (KeyValuePair<string, Core.Manager.UpdateHelper.FileInfo> kvp in m_xmlDic)
+        foreach (KeyValuePair<string, UpdateHelper.FileInfo> kvp in m_xmlDic)
         { 
             string assetName = kvp.Key;
             // The asset name is passed as user state so the callback knows which file to write.

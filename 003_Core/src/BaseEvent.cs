@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using UnityEngine;
 using Fight.Core;
-using Fight.Core.UnityScript;
 
 /// <summary>
 /// Base of every skill step. Steps chain through nextEventParamDic: when this step's valuePack

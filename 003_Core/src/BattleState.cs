@@ -4,7 +4,7 @@ using UnityEngine;
 using PBMessage;
 using Fight.Core;
 using Core.Manager;
-using DBTables;
+using static DBTables;
 
 /// <summary>
 /// 战斗状态

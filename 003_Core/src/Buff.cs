@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DBTables;
+using static DBTables;
 using Core.Manager;
 using Fight.Core;
 using UnityEngine;

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DBTables;
+using static DBTables;
 using Fight.Core;
-using Models;
 using Core.Manager;
 using UnityEngine;
 

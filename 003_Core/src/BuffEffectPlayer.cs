@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Fight.Core;
 using Core.Manager;
-using Skill.Core;
 
 /// <summary>
 /// Plays a buff's start, loop and end visual effects on the target and keeps them attached to the

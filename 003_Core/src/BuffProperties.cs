@@ -1,15 +1,14 @@
 using Fight.Core;
 using System.Collections.Generic;
 
-/// <summary>
-/// The values skip 1.
-/// </summary>
 public enum BuffOverlayType
 {
     ReplaceWeaker = 0, //替换弱效果的
+    TopmostOneByStep = 1,
     NoLimit = 2,        //无限叠加效果
     OverlayNotRelay = 3, //可叠加效果
     OverlayNotRelayDiffCaster = 4, //可叠加效果不同施放者
+    Overlay = 5,
 }
 
 /// <summary>

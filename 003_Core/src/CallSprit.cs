@@ -1,5 +1,5 @@
 using Core.Manager;
-using DBTables;
+using static DBTables;
 using Fight.Core;
 using UnityEngine;
 

@@ -4,7 +4,6 @@ using UnityEngine;
 using PBMessage;
 using Fight.Core;
 using Core.Manager;
-using DBTables;
 
 public class CallSpritAutoBattleState : CallSpritBattleState
 {

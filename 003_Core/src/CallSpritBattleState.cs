@@ -3,7 +3,7 @@ using UnityEngine;
 using PBMessage;
 using Fight.Core;
 using Core.Manager;
-using DBTables;
+using static DBTables;
 
 public class CallSpritBattleState : BattleState
 {

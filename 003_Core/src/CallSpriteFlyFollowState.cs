@@ -2,7 +2,6 @@ using UnityEngine;
 using PBMessage;
 using Fight.Core;
 using Core.Manager;
-using DBTables;
 
 public class CallSpriteFlyFollowState : IFSMState
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using Fight.Core;
-using Core.Module;
 using Core.Manager;
-using Core.ConstStrings;
 
 /// <summary>
 /// 召唤兽跑回主人附近状态

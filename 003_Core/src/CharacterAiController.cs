@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Core.Manager;
 using Fight.Core;
-using SkillEditor;
 using UnityEngine;
 
 public class CharacterAiController

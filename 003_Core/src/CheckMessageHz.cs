@@ -1,9 +1,7 @@
 using Core.Manager;
-using Foundation.Log;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Core.Protocol;
 
 /// <summary>
 /// 消息总表

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.IO;
 using System.Collections;
-using Core.Lib;
 
 /// <summary>
 /// Animates _multiply1 of the Custom/RimLight shader along curve, restarting every durationTime

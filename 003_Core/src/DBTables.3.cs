@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using MProtoBuf ;
 using System.Security.Cryptography;
 
 public partial class DBTables{   

@@ -1,8 +1,9 @@
 using System;
 using Fight.Core;
-using Fight.Core.Manager;
+using Core.Manager;
 using PBMessage;
 using UnityEngine;
+using static GlobeDefine;
 
 /// <summary>
 /// Applies a skill hit to every target: hit reaction, knockback movement, buff and skill triggers,

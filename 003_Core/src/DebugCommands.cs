@@ -3,7 +3,6 @@ using Fight.Core;
 using PBMessage;
 using Core.Manager;
 using System.Collections.Generic;
-using Core.Data;
 
 public class DebugCommands : MonoBehaviour {
 

@@ -13,10 +13,10 @@ public class DirectionChangeEvent : RequiredTargetEvent
 		base.StartEvent(parent);
 		float speed = (float)GetProperty("Speed");
 		float num = (float)GetProperty("Duration");
-		Fight.Core.RotateType rotateType = (Fight.Core.RotateType)((int)GetProperty("RotateType"));
+		RotateType rotateType = (RotateType)((int)GetProperty("RotateType"));
 		// Random rotation needs its point from a parent RandomPointEvent; under any other parent
 		// the event logs an error and ends.
-		if (rotateType == Fight.Core.RotateType.Random)
+		if (rotateType == RotateType.Random)
 		{
 			if (Parent is RandomPointEvent)
 			{
@@ -25,7 +25,7 @@ public class DirectionChangeEvent : RequiredTargetEvent
 			}
 			else
 			{
-				global::Debug.LogError("This option is only supported 'Random Point Event'!!!");
+				Debug.LogError("This option is only supported 'Random Point Event'!!!");
 				SetDone();
 			}
 		}
@@ -67,7 +67,7 @@ public class DirectionChangeEvent : RequiredTargetEvent
 	protected override void InitProperties()
 	{
 		base.InitProperties();
-		DefineProperty("RotateType", typeof(Fight.Core.RotateType), Fight.Core.RotateType.StopWhileArrive);
+		DefineProperty("RotateType", typeof(RotateType), RotateType.StartRotatToTarget);
 		DefineProperty("Duration", typeof(float), 0f);
 		DefineProperty("Speed", typeof(float), 0f);
 	}

@@ -1,7 +1,6 @@
 using Fight.Core;
-using Fight.Core.Manager;
+using Core.Manager;
 using PBMessage;
-using UI;
 using UnityEngine;
 using System;
 
@@ -59,7 +58,7 @@ public class DisplacementManager
     }
 
     public void StartLineMove(Entity target, Entity source, int skillId, Vector3 direction, float xDistance, AnimationCurve xCurve,
-        float yDistance, AnimationCurve yCurve, float zDistance, AnimationCurve zCurve, float duration, Action<object> doneHandler, object param, bool targetCheck, Fight.IgnoreRigidColliderType ignoreRigidColliderType)
+        float yDistance, AnimationCurve yCurve, float zDistance, AnimationCurve zCurve, float duration, Action<object> doneHandler, object param, bool targetCheck, IgnoreRigidColliderType ignoreRigidColliderType)
     {
         CheckDone();
 
@@ -73,7 +72,7 @@ public class DisplacementManager
     }
 
     public void StartPositionMove(Entity target, Entity source, int skillId, Vector3 endPosition, float duration, AnimationCurve curve, Vector3 endOffPosition,
-        float yDistance, AnimationCurve yCurve, Action<object> doneHandler, object param, Fight.IgnoreRigidColliderType ignoreRigidColliderType)
+        float yDistance, AnimationCurve yCurve, Action<object> doneHandler, object param, IgnoreRigidColliderType ignoreRigidColliderType)
     {
         CheckDone();
 
@@ -82,7 +81,7 @@ public class DisplacementManager
         currentMove = positionMove;
     }
 
-    public void StartDirectionMove(Entity target, Entity source, int skillId, Vector3 direction, float speed, float duration, Vector3 endOffPosition, Action<object> doneHandler, object param, Fight.IgnoreRigidColliderType ignoreRigidColliderType)
+    public void StartDirectionMove(Entity target, Entity source, int skillId, Vector3 direction, float speed, float duration, Vector3 endOffPosition, Action<object> doneHandler, object param, IgnoreRigidColliderType ignoreRigidColliderType)
     {
         CheckDone();
         DirectionMoveDisplacement directionMove = directionMovePool.GetItem() as DirectionMoveDisplacement;
@@ -91,7 +90,7 @@ public class DisplacementManager
     }
 
     public void StartFollowMove(Entity target, Entity source, int skillId, Entity followTarget, bool followY, float angleSpeed, float speed,
-                                float duration, Vector3 endOffPosition, Action<object> doneHandler, object param, Fight.IgnoreRigidColliderType ignoreRigidColliderType)
+                                float duration, Vector3 endOffPosition, Action<object> doneHandler, object param, IgnoreRigidColliderType ignoreRigidColliderType)
     {
         CheckDone();
         FollowMoveDisplacement followMove = followMovePool.GetItem() as FollowMoveDisplacement;
@@ -136,8 +135,8 @@ public class DisplacementManager
             // Reports only entities with a server id, and never skill departures.
             if (currentMove.m_target.GID > 0 && currentMove.m_target.ItemType != EntityType.DEPARTURE_SKILL)
             {
-                if (currentMove.Source == Fight.Core.Manager.ISingleton<EntityManager>.Instance.mainRole  ||
-                   (Fight.Core.Manager.ISingleton<EntityManager>.Instance.mainRole.GetCalledSprits().Find(x => x.guid == currentMove.Source.GID) != null ||
+                if (currentMove.Source == Core.Manager.ISingleton<EntityManager>.Instance.mainRole  ||
+                   (Core.Manager.ISingleton<EntityManager>.Instance.mainRole.GetCalledSprits().Find(x => x.guid == currentMove.Source.GID) != null ||
                      currentMove.Source is Monster && Utility.IsClientMonster(currentMove.Source)
                    ))
                 {

@@ -89,7 +89,7 @@ public class EffectManager
     /// Requests for an effect that is still loading are queued per path, and all of them are
     /// answered when the asset arrives. Each request still calls LoadAsset.
     /// </summary>
-    public static void CreateEffect(string effectName,CacheType chacheType, Action<GameObject,object> onLoaded,object param)
+    public static void CreateEffect(string effectName,CacheType chacheType, Action<GameObject,object> onLoaded,object param = null)
     {
         if (effectDic.ContainsKey(effectName))
         {

@@ -6,7 +6,6 @@ using System.Reflection;
 using UnityEngine;
 using Core.Base;
 using Core.Manager;
-using Core.Input;
 using Fight.Core;
 
 public class EffectMgr : ISingleton<EffectMgr>

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Fight.Core;
 using Core.Manager;
-using DBTables;
+using static DBTables;
+using static GlobeDefine;
 
 public class EntityFactory
 {

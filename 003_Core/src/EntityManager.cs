@@ -4,8 +4,8 @@ using Core.Manager;
 using System.Collections.Generic;
 using Fight.Core;
 using System;
-using GlobeDefine;
-using DBTables;
+using static GlobeDefine;
+using static DBTables;
 using PBMessage;
 
 /// <summary>

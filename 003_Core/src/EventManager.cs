@@ -38,7 +38,7 @@ public class EventManager
         
     }
 
-    public void AddListener<T>(EventCallBack cb, long key) where T : EventArgs
+    public void AddListener<T>(EventCallBack cb, long key = -1) where T : EventArgs
     {
         Type eventTp = typeof(T);
         if (!eventListeners_.ContainsKey(eventTp))
@@ -69,7 +69,7 @@ public class EventManager
         eventListeners_.Clear();
     }
 
-    public void RemoveListener<T>(EventCallBack cb, long key) where T : EventArgs
+    public void RemoveListener<T>(EventCallBack cb, long key = -1) where T : EventArgs
     {
         Type eventTp = typeof(T);
         if (!eventListeners_.ContainsKey(eventTp) || !eventListeners_[eventTp].ContainsKey(key))
@@ -95,7 +95,7 @@ public class EventManager
     /// Key listeners run first, then global ones (key -1); any exception stops the remaining
     /// callbacks and is logged, not rethrown.
     /// </summary>
-    public void Trigger<T>(T e, long key) where T : EventArgs
+    public void Trigger<T>(T e, long key = -1) where T : EventArgs
     {
         try
         {

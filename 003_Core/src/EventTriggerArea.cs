@@ -1,9 +1,8 @@
 using UnityEngine;
-using NetHelp;
-using DBTables;
+using static DBTables;
 using Core.Manager;
 using Fight.Core;
-using Models;
+using static Fight.Core.Models;
 using System;
 
 /// <summary>

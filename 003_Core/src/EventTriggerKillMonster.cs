@@ -1,10 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NetHelp;
-using DBTables;
+using static DBTables;
 using Core.Manager;
 using Fight.Core;
-using Models;
+using static Fight.Core.Models;
 using System;
 
 public class KillMonster

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Core.Manager;
+using Fight.Core;
 /// <summary>
 /// Trigger that fires a tutorial step once when the main role walks within radius of a configured
 /// map area point.

@@ -2,6 +2,7 @@ using Core.Manager;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using Fight.Core;
 
 /// <summary>
 /// Routes the main role along chains of flight points between islands and finds which island area a
@@ -406,7 +407,7 @@ public class FlyPointManager : ISingleton<FlyPointManager> {
 
                 if (ret == MoveResult.REACH || ret == MoveResult.FAIL) {     // 到达终点了
                     Models.playerModel.IsAutoMoveing = false;
-                    (EntityManager.Instance.mainRole.GetAI().AutoSelect as Fight.Core.AutoSelectTarget).isCanAutoMove = false;
+                    (EntityManager.Instance.mainRole.GetAI().AutoSelect as SkillAutoSelectTarget).isCanAutoMove = false;
                     ISingleton<FlyPointManager>.Instance.Finish();
                 }
             });

@@ -21,7 +21,7 @@ public class FollowMoveDisplacement : IDisplacement
     private bool followY = false;
     private ROTATE_DIRECTION rotateDir = ROTATE_DIRECTION.CLOCKWISE;
     public void StartMove(Entity target, Entity source, int skillId, Entity followTarget, bool _followY, float angleSpeed, float speed,
-                          float duration, Vector3 endOffPosition, Action<object> doneHandler, object param, Fight.IgnoreRigidColliderType ignoreRigidColliderType)
+                          float duration, Vector3 endOffPosition, Action<object> doneHandler, object param, IgnoreRigidColliderType ignoreRigidColliderType)
     {
         this.SkillId = skillId;
         this.ignoreRigidColliderType = ignoreRigidColliderType;
@@ -75,7 +75,7 @@ public class FollowMoveDisplacement : IDisplacement
                 // Computed but unused, and it ignores speedRate, unlike the distance step.
                 float deltaRateAngle = angleSpeed * Time.fixedDeltaTime;
 
-                Vector3 chest2FollowTarget = Fight.Core.Bones.GetMountPoint(followTarget, Fight.MountPoint.Chest).position + endOffPosition - m_target.Position;
+                Vector3 chest2FollowTarget = Bones.GetMountPoint(followTarget, MountPoint.Chest).position + endOffPosition - m_target.Position;
 
 
                 Vector3 tempNormalNotY = chest2FollowTarget;

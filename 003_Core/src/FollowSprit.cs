@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using DBTables;
+using static DBTables;
 using Core.Manager;
 using Fight.Core;
 

@@ -1,3 +1,5 @@
+using Fight.Core;
+
 /// <summary>
 /// Follows its owner's owner and turns its own AI off when that entity is destroyed.
 /// </summary>

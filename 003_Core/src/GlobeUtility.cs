@@ -3,11 +3,10 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 using System.IO;
 using System;
-using Protocol.Packet;
-using Protocol.Data;
 using System.Security.Cryptography;
-using GlobeDefine;
-using ProjectDll;
+using static GlobeDefine;
+using Fight.Core;
+using Core.Manager;
 
 class WordGroup
 {

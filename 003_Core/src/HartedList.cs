@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 using Fight.Core;
 using Fight;
-using Fight.Core.Manager;
 
 /// <summary>
 /// One threat entry; Weight sets its rank, the highest weight coming first.

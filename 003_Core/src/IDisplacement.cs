@@ -12,7 +12,7 @@ public class IDisplacement
     public int SkillId = 0;
     public bool started = false;
     public bool done = false;
-    public Fight.IgnoreRigidColliderType ignoreRigidColliderType = Fight.IgnoreRigidColliderType.None;
+    public IgnoreRigidColliderType ignoreRigidColliderType = IgnoreRigidColliderType.None;
 
     /// <summary>
     /// Each call moves the baseline, so two calls in a row return zero the second time.

@@ -135,7 +135,7 @@ public class IMoveBehaviour
         m_owner.LookAt(target);
 
         // If the move is refused, the collision response runs instead.
-        if (!m_owner.SetPosition(target, ChangePositionType.PathFinding, true, Fight.IgnoreRigidColliderType.UnrealRigidColliderSenior))
+        if (!m_owner.SetPosition(target, ChangePositionType.PathFinding, true, IgnoreRigidColliderType.UnrealRigidColliderSenior))
         {
             m_owner.CollisionTest();
         }
@@ -146,7 +146,7 @@ public class IMoveBehaviour
     {
         if (m_owner.ItemType == EntityType.MAIN_ROLE && !m_owner.IsFlying)
         {
-            Fight.Core.Manager.ISingleton<Fight.Core.Manager.CommandManager>.Instance.Notify("c263");
+            Core.Manager.ISingleton<Core.Manager.CommandManager>.Instance.Notify("c263");
         }
     }
 

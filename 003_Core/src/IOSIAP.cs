@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Core.Manager;
+using Fight.Core;
 
 public class IOSIAP : MonoBehaviour
 {

@@ -1,9 +1,8 @@
 using UnityEngine;
-using Fight.Spell;
 using Core.Manager;
 using System;
 using System.Collections.Generic;
-using DBTables;
+using static DBTables;
 using Fight.Core;
 using Core.Base;
 

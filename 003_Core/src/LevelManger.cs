@@ -4,11 +4,7 @@ using System.Collections.Generic;
 using Fight.Core;
 using Core.Manager;
 using Core.Base;
-using Core.Battle.DataType;
 using LuaInterface;
-using Core.Command;
-using Core.Procotol;
-using Core.Const;
 
 /// <summary>
 /// Sorts story triggers by type, creates the trigger objects for the current map and moves the

@@ -3,7 +3,6 @@ using Fight.Core;
 using System;
 using System.Collections.Generic;
 using Core.Manager;
-using Core.Const;
 
 /// <summary>
 /// Keeps arena scores by entity guid and shows them on role life bars only while the current scene

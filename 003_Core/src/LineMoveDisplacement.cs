@@ -31,7 +31,7 @@ public class LineMoveDisplacement : IDisplacement
     public void StartMove(Entity target, Entity source, int skillId, Vector3 direction,
         float xDistance, AnimationCurve xCurve, float yDistance, AnimationCurve yCurve,
         float zDistance, AnimationCurve zCurve, float duration, Action<object> doneHandler,
-        object param, bool targetCheck, Fight.IgnoreRigidColliderType ignoreType)
+        object param, bool targetCheck, IgnoreRigidColliderType ignoreType)
     {
         this.SkillId = skillId;
         this.ignoreRigidColliderType = ignoreType;

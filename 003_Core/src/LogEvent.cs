@@ -1,4 +1,5 @@
 using Fight.Core;
+using UnityMock;
 /// <summary>
 /// Writes the Target text with the real time since startup, to help trace event timing.
 /// </summary>

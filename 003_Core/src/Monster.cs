@@ -2,9 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using Fight.Core;
-using DBTables;
-using TableCell;
-using GlobeDefine;
+using static DBTables;
+using static GlobeDefine;
 
 
 public class Monster : global::Fight.Core.Entity
@@ -30,7 +29,7 @@ public class Monster : global::Fight.Core.Entity
             m_defaultModelScale = 1.0f;
         // Only the two relevance attack modes join the hate group channel, so one hit monster can
         // pull its group onto the attacker.
-        if (m_data.attackMode == Fight.Core.AttackModel.InitiativeRelevance || m_data.attackMode == Fight.Core.AttackModel.PassRelevance)
+        if (m_data.attackMode == AttackModel.InitiativeRelevance || m_data.attackMode == AttackModel.PassRelevance)
         {
             EventManager.Instance.AddListener<Event_MonsterBeAttacked>(OnMonsterBeDamaged, m_data.hateGroup);
         }
@@ -88,7 +87,7 @@ public class Monster : global::Fight.Core.Entity
         }
         // Must match the listener condition in Init, since the listener is keyed by hateGroup;
         // removal happens before base.Dispose.
-        if (m_data != null && m_data.attackMode == Fight.Core.AttackModel.InitiativeRelevance || m_data.attackMode == Fight.Core.AttackModel.PassRelevance)
+        if (m_data != null && m_data.attackMode == AttackModel.InitiativeRelevance || m_data.attackMode == AttackModel.PassRelevance)
         {
             EventManager.Instance.RemoveListener<Event_MonsterBeAttacked>(OnMonsterBeDamaged, m_data.hateGroup);
         }
@@ -147,8 +146,8 @@ public class Monster : global::Fight.Core.Entity
         float dist = Vector3DistExt.DistanceXZ(this, evt.En) - evt.En.BodyRadius;
         if (evt.En != this && evt.Target != null)
         {
-            if (m_data.attackMode == Fight.Core.AttackModel.InitiativeRelevance ||
-                m_data.attackMode == Fight.Core.AttackModel.PassRelevance)
+            if (m_data.attackMode == AttackModel.InitiativeRelevance ||
+                m_data.attackMode == AttackModel.PassRelevance)
             {
                 if (dist * 100f <= m_data.hateScope)
                 {
@@ -296,9 +295,9 @@ public class Monster : global::Fight.Core.Entity
     public override bool IsClientControl()
     {
         // These scene types always run monster AI on the client.
-        if (global::Core.Manager.ISingleton<global::Core.Manager.SceneManager>.Instance.CurSceneType == global::CopySort.SpriteFairy
-            || global::Core.Manager.ISingleton<global::Core.Manager.SceneManager>.Instance.CurSceneType == global::CopySort.CopyScene
-            || global::Core.Manager.ISingleton<global::Core.Manager.SceneManager>.Instance.CurSceneType == global::CopySort.StoryScen)
+        if (global::Core.Manager.ISingleton<global::Core.Manager.SceneManager>.Instance.CurSceneType == GlobeDefine.CopySort.SpriteFairy
+            || global::Core.Manager.ISingleton<global::Core.Manager.SceneManager>.Instance.CurSceneType == GlobeDefine.CopySort.CopyScene
+            || global::Core.Manager.ISingleton<global::Core.Manager.SceneManager>.Instance.CurSceneType == GlobeDefine.CopySort.StoryScen)
         {
             return true;
         }
@@ -317,7 +316,7 @@ public class Monster : global::Fight.Core.Entity
         {
             return true;
         }
-        if (global::Core.Manager.ISingleton<global::Core.Manager.SceneManager>.Instance.CurSceneType == global::CopySort.NewGuildLevel)
+        if (global::Core.Manager.ISingleton<global::Core.Manager.SceneManager>.Instance.CurSceneType == GlobeDefine.CopySort.NewGuildLevel)
         {
             return Target != null;
         }

@@ -1,8 +1,6 @@
 using Fight.Core;
-using Core.Module;
 using Core.Manager;
 using PBMessage;
-using Core.ConstStrings;
 
 /// <summary>
 /// 怪物野外场景的复位事件

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Fight.Core;
 using System.Collections.Generic;
-using UnityUtility.Tween;
 using System;
 
 [EventTypeDeclare(SkillEventTypeDefine.MoveEvent)]

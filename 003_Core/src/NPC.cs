@@ -1,7 +1,7 @@
 using UnityEngine;
 using Fight.Core;
 using Core.Manager;
-using DBTables;
+using static DBTables;
 
 public class NPC : global::Fight.Core.Entity
 {

@@ -1,3 +1,5 @@
+using Fight.Core;
+
 /// <summary>
 /// NPC switches state only on server robot battle events, not by polling GetNextState.
 /// </summary>

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using LuaInterface;
-using ProtoMessage;
 using Object = UnityEngine.Object;
 /// <summary>
 /// Each translator replays one decoded reply into the script callback as a flat stream of events.

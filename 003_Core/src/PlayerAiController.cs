@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Models;
+using static Fight.Core.Models;
 using Fight.Core;
 using Core.Manager;
 using PBMessage;
-using GlobeDefine;
+using static GlobeDefine;
 
 /// <summary>
 /// Local player controller: joystick input, position reports, taunt handling and following the team

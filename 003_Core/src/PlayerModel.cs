@@ -3,7 +3,7 @@ using PBMessage;
 using System;
 using System.Collections.Generic;
 using Fight.Core;
-using DBTables;
+using static DBTables;
 using Core.Manager;
 using ProtoBuf;
 using System.Linq;

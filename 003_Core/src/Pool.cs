@@ -168,7 +168,7 @@ public class Pool
         this.Init(type, null, 1, isIncrease);
     }
 
-    public Pool(Func<object, object> createFunc, object param, Func<object, bool> releaseFunc)
+    public Pool(Func<object, object> createFunc, object param = null, Func<object, bool> releaseFunc = null)
     {
         this._param = param;
         this._releaseFunc = releaseFunc;

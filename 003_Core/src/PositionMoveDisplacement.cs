@@ -22,7 +22,7 @@ public class PositionMoveDisplacement : IDisplacement
     public void StartMove(Entity target, Entity source, int skillId, Vector3 endPosition, float duration,
         AnimationCurve curve, Vector3 endOffPosition,
         float yDistance, AnimationCurve yCurve,
-        Action<object> doneHandler, object param, Fight.IgnoreRigidColliderType ignoreRigidColliderType)
+        Action<object> doneHandler, object param, IgnoreRigidColliderType ignoreRigidColliderType)
     {
         this.SkillId = skillId;
         this.ignoreRigidColliderType = ignoreRigidColliderType;

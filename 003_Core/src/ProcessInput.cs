@@ -4,6 +4,7 @@ using System;
 using UnityEngine;
 using System.Timers;
 using System.Collections.Generic;
+using static GlobeDefine;
 
 public class ProcessInput : MonoBehaviour
 {

@@ -1,3 +1,5 @@
+using Fight.Core;
+
 /// <summary>
 /// Priority: taunt, then battle if anything is on the hatred list, else idle.
 /// </summary>

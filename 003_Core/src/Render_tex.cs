@@ -1,11 +1,8 @@
 using UnityEngine;
 using System.Collections;
 
-using DBTables;
 using Core;
-using Core.Data;
 using Core.Manager;
-using Core.Resource;
 using Fight.Core;
 
 /// <summary>

@@ -4,13 +4,8 @@ using LuaInterface;
 /// Base for the reply translators. SetTarget casts with "as", so a wrong message type leaves the
 /// target null.
 /// </summary>
-public abstract class ResponseTranslate
+public abstract partial class ResponseTranslate
 {
-
-	public abstract void SetTarget(object target);
-
-	public abstract void Execute(LuaFunction commandFunc);
-
 	/// <summary>
 	/// Null values are dropped here, so callers don't need to check each value.
 	/// </summary>

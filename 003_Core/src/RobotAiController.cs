@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Fight.Core;
-using GlobeDefine;
+using Core.Manager;
+using static GlobeDefine;
 
 public class RobotAiController : CharacterAiController {
 	private int m_nAlertTrapId;

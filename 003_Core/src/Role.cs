@@ -2,10 +2,9 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Fight.Core;
-using GlobeDefine;
-using DBTables;
+using static GlobeDefine;
+using static DBTables;
 using Core.Manager;
-using TableCell;
 
 public class LevelGrowCompare : IComparer<KeyValuePair<int, float>>
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using PBMessage;
 using Fight.Core;
 using System;
-using DBTables;
+using static DBTables;
 using Core.Manager;
 
 public class SceneItemModel : ModelBase
@@ -233,7 +233,7 @@ public class SceneItemModel : ModelBase
                 // 2.5.
                 data.walkSpeed = vo.walk_speed / 100;
                 data.changeAngle = vo.changeAngle;
-                data.circletype = (CircleType)vo.circle;
+                data.circletype = vo.circle;
                 data.isBornEffect = vo.debut;
                 data.monstertype = (MonsterType)vo.identity;
 
@@ -265,7 +265,7 @@ public class SceneItemModel : ModelBase
         else if (type == EntityType.NPC)
         {
             //读表
-            NPC vo = ISingleton<ConfigManager>.Instance.CReadItem<NPC>("NPC", "id", modelId);
+            DBTables.NPC vo = ISingleton<ConfigManager>.Instance.CReadItem<DBTables.NPC>("NPC", "id", modelId);
             if (vo != null)
             {
                 //读表
@@ -784,7 +784,7 @@ public class SceneItemModel : ModelBase
         
 
         //读表
-        NPC npcValue = ISingleton<ConfigManager>.Instance.CReadItem<NPC>("NPC", "id", me.npcID);
+        DBTables.NPC npcValue = ISingleton<ConfigManager>.Instance.CReadItem<DBTables.NPC>("NPC", "id", me.npcID);
         //读表
         if (npcValue != null)
         {

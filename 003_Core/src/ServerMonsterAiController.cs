@@ -60,7 +60,7 @@ public  class ServerMonsterAiController : ServerRoleAiController {
 		if (act.actionType == 7) {
 			// Teleports to the server position (y = 0), then casts chain param1[3] on the entity
 			// with GID param1[4].
-			tu.SetPosition(new Vector3(act.param1[0] / 100f, 0f, act.param1[1] / 100f), ChangePositionType.Teleport);
+			tu.SetPosition(new Vector3(act.param1[0] / 100f, 0f, act.param1[1] / 100f), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
 			tu.SetRotation(act.param1[2] / 100f);
 			long aiId = act.param1[3];
 			long target = act.param1[4];

@@ -1,9 +1,7 @@
 using Core.Manager;
 using Fight.Core;
-using Fight.Core.NewBattle;
 using PBMessage;
 using System.Collections.Generic;
-using UI;
 using UnityEngine;
 
 /// <summary>

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using DBTables;
+using static DBTables;
 using UnityEngine;
-using Models;
-using Core.Event;
+using static Fight.Core.Models;
 using Core.Manager;
 using PBMessage;
 using System.Linq;

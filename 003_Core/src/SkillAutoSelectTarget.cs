@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Core.Manager;
-using Core.Matrix;
 using Fight.Core;
 using PBMessage;
 using UnityEngine;
 using ProtoBuf;
-using GlobeDefine;
+using static GlobeDefine;
 
 
 public class SkillAutoSelectTarget

@@ -7,10 +7,7 @@
 #endregion
 using System;
 using System.Collections.Generic;
-using SYSANIX.Utilities;
 using UnityEngine;
-using PBMsgHandle.MessageVo.SubMsg;
-using PBMessageHandleSystem;
 using System.Reflection;
 using Object = UnityEngine.Object;
 

@@ -3,6 +3,7 @@ using UnityEngine;
 using System;
 using PBMessage;
 using Core.Manager;
+using Fight.Core;
 /// <summary>
 /// Per-entity skill runner. Active skills come from a static pool shared by all entities, keyed by
 /// skill id, and every removal from m_activeSkills must Recycle the skill back into it.

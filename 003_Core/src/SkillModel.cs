@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Core.Manager;
 using Fight.Core;
-using DBTables;
+using static DBTables;
 
 /// <summary>
 /// 技能Model
@@ -107,7 +107,7 @@ public class SkillModel : ModelBase
                 break;
             case Fight.Core.ESpritType.npc:
                 {
-                    NPC npcData = ISingleton<ConfigManager>.Instance.CReadItem<NPC>("NPC", "id", modelId);
+                    DBTables.NPC npcData = ISingleton<ConfigManager>.Instance.CReadItem<DBTables.NPC>("NPC", "id", modelId);
                     if (npcData != null)
                     {
                         set = npcData.skillSet;
@@ -214,7 +214,7 @@ public class SkillModel : ModelBase
                 break;
             case Fight.Core.ESpritType.npc:
                 {
-                    NPC npcData = ISingleton<ConfigManager>.Instance.CReadItem<NPC>("NPC", "id", modelId);
+                    DBTables.NPC npcData = ISingleton<ConfigManager>.Instance.CReadItem<DBTables.NPC>("NPC", "id", modelId);
                     if (npcData != null)
                     {
                         set = npcData.skillSet;

@@ -1,5 +1,4 @@
 using System;
-using DBTables;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System;
 using Core.Manager;
+using UnityMock;
+using Fight.Core;
 
 /// <summary>
 /// Stores packed story bytes, decodes each story on first use, and ticks every playing axis each

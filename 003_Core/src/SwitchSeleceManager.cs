@@ -3,8 +3,6 @@ using Fight.Core;
 using UnityEngine;
 using System.Collections.Generic;
 using Core.Manager;
-using Fight.Utility;
-using ItemDatas;
 
 
 public class SwitchSeleceManager : ISingleton<SwitchSeleceManager>

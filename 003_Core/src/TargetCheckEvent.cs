@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Fight.Core;
+using Core.Manager;
 
 /// <summary>
 /// Finds targets in a sector or cube around a mount point, CheckTimes times spread over

@@ -1,5 +1,4 @@
 using Fight.Core;
-using Fight.Core.Manager;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using Fight.Core;
-using Fight.Core.NewBattle;
 using System.Collections.Generic;
-using DBTables;
+using static DBTables;
 using UnityEngine;
 using Core.Manager;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Core.Manager;
 using Fight.Core;
 using UnityEngine;
-using Core.Map;
-using Core.Log;
 
 public class TrapObject
 {

@@ -8,7 +8,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using SYSANIX.Utilities;
 /// <summary>
 /// Maps each parameter type to a numeric id that is written into the saved bytes, and converts
 /// values of those types to and from their byte form.

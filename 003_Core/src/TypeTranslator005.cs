@@ -8,7 +8,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using SYSANIX.Utilities;
 
 /// <summary>
 /// Same role as TypeTranslator004, but with a different registration order. RotateDirection,

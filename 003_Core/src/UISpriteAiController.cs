@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DBTables;
 using Core.Manager;
 using Fight.Core;
 

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic; 
 using Core.Manager; 
 using Core.Base; 
-using DBTables; 
+using static DBTables; 
 using Core; 
 using Fight.Core;
 

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using Core.Manager;
 using System;
 using System.Security.Cryptography;
-using PureMVC.Interfaces;
-using PureMVC.Patterns;
 using Core;
 using Fight.Core;
+using static GlobeDefine;
 
 public class Utility
 {

@@ -1,5 +1,3 @@
-namespace PBMessage
-{
   using ProtoBuf;
   using ProtoBuf.Meta;
   using System;
@@ -41,7 +39,7 @@ namespace PBMessage
             // StartSubItem must be closed by EndSubItem with its own token, in nesting order.
             ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem((object) instance, writer);
-            PBMessage.MProtoBufSerializer.Write(instance, writer);
+            MProtoBufSerializer.Write(instance, writer);
             ProtoWriter.EndSubItem(token, writer);
           }
         }
@@ -174,7 +172,7 @@ namespace PBMessage
             System.Collections.Generic.List<PBMessage.PBPair> pbPairList3 = pbPairList2;
             SubItemToken token = ProtoReader.StartSubItem(reader);
             // Each nested pair is read into a fresh object, since null is passed as the instance.
-            PBMessage.PBPair pbPair = PBMessage.MProtoBufSerializer.Read((PBMessage.PBPair) null, reader);
+            PBMessage.PBPair pbPair = MProtoBufSerializer.Read((PBMessage.PBPair) null, reader);
             ProtoReader.EndSubItem(token, reader);
             pbPairList3.Add(pbPair);
           }
@@ -608,7 +606,7 @@ namespace PBMessage
             PBMessage.PBPair instance = enumerator.Current;
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem((object) instance, writer);
-            PBMessage.MProtoBufSerializer.Write(instance, writer);
+            MProtoBufSerializer.Write(instance, writer);
             ProtoWriter.EndSubItem(token, writer);
           }
         }
@@ -640,7 +638,7 @@ namespace PBMessage
           {
             System.Collections.Generic.List<PBMessage.PBPair> pbPairList3 = pbPairList2;
             SubItemToken token = ProtoReader.StartSubItem(reader);
-            PBMessage.PBPair pbPair = PBMessage.MProtoBufSerializer.Read((PBMessage.PBPair) null, reader);
+            PBMessage.PBPair pbPair = MProtoBufSerializer.Read((PBMessage.PBPair) null, reader);
             ProtoReader.EndSubItem(token, reader);
             pbPairList3.Add(pbPair);
           }
@@ -682,7 +680,7 @@ namespace PBMessage
             PBMessage.PBPair instance = enumerator.Current;
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem((object) instance, writer);
-            PBMessage.MProtoBufSerializer.Write(instance, writer);
+            MProtoBufSerializer.Write(instance, writer);
             ProtoWriter.EndSubItem(token, writer);
           }
         }
@@ -729,7 +727,7 @@ namespace PBMessage
           {
             System.Collections.Generic.List<PBMessage.PBPair> pbPairList3 = pbPairList2;
             SubItemToken token = ProtoReader.StartSubItem(reader);
-            PBMessage.PBPair pbPair = PBMessage.MProtoBufSerializer.Read((PBMessage.PBPair) null, reader);
+            PBMessage.PBPair pbPair = MProtoBufSerializer.Read((PBMessage.PBPair) null, reader);
             ProtoReader.EndSubItem(token, reader);
             pbPairList3.Add(pbPair);
           }
@@ -957,4 +955,3 @@ namespace PBMessage
       ProtoWriter.AppendExtensionData((IExtensible) message, writer);
     }
   }
-}

@@ -3,6 +3,7 @@ using UnityEngine;
 using Core.Base;
 using Core.Manager;
 using Fight.Core;
+using LuaInterface;
 
 namespace Root
 {

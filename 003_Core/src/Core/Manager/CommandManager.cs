@@ -287,7 +287,7 @@ namespace Core.Manager
         /// <param name="command"></param>
         /// <param name="defaultContent"></param>
         /// <param name="isClearData"></param>
-        public void Notify(string command, System.Object defaultContent, bool isClearData)
+        public void Notify(string command, System.Object defaultContent, bool isClearData = true)
         {
             CommandData data = GetCommandData(command);
 

@@ -5,6 +5,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Reflection;
 using Core.Manager;
+using Fight.Core;
 
 namespace Core.Manager
 {

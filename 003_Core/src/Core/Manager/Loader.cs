@@ -5,7 +5,6 @@ using UnityEngine;
 using System.IO;
 using LuaInterface;
 using Fight.Core;
-using NetBase;
 
 namespace Core.Manager
 {

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using Fight.Core;
 using UnityEngine;
-using DBTables;
+using static DBTables;
 using Fight;
-using Core.Data;
 using Core.Manager;
-using Core.Resource;
-using proto.gameprotocol;
 namespace Core.Manager
 {
 	/// <summary>
@@ -47,7 +44,7 @@ namespace Core.Manager
 		public bool IsNeedCompalteNpc(int missid,int status)
 		{
 			if(clickmissid==missid){
-				if(status == (int)mission.MissionStatus.finish)
+				if(status == (int)MissionStatus.finish)
 				{
 					start = false;
 					Entity player = EntityManager.Instance.mainRole;
@@ -103,7 +100,7 @@ namespace Core.Manager
 		{
 			if (clickmissid==missid)
 			{
-				if (status == (int)mission.MissionStatus.complete)
+				if (status == (int)MissionStatus.complete)
 				{
 					clickmissid = 0;
 					this.start=false;
@@ -126,7 +123,7 @@ namespace Core.Manager
 		
 		public bool IsSameMission(int missionid,int status)
 		{
-			if (status == (int)mission.MissionStatus.take)
+			if (status == (int)MissionStatus.take)
 			{
 				if(missionid == this.clickmissid)
 				{
@@ -191,7 +188,7 @@ namespace Core.Manager
 			mission_type mtype = ConfigManager.Instance.CReadItem<mission_type>("mission_type","id",mytype[0]);
 			if(mtype == null)
 			{
-				if (status == (int)mission.MissionStatus.take)
+				if (status == (int)MissionStatus.take)
 				{
 					if (!this.m_dic_missonBreak.ContainsKey(missionid))
 					{
@@ -203,7 +200,7 @@ namespace Core.Manager
 			}
 			else if (!IsMissionTypeCanAuto(mtype))
 			{
-				if (status == (int)mission.MissionStatus.take)
+				if (status == (int)MissionStatus.take)
 				{
 					if (!this.m_dic_missonBreak.ContainsKey(missionid))
 					{
@@ -221,7 +218,7 @@ namespace Core.Manager
 		public bool IsCanResetAutoSkill(int missionid,int status)
 		{
 			mission miss = ConfigManager.Instance.CReadItem<mission>("mission","id",missionid);
-			if (status == (int)mission.MissionStatus.complete)
+			if (status == (int)MissionStatus.complete)
 			{
 				if (this.m_dic_missonBreak.ContainsKey(missionid))
 				{
@@ -257,7 +254,7 @@ namespace Core.Manager
 			}
 			string [] valuelist= mtype.value.Split(',');
 			int monid  = Convert.ToInt32(valuelist[1]);
-			if(status == (int)mission.MissionStatus.take)
+			if(status == (int)MissionStatus.take)
 	        {
 	            monsterid = monid;
 				AddMissionById(missionid,miss);

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System;
-using DBTables;
+using static DBTables;
 using Fight.Core;
 
 namespace Core.Manager

@@ -2,11 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 
-using DBTables;
+using static DBTables;
 using Core;
-using Core.Data;
 using Core.Manager;
-using Core.Resource;
 using Fight.Core;    
 namespace Core.Manager
 {

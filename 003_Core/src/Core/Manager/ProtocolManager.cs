@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using Core.Manager;
 using LuaInterface;
-using MProtoBuf;
 using ProtoBuf.Meta;
 using PBMessage;
 using System.Threading;
 using System.IO;
-using ParallelTask;
 using UnityEngine;
 
 namespace Core.Manager
@@ -392,7 +390,7 @@ namespace Core.Manager
                 int index = -1;
                 byte[] bytes = GetRequestBytes(protocol.code, protocol.content, protocol.isNoCallback, ref index);
 
-                byte[] bytesHead = ProtocolSocket.GetBytes(bytes.Length);
+                byte[] bytesHead = ProtocolSocket.GetBytes(bytes.Length, true);
                 byte[] bytesNew = new byte[bytes.Length + 4];
                 bytesHead.CopyTo(bytesNew, 0);
                 XorCrypto.XorEncrypt(bytes, (uint)bytes.Length);

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Core.Utility;
+using UnityMock;
+using Fight.Core;
 
 namespace Core.Manager
 {

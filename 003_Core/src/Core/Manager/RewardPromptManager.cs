@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DBTables;
+using static DBTables;
 using LuaInterface;
 using UnityEngine;
 

@@ -1,5 +1,6 @@
 using System;
-using DBTables;
+using static DBTables;
+using static GlobeDefine;
 using Fight.Core;
 using LuaInterface;
 

@@ -44,7 +44,7 @@ namespace Fight.Core
 
         public int id;
         public int monsterId;
-        public int order;
+        public float order;
         public AIType type;
         public AIChainConditionVo[] conditionList;
         public AITargetType targetType;

@@ -70,7 +70,7 @@ namespace Fight.Core
         /// Freeze-frame overload. Its frozeTime is used only by BeHit. The loop, loop count and
         /// clip name left over from the last call are kept as they were.
         /// </summary>
-        public void ChangeAnimationState(RoleAnimationState state, float extraSpeed, float frozeTime, AnimationCallBack doneHandler, object param, bool forceEnterState, SkillAnimationTag skillAnmTag = SkillAnimationTag.AllAccept)
+        public void ChangeAnimationState(RoleAnimationState state, float extraSpeed, float frozeTime, AnimationCallBack doneHandler, object param, bool forceEnterState = false, SkillAnimationTag skillAnmTag = SkillAnimationTag.AllAccept)
         {
             // Once the owner is dead, only the two death states can be entered.
             if (m_owner.IsDead() == true && state != RoleAnimationState.Death_Normal && state != RoleAnimationState.Death_KnockDown)
@@ -96,7 +96,7 @@ namespace Fight.Core
         }
 
         // -------------------------------------------------------------------
-        public void ChangeAnimationState(RoleAnimationState state, string clipName, float extraSpeed, bool isLoop, int loopTimes, AnimationCallBack doneHandler, object param, bool forceEnterState, SkillAnimationTag skillAnmTag = SkillAnimationTag.AllAccept)
+        public void ChangeAnimationState(RoleAnimationState state, string clipName, float extraSpeed, bool isLoop, int loopTimes, AnimationCallBack doneHandler, object param, bool forceEnterState = false, SkillAnimationTag skillAnmTag = SkillAnimationTag.AllAccept)
         {
             if (m_owner.IsDead() == true && state != RoleAnimationState.Death_Normal && state != RoleAnimationState.Death_KnockDown)
                 return;

@@ -1,7 +1,7 @@
 using Fight;
 using Fight.Core;
 using UnityEngine;
-using DBTables;
+using static DBTables;
 using System;
 using System.Collections.Generic;
 using Core.Manager;

@@ -4,12 +4,13 @@ namespace Fight.Core
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using GlobeDefine;
+    using static GlobeDefine;
     using global::Core.Manager;
-    using DBTables;
+    using static DBTables;
 
     public enum AI_DEFINE
     {
+        NONE = 0,
         //景女
         PLAYER = 1,
         //浣熊
@@ -1251,7 +1252,7 @@ namespace Fight.Core
             }
         }
 
-        public void AddBuff(BuffData buff, int guid, int level, Entity fromTarget, int skillId)
+        public void AddBuff(BuffData buff, int guid, int level, Entity fromTarget, int skillId = 0)
         {
             if (buff == null)
             {
@@ -1715,7 +1716,7 @@ namespace Fight.Core
             }
         }
 
-        public void ChangeAnimationState(RoleAnimationState state, string clipName, float extraSpeed, bool isLoop, int loopTimes, AnimationCallBack doneHandler, object param)
+        public void ChangeAnimationState(RoleAnimationState state, string clipName, float extraSpeed, bool isLoop, int loopTimes, AnimationCallBack doneHandler, object param = null)
         {
             if (model != null && m_animation != null)
             {

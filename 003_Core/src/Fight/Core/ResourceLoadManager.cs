@@ -2,13 +2,18 @@ using Core.Manager;
 using UnityEngine;
 using Fight.Core;
 using System;
-using XLua;
 
 namespace Fight.Core
 {
     public class ResourceLoadManager : ISingleton<ResourceLoadManager>
     {
         public int resourceload = 0;
+
+        public enum ResType
+        {
+            RESTYPE_SKILLDATA = 1,
+            RESTYPE_STORY = 2,
+        }
 
         public void LoadData()
         {
@@ -40,6 +45,11 @@ namespace Fight.Core
                 resourceload = 0;
                 UpdateLoading.Instance.SetActive(false); // 进入游戏
             }
+        }
+
+        public void UpdateLoad(ResType type)
+        {
+            UpdateLoad((int)type);
         }
     }
 }

@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using UnityEngine;
 using Core.Manager;
 
-using DataPool;
 
-using Xml;
 using LuaInterface;
 using System.Linq;
 using PBMessage;
+using static GlobeDefine;
 namespace Fight.Core
 {
 	public class SceneCommander
@@ -1112,7 +1111,7 @@ namespace Fight.Core
                       weaponFv.assetName,
                       weaponFv.weaponIndex,
                       weaponFv.weaponSkinIndex,
-                        fv.isReplaceClips);
+                        fv.isReplaceClips, null);
                 }
 
             }
@@ -2461,7 +2460,7 @@ namespace Fight.Core
 			if (elementalItem != null)
 			{
 				Vector3 position = EntityManager.Instance.mainRole.Position;
-                EntityData vo = Models.sceneItemModel.CreateEntityData(EntityType.SPIRIT,elementalItem,position, position, EntityManager.Instance.mainRole.transform.rotation, elementalItem.id, elementalItem.level, elementalItem.guid, AttackModel.InitiativeIndepend, elementalItem.guid);
+                EntityData vo = Models.sceneItemModel.CreateEntityData(EntityType.SPIRIT,elementalItem,position, position, EntityManager.Instance.mainRole.transform.rotation, elementalItem.id, elementalItem.level, elementalItem.guid, AttackModel.InitiativeIndepend, elementalItem.guid, 0);
 				if (vo != null)
 				{
 					for (int j = vo.skillList.Count - 1; j >= 0; j--)
@@ -2697,7 +2696,7 @@ namespace Fight.Core
                 SceneRoot.Instance.UILoadingActive();
                 EntityData vo = Models.playerModel.GetMainRoleVo();
                 vo.SetDefaltAssetName();
-                EntityManager.Instance.CreateEntity(vo, CacheType.FOREVER_EXIST, vo.assetName);
+                EntityManager.Instance.CreateEntity(vo, CacheType.FOREVER_EXIST, vo.assetName, null);
                 try
                 {
                     string cdInfo = PlayerPrefs.GetString(EntityManager.Instance.mainRole.GID + "_HeTiCD");
@@ -2990,7 +2989,7 @@ namespace Fight.Core
             int skillId = Convert.ToInt32(data.GetDefaultData());
             if (skillId == 1000)
             {
-                EntityManager.Instance.mainRole.SkillCom.Cast(1000, null);
+                EntityManager.Instance.mainRole.SkillCom.Cast(1000, null, null, null);
             }
             else
             {

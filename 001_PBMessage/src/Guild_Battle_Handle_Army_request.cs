@@ -1,0 +1,34 @@
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[ProtoContract(Name = "Guild_Battle_Handle_Army_request")]
+	[System.Serializable]
+	public class Guild_Battle_Handle_Army_request : IExtensible
+	{
+		private long _role_id;
+
+		[ProtoMember(1, IsRequired = true, DataFormat = DataFormat.TwosComplement, Name = "role_id")]
+		public long role_id
+		{
+			get { return _role_id; }
+			set { _role_id = value; }
+		}
+
+		private int _type;
+
+		[ProtoMember(2, IsRequired = true, DataFormat = DataFormat.TwosComplement, Name = "type")]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[ProtoContract(Name = "Guild_Battle_Info_request")]
+	[System.Serializable]
+	public class Guild_Battle_Info_request : IExtensible
+	{
+		private int _type;
+
+		[ProtoMember(1, IsRequired = true, DataFormat = DataFormat.TwosComplement, Name = "type")]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace PBMessage
+{
+	public enum MsgID
+	{
+		MsgUpdatePosition = 1082
+	}
+}

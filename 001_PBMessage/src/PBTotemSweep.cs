@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[ProtoContract(Name = "PBTotemSweep")]
+	[System.Serializable]
+	public class PBTotemSweep : IExtensible
+	{
+		private readonly List<PBPair> _reward = new List<PBPair>();
+
+		[ProtoMember(1, DataFormat = DataFormat.Default, Name = "reward")]
+		public List<PBPair> reward
+		{
+			get { return _reward; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[ProtoContract(Name = "Scene_move_request")]
+	[System.Serializable]
+	public class Scene_move_request : IExtensible
+	{
+		private SceneSpriteMove _infos = null;
+
+		[System.ComponentModel.DefaultValue(null)]
+		[ProtoMember(1, IsRequired = false, DataFormat = DataFormat.Default, Name = "infos")]
+		public SceneSpriteMove infos
+		{
+			get { return _infos; }
+			set { _infos = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[ProtoContract(Name = "Update_position_response")]
+	[System.Serializable]
+	public class Update_position_response : IExtensible
+	{
+		private SceneSpriteMove _infos = null;
+
+		[System.ComponentModel.DefaultValue(null)]
+		[ProtoMember(1, IsRequired = false, DataFormat = DataFormat.Default, Name = "infos")]
+		public SceneSpriteMove infos
+		{
+			get { return _infos; }
+			set { _infos = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[ProtoContract(Name = "World_Boss_Push_Score_response")]
+	[System.Serializable]
+	public class World_Boss_Push_Score_response : IExtensible
+	{
+		private readonly List<PBPairStr> _pair = new List<PBPairStr>();
+
+		[ProtoMember(1, DataFormat = DataFormat.Default, Name = "pair")]
+		public List<PBPairStr> pair
+		{
+			get { return _pair; }
+		}
+
+		private int _score;
+
+		[ProtoMember(2, IsRequired = true, DataFormat = DataFormat.TwosComplement, Name = "score")]
+		public int score
+		{
+			get { return _score; }
+			set { _score = value; }
+		}
+
+		private int _step = 0;
+
+		[System.ComponentModel.DefaultValue(0)]
+		[ProtoMember(3, IsRequired = false, DataFormat = DataFormat.TwosComplement, Name = "step")]
+		public int step
+		{
+			get { return _step; }
+			set { _step = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+public enum AITargetType
+{
+    Self,
+    DistanceClosest,
+    HpLeast,
+    EnmityTop,
+    Random,
+    NearestTower,
+}

@@ -1,0 +1,5 @@
+public enum AIType
+{
+    Normal,
+    Senior,
+}

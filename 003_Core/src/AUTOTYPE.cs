@@ -1,0 +1,5 @@
+public enum AUTOTYPE
+{
+    LOCAL,
+    GLOBAL,
+}

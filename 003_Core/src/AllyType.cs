@@ -1,0 +1,6 @@
+public enum AllyType
+{
+    ALL,
+    Enemy,
+    Friend,
+}

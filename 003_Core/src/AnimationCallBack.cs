@@ -1,0 +1,1 @@
+public delegate void AnimationCallBack(string clipName, AnimationPlayRet ret, object param);

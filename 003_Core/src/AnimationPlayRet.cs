@@ -1,0 +1,6 @@
+public enum AnimationPlayRet
+{
+    Finish,
+    Break,
+    AnimationTriggered,
+}

@@ -1,0 +1,6 @@
+public enum AreaType
+{
+    Sector,
+    Round,
+    Cube,
+}

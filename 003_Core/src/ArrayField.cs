@@ -1,0 +1,5 @@
+public enum ArrayField
+{
+    AF_Start = 4,
+    AF_End = 3,
+}

@@ -1,0 +1,6 @@
+public enum AttackModel
+{
+    InitiativeIndepend,
+    InitiativeRelevance,
+    PassRelevance,
+}

@@ -1,0 +1,5 @@
+public enum AutoTaskState
+{
+    None,
+    Running,
+}

@@ -1,0 +1,8 @@
+public enum BaseVector
+{
+    X,
+    Y,
+    Z,
+    W,
+    Vector4Count,
+}

@@ -1,0 +1,5 @@
+public enum BuffTargetCheck
+{
+    None,
+    Radius,
+}

@@ -1,0 +1,11 @@
+public enum BuffTargetCondition
+{
+    All,
+    Random,
+    Nearest,
+    Farthest,
+    HpLeaset,
+    HpTopest,
+    Owner,
+    OwnerAndSelf,
+}

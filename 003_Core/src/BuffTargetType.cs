@@ -1,0 +1,7 @@
+public enum BuffTargetType
+{
+    Self,
+    Current,
+    Friends,
+    Enemies,
+}

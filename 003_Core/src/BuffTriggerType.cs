@@ -1,0 +1,7 @@
+public enum BuffTriggerType
+{
+    Attack,
+    Damaged,
+    CriticalAttack,
+    Evade,
+}

@@ -1,0 +1,7 @@
+public enum CacheType
+{
+    FOREVER_EXIST,
+    UNLOAD_ON_SCENE_CHANGE,
+    UNLOAD_ON_UI_CHANGE,
+    UNLOAD_IMMIDIATLY,
+}

@@ -1,0 +1,4 @@
+public enum CampaignType
+{
+    HOME_SCENE = 10001,
+}

@@ -1,0 +1,8 @@
+public enum ChangePositionType
+{
+    None,
+    MOVE,
+    PathFinding,
+    Teleport,
+    Displacement,
+}

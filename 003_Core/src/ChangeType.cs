@@ -1,0 +1,5 @@
+public enum ChangeType
+{
+    Add,
+    Set,
+}

@@ -1,0 +1,5 @@
+public enum CharAttribute
+{
+    MAX_HP = 1,
+    CUR_HP = 2,
+}

@@ -1,0 +1,5 @@
+public enum CoordinateArea
+{
+    Local,
+    World,
+}

@@ -1,0 +1,8 @@
+namespace Core.Manager
+{
+    public class RewardPromptInfo
+    {
+        public string itemName;
+        public int itemNum;
+    }
+}

@@ -1,0 +1,5 @@
+public enum DamageCalcType
+{
+    Physical,
+    Magic,
+}

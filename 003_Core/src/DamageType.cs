@@ -1,0 +1,8 @@
+public enum DamageType
+{
+    None,
+    BeHit,
+    HitBack,
+    KnockDown,
+    BlowFly,
+}

@@ -1,0 +1,1 @@
+public delegate void EffectCallBack(UnityEngine.GameObject effect, object param);

@@ -1,0 +1,6 @@
+public enum EffectQuality
+{
+    Off,
+    Low,
+    High,
+}

@@ -1,0 +1,8 @@
+public enum EffectTargetType
+{
+    Current,
+    Self,
+    ItSelf,
+    Source,
+    Choose,
+}

@@ -1,0 +1,5 @@
+public enum EventTriggerMode
+{
+    None,
+    Param,
+}

@@ -1,0 +1,7 @@
+namespace Fight.Core
+{
+    public enum GameEventID
+    {
+        CREATURE_FLY,
+    }
+}

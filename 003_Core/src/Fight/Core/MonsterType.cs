@@ -1,0 +1,10 @@
+namespace Fight.Core
+{
+    public enum MonsterType
+    {
+        army,
+        elite,
+        boss,
+        yewaiboss,
+    }
+}

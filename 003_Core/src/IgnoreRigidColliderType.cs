@@ -1,0 +1,8 @@
+public enum IgnoreRigidColliderType
+{
+    None,
+    UnrealRigidColliderNormal,
+    UnrealRigidColliderSenior,
+    All,
+    NONE = None,
+}

@@ -1,0 +1,5 @@
+public enum KillType
+{
+    Stroy,
+    newHandTask,
+}

@@ -1,0 +1,6 @@
+public enum MissionStatus
+{
+    take,
+    complete,
+    finish,
+}

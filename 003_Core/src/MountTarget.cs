@@ -1,0 +1,7 @@
+public enum MountTarget
+{
+    Current,
+    Self,
+    Self_Current,
+    Random,
+}

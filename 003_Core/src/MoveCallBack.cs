@@ -1,0 +1,1 @@
+public delegate void MoveCallBack(Fight.Core.Entity item, MoveResult ret, object param);

@@ -1,0 +1,5 @@
+public enum MoveDirection
+{
+    AttackerForward,
+    AttackerBeAttacked,
+}

@@ -1,0 +1,7 @@
+public enum MoveResult
+{
+    NONE,
+    REACH,
+    BREAK,
+    FAIL,
+}

@@ -1,0 +1,7 @@
+public enum MoveToType
+{
+    PositionMove,
+    DirectionMove,
+    FollowTarget,
+    RandomMove,
+}

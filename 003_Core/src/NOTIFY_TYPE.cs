@@ -1,0 +1,6 @@
+public enum NOTIFY_TYPE
+{
+    NOTIFY_TABLE_BEGIN = 2,
+    NOTIFY_TABLE_END = 3,
+    NOTIFY_ARRAY_BEGIN = 4,
+}

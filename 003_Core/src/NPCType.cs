@@ -1,0 +1,5 @@
+public enum NPCType
+{
+    General,
+    Robot,
+}

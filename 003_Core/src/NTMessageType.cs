@@ -1,0 +1,4 @@
+public enum NTMessageType
+{
+    gm_request = 99,
+}

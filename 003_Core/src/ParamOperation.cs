@@ -1,0 +1,9 @@
+public enum ParamOperation
+{
+    None,
+    Equal,
+    Less,
+    Greater,
+    EqualLess,
+    EqualGreater,
+}

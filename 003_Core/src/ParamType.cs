@@ -1,0 +1,5 @@
+public enum ParamType
+{
+    None,
+    Self,
+}

@@ -1,0 +1,6 @@
+public enum PatrolModel
+{
+    None,
+    Patrol,
+    Random,
+}

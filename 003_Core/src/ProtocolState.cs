@@ -1,0 +1,6 @@
+public enum ProtocolState
+{
+    OFF_LINE,
+    CONNECTTING,
+    CONNECTED,
+}

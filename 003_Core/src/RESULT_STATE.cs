@@ -1,0 +1,4 @@
+public enum RESULT_STATE
+{
+    SUCCESS,
+}

@@ -1,0 +1,5 @@
+public enum ROTATE_DIRECTION
+{
+    CLOCKWISE,
+    ANTICLOCKWISE,
+}

@@ -1,0 +1,4 @@
+public enum ScenePKType
+{
+    PEACE = 1,
+}

@@ -1,0 +1,4 @@
+public enum ServerRoleAIAction
+{
+    TACTION_TYPE_IDLE_SPECIAL = 9,
+}

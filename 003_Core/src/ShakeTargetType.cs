@@ -1,0 +1,5 @@
+public enum ShakeTargetType
+{
+    Target,
+    All,
+}

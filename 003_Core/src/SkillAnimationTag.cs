@@ -1,0 +1,10 @@
+public enum SkillAnimationTag
+{
+    Invalid,
+    AllAccept,
+    Move,
+    MoveCancelFromSkill,
+    CancelFromSkill,
+    CancelFromAll,
+    SkillDone,
+}

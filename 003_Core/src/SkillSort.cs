@@ -1,0 +1,8 @@
+public enum SkillSort
+{
+    Skill,
+    NormalSkill,
+    MainSkill,
+    ActiveSkill,
+    PassiveSkill,
+}

@@ -1,0 +1,7 @@
+public enum SkillType
+{
+    NORMAL,
+    MAIN,
+    EXTRA,
+    Force,
+}

@@ -1,0 +1,4 @@
+public enum SpellType
+{
+    Heti_skill,
+}

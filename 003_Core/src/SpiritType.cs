@@ -1,0 +1,6 @@
+public enum SpiritType
+{
+    Call,
+    Follow,
+    Possession,
+}

@@ -1,0 +1,5 @@
+public enum SpritMode
+{
+    Passive,
+    Active,
+}

@@ -1,0 +1,8 @@
+public enum TargetCondition
+{
+    Nearest,
+    Farthest,
+    Random,
+    LeastHP,
+    MostHP,
+}

@@ -1,0 +1,8 @@
+public enum TargetType
+{
+    Self,
+    Target,
+    Enemy,
+    Alliance,
+    Owner,
+}

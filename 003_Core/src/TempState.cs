@@ -1,0 +1,6 @@
+public enum TempState
+{
+    BeginObject = 2,
+    EndObject = 3,
+    BeginArray = 4,
+}

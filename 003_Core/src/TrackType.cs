@@ -1,0 +1,6 @@
+public enum TrackType
+{
+    Normal,
+    Follow,
+    Departure,
+}

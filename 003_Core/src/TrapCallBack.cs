@@ -1,0 +1,1 @@
+public delegate void TrapCallBack(System.Collections.Generic.List<Fight.Core.Entity> traped);

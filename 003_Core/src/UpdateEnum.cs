@@ -1,0 +1,5 @@
+public enum UpdateEnum
+{
+    HotUpdate,
+    Download,
+}

@@ -1,0 +1,5 @@
+public enum UseTargetType
+{
+    TargetTransform,
+    TargetPosition,
+}

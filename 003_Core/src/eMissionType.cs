@@ -1,0 +1,7 @@
+public enum eMissionType
+{
+    talk = 1,
+    killallmons,
+    attackmons,
+    attackanyone,
+}

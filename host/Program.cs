@@ -1,0 +1,142 @@
+// The start: does the engine's part - the launch scene's root objects with their behaviours, the data paths, the frame loop.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Core.Manager;
+using Fight.Core;
+using Mono.Data.Sqlite;
+using Root;
+using UnityEngine;
+
+namespace Host
+{
+    public class Program
+    {
+        public const int DefaultPort = 9001;
+
+        // Host.exe [server address: ip or ip:port, else $GAME_SERVER, else 127.0.0.1] [frames to run, 0 = until quit]
+        public static int Main(string[] args)
+        {
+            string server = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("GAME_SERVER") ?? "127.0.0.1";
+            int frames = args.Length > 1 ? int.Parse(args[1]) : 0;
+            Launch(server);
+            Run(frames);
+            return 0;
+        }
+
+        // Config database, packed scripts, server setting, then the scene: its objects wake as they are made, AppRoot.Start runs on the first frame.
+        // The engine's paths are the stand-in's own: data/ beside Game.sln (GAME_DATA) and a temp folder (GAME_PERSISTENT).
+        public static void Launch(string server)
+        {
+            string data = Application.dataPath;
+            Log("data " + data + ", persistent data " + Application.persistentDataPath);
+            MakeConfigDb(data);
+
+            // The editor's packing step (LuaRootObject.Pack): the UI root bundle carries the scripts of data/Scripts/Luas.
+            File.WriteAllBytes(data + "/StreamingAssets/ui/UIRoot.lua.bytes", LuaUtility.GetAllFileBytes(LuaUtility.GetFolderFilesContent(data + "/Scripts/Luas")));
+
+            string[] address = server.Split(':');
+            PlayerPrefs.SetString("ServerIp", address[0]);
+            PlayerPrefs.SetInt("ServerPort", address.Length > 1 ? int.Parse(address[1]) : DefaultPort);
+            Log("server setting " + PlayerPrefs.GetString("ServerIp") + ":" + PlayerPrefs.GetInt("ServerPort"));
+
+            CreateScene();
+        }
+
+        // config/game_model.db is made from data/config/schema.sql whenever it is missing or older than the script.
+        public static void MakeConfigDb(string data)
+        {
+            string schema = Path.Combine(data, "config/schema.sql");
+            string db = Path.Combine(data, "StreamingAssets/config/game_model.db");
+            if (File.Exists(db) && File.GetLastWriteTimeUtc(db) >= File.GetLastWriteTimeUtc(schema))
+                return;
+            Directory.CreateDirectory(Path.GetDirectoryName(db));
+            File.Delete(db);
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + db))
+            {
+                connection.Open();
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = File.ReadAllText(schema);
+                    command.ExecuteNonQuery();
+                }
+            }
+            Log("made " + db + " from " + schema);
+        }
+
+        static GameObject Child(GameObject parent, string name, params Type[] components)
+        {
+            GameObject go = new GameObject(name);
+            go.transform.parent = parent == null ? null : parent.transform;
+            foreach (Type t in components)
+                go.AddComponent(t);
+            return go;
+        }
+
+        // The scene as the code finds it: "UI Root/Camera/AppRoot" with the loading screen, SceneRoot, and the scene camera.
+        static void CreateScene()
+        {
+            GameObject uiRoot = Child(null, "UI Root", typeof(UIRoot));
+            GameObject camera = Child(uiRoot, "Camera", typeof(Camera), typeof(UICamera));
+            GameObject app = Child(camera, "AppRoot");
+            GameObject maxDepth = Child(app, "MaxDepth");
+            GameObject ripple = Child(maxDepth, "RippleEff");
+            Child(ripple, "Ripple", typeof(RippleEffect));
+            GameObject prompt = Child(app, "PromptMessage");
+
+            GameObject loading = Child(app, "UILoading");
+            Child(loading, "ProgressBar", typeof(UISlider));
+            Child(loading, "infoLabel", typeof(NUILabel));
+            Child(loading, "des", typeof(UILabel));
+            Child(loading, "bg", typeof(UITexture));
+            loading.AddComponent<UpdateLoading>();
+
+            GameObject tip = Child(app, "OpacityBoxTip");
+            Child(tip, "desc", typeof(UILabel));
+            tip.AddComponent<UpdateTips>();
+            tip.SetActive(false);
+
+            AppRoot appRoot = app.AddComponent<AppRoot>();
+            appRoot.maxDepthRoot = maxDepth.transform;
+            appRoot.promptMessageParent = prompt.transform;
+
+            SceneRoot sceneRoot = Child(null, "SceneRoot").AddComponent<SceneRoot>();
+            sceneRoot.UILoading = loading;
+            sceneRoot.OpacityBoxTip = tip;
+
+            Child(null, "Main Camera", typeof(Camera), typeof(SceneCamera));
+            Log("scene created: UI Root/Camera/AppRoot (AppRoot, UILoading, OpacityBoxTip), SceneRoot, Main Camera");
+        }
+
+        // Runs the frame loop (paced by the engine to the target frame rate) and prints each launch step as it is reached.
+        public static void Run(int frames)
+        {
+            List<KeyValuePair<string, Func<bool>>> steps = new List<KeyValuePair<string, Func<bool>>>();
+            steps.Add(Step("AppRoot.Start -> RootInit: SceneRoot.Init, AppRoot.Init, SceneRoot.UILoadingReady", () => UpdateManager.Instance != null));
+            steps.Add(Step("ResourceLoadManager.LoadData -> ConfigManager.CInitDB: config database open", () => File.Exists(FileUtility.GetCacheAssetPath() + "config/game_model.db")));
+            steps.Add(Step("AtlasUpdateHelper: atlas files copied", () => UIUtility.GetPlayerProfabValue("reslevel") == AtlasUpdateHelper.reslevel));
+            steps.Add(Step("AppRoot.initLua: UI root loaded, LuaRootObject unpacked the scripts and called LuaInit", () => AppRoot.GetInstance().uiRoot != null));
+            for (int frame = 1; (frames <= 0 || frame <= frames) && !Engine.quitRequested; frame++)
+            {
+                Engine.Run(1);
+                while (steps.Count > 0 && steps[0].Value())
+                {
+                    Log("frame " + frame + ": " + steps[0].Key);
+                    steps.RemoveAt(0);
+                }
+                if (frame % 200 == 0)
+                    Log("frame " + frame + ", " + Time.time.ToString("0.0") + " s");
+            }
+        }
+
+        static KeyValuePair<string, Func<bool>> Step(string name, Func<bool> reached)
+        {
+            return new KeyValuePair<string, Func<bool>>(name, reached);
+        }
+
+        static void Log(string text)
+        {
+            Console.WriteLine("[host] " + text);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+// Stands in for NGUI: UIFont, a bitmap font that labels draw with.
+using UnityEngine;
+
+public class UIFont : MonoBehaviour
+{
+}

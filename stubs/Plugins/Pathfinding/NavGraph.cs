@@ -1,0 +1,7 @@
+// Stands in for the A* pathfinding plug-in: NavGraph, the base of the graphs.
+namespace Pathfinding
+{
+    public abstract class NavGraph
+    {
+    }
+}

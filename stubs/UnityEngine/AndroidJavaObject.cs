@@ -1,0 +1,24 @@
+// Stands in for the Unity engine: AndroidJavaObject; there is no Java here, calls do nothing and answer default values.
+using System;
+
+namespace UnityEngine
+{
+    public class AndroidJavaObject : IDisposable
+    {
+        public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+
+        internal string className { get; private set; }
+
+        public void Call(string methodName, params object[] args) { }
+        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+        public void CallStatic(string methodName, params object[] args) { }
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+        public FieldType Get<FieldType>(string fieldName) { return default(FieldType); }
+        public void Set<FieldType>(string fieldName, FieldType val) { }
+        public FieldType GetStatic<FieldType>(string fieldName) { return default(FieldType); }
+        public void SetStatic<FieldType>(string fieldName, FieldType val) { }
+        public IntPtr GetRawObject() { return IntPtr.Zero; }
+        public IntPtr GetRawClass() { return IntPtr.Zero; }
+        public void Dispose() { }
+    }
+}

@@ -1,0 +1,11 @@
+// Stands in for the Unity engine: AnimationCullingType.
+namespace UnityEngine
+{
+    public enum AnimationCullingType
+    {
+        AlwaysAnimate = 0,
+        BasedOnRenderers = 1,
+        BasedOnClipBounds = 2,
+        BasedOnUserBounds = 3
+    }
+}

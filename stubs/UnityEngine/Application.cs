@@ -1,0 +1,101 @@
+// Stands in for the Unity engine: Application; paths point at folders of this checkout (see README).
+using System;
+using System.IO;
+
+namespace UnityEngine
+{
+    public static class Application
+    {
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
+        static string s_DataPath;
+        static string s_StreamingAssetsPath;
+        static string s_PersistentDataPath;
+
+        public static event LogCallback logMessageReceived;
+
+        public static int targetFrameRate = -1;
+        public static bool runInBackground;
+        public static ThreadPriority backgroundLoadingPriority = ThreadPriority.Normal;
+        public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
+        public static string unityVersion = "4.6.9f1";
+        public static string version = "1.0";
+        public static string bundleIdentifier = "";
+        public static string productName = "";
+        public static string companyName = "";
+        public static SystemLanguage systemLanguage = SystemLanguage.Chinese;
+        public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+
+        public static bool isPlaying { get { return true; } }
+        public static bool isEditor { get { return false; } }
+        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
+        public static bool isLoadingLevel { get { return false; } }
+        public static int loadedLevel { get { return 0; } }
+        public static string loadedLevelName { get { return ""; } }
+
+        // GAME_DATA, else the `data` folder of the first folder above the program that holds `data` and Game.sln.
+        public static string dataPath
+        {
+            get
+            {
+                if (s_DataPath == null)
+                {
+                    string env = Environment.GetEnvironmentVariable("GAME_DATA");
+                    if (!string.IsNullOrEmpty(env)) s_DataPath = env;
+                    else
+                    {
+                        for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+                            if (Directory.Exists(Path.Combine(d.FullName, "data")) && File.Exists(Path.Combine(d.FullName, "Game.sln")))
+                            {
+                                s_DataPath = Path.Combine(d.FullName, "data");
+                                break;
+                            }
+                        if (s_DataPath == null) s_DataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+                    }
+                    s_DataPath = s_DataPath.Replace('\\', '/').TrimEnd('/');
+                }
+                return s_DataPath;
+            }
+            set { s_DataPath = value; }
+        }
+
+        public static string streamingAssetsPath
+        {
+            get { return s_StreamingAssetsPath ?? dataPath + "/StreamingAssets"; }
+            set { s_StreamingAssetsPath = value; }
+        }
+
+        // GAME_PERSISTENT, else <temp>/game-persistent; created on first use.
+        public static string persistentDataPath
+        {
+            get
+            {
+                if (s_PersistentDataPath == null)
+                {
+                    string env = Environment.GetEnvironmentVariable("GAME_PERSISTENT");
+                    s_PersistentDataPath = (string.IsNullOrEmpty(env) ? Path.Combine(Path.GetTempPath(), "game-persistent") : env).Replace('\\', '/').TrimEnd('/');
+                    Directory.CreateDirectory(s_PersistentDataPath);
+                }
+                return s_PersistentDataPath;
+            }
+            set { s_PersistentDataPath = value; }
+        }
+
+        public static string temporaryCachePath { get { return persistentDataPath + "/cache"; } }
+
+        public static void Quit() { Engine.s_QuitRequested = true; }
+
+        public static void OpenURL(string url)
+        {
+            Debug.Log("OpenURL " + url);
+        }
+
+        public static void RegisterLogCallback(LogCallback handler) { logMessageReceived += handler; }
+
+        internal static void SendLog(string condition, string stackTrace, LogType type)
+        {
+            LogCallback handler = logMessageReceived;
+            if (handler != null) handler(condition, stackTrace, type);
+        }
+    }
+}

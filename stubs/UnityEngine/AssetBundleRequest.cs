@@ -1,0 +1,11 @@
+// Stands in for the Unity engine: AssetBundleRequest, the result of AssetBundle.LoadAsync.
+namespace UnityEngine
+{
+    public class AssetBundleRequest : AsyncOperation
+    {
+        internal Object m_Asset;
+
+        public Object asset { get { return m_Asset; } }
+        public Object[] allAssets { get { return m_Asset == null ? new Object[0] : new Object[] { m_Asset }; } }
+    }
+}

@@ -1,0 +1,11 @@
+// Stands in for the Unity engine: AsyncOperation; loads here finish at once.
+namespace UnityEngine
+{
+    public class AsyncOperation : YieldInstruction
+    {
+        public bool isDone { get { return true; } }
+        public float progress { get { return 1f; } }
+        public int priority { get; set; }
+        public bool allowSceneActivation { get; set; }
+    }
+}

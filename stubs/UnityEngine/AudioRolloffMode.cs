@@ -1,0 +1,10 @@
+// Stands in for the Unity engine: AudioRolloffMode.
+namespace UnityEngine
+{
+    public enum AudioRolloffMode
+    {
+        Logarithmic = 0,
+        Linear = 1,
+        Custom = 2
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the Unity engine: GUILayoutOption.
+namespace UnityEngine
+{
+    public sealed class GUILayoutOption
+    {
+    }
+}

@@ -1,0 +1,308 @@
+// Stands in for the Unity engine: GameObject, a named holder of components in the scene.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        internal List<Component> m_Components = new List<Component>();
+        internal bool m_ActiveSelf = true;
+        internal bool m_IsAsset;
+        internal bool m_DontDestroy;
+        string m_Tag = "Untagged";
+        static Dictionary<string, Type> s_TypesByName = new Dictionary<string, Type>();
+
+        public int layer { get; set; }
+        public bool isStatic { get; set; }
+
+        public GameObject() : this("New Game Object") { }
+
+        public GameObject(string name) : this(name, false) { }
+
+        public GameObject(string name, params Type[] components) : this(name, false)
+        {
+            foreach (Type t in components) AddComponent(t);
+        }
+
+        // asset: an object of a loaded bundle or Resources, outside the scene (no callbacks, not found by Find).
+        internal GameObject(string name, bool asset)
+        {
+            m_Name = name;
+            m_IsAsset = asset;
+            Transform t = new Transform();
+            t.m_GameObject = this;
+            m_Components.Add(t);
+            if (!asset) Engine.AddObject(this);
+        }
+
+        public Transform transform { get { return (Transform)m_Components[0]; } }
+        public GameObject gameObject { get { return this; } }
+
+        public string tag { get { return m_Tag; } set { m_Tag = value; } }
+        public bool CompareTag(string tag) { return m_Tag == tag; }
+
+        public bool activeSelf { get { return m_ActiveSelf; } }
+
+        public bool activeInHierarchy
+        {
+            get
+            {
+                Transform p = transform.parent;
+                return m_ActiveSelf && (p == null || p.gameObject.activeInHierarchy);
+            }
+        }
+
+        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+
+        public void SetActive(bool value)
+        {
+            if (m_ActiveSelf == value) return;
+            bool was = activeInHierarchy;
+            m_ActiveSelf = value;
+            if (was != activeInHierarchy) Engine.ActivationChanged(this, !was);
+        }
+
+        public void SetActiveRecursively(bool state)
+        {
+            foreach (Transform t in GetComponentsInChildren<Transform>(true)) t.gameObject.SetActive(state);
+        }
+
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
+        public Light light { get { return GetComponent<Light>(); } }
+
+        internal static Type FindType(string name)
+        {
+            Type found;
+            lock (s_TypesByName)
+            {
+                if (s_TypesByName.TryGetValue(name, out found)) return found;
+                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type[] types;
+                    try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
+                    foreach (Type t in types)
+                        if (t != null && (t.FullName == name || t.Name == name) && typeof(Component).IsAssignableFrom(t)) { found = t; break; }
+                    if (found != null) break;
+                }
+                s_TypesByName[name] = found;
+            }
+            return found;
+        }
+
+        public Component AddComponent(Type componentType)
+        {
+            if (componentType == null || componentType.IsAbstract || !typeof(Component).IsAssignableFrom(componentType)) return null;
+            if (componentType == typeof(Transform)) return transform;
+            foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (Type need in new Type[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                    if (need != null && GetComponent(need) == null) AddComponent(need);
+            Component c = (Component)Activator.CreateInstance(componentType, true);
+            c.m_GameObject = this;
+            m_Components.Add(c);
+            Engine.ComponentAdded(c);
+            return c;
+        }
+
+        public Component AddComponent(string className) { return AddComponent(FindType(className)); }
+
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+        public Component GetComponent(Type type)
+        {
+            foreach (Component c in m_Components)
+                if (type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+
+        public Component GetComponent(string type)
+        {
+            foreach (Component c in m_Components)
+                if (c.GetType().Name == type || c.GetType().FullName == type) return c;
+            return null;
+        }
+
+        public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
+
+        public Component[] GetComponents(Type type)
+        {
+            return m_Components.FindAll(c => type.IsInstanceOfType(c)).ToArray();
+        }
+
+        public T[] GetComponents<T>()
+        {
+            List<T> result = new List<T>();
+            GetComponents<T>(result);
+            return result.ToArray();
+        }
+
+        public void GetComponents<T>(List<T> results)
+        {
+            results.Clear();
+            foreach (Component c in m_Components)
+                if (c is T) results.Add((T)(object)c);
+        }
+
+        void Collect(Type type, bool includeInactive, List<Component> result)
+        {
+            if (!includeInactive && !activeInHierarchy) return;
+            foreach (Component c in m_Components)
+                if (type.IsInstanceOfType(c)) result.Add(c);
+            foreach (Transform child in transform.m_Children)
+                child.gameObject.Collect(type, includeInactive, result);
+        }
+
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive)
+        {
+            List<Component> result = new List<Component>();
+            Collect(type, includeInactive, result);
+            return result.ToArray();
+        }
+
+        public Component GetComponentInChildren(Type type)
+        {
+            Component[] all = GetComponentsInChildren(type, false);
+            return all.Length > 0 ? all[0] : null;
+        }
+
+        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            Component[] all = GetComponentsInChildren(typeof(T), includeInactive);
+            return all.Length > 0 ? (T)(object)all[0] : default(T);
+        }
+
+        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            return Array.ConvertAll(GetComponentsInChildren(typeof(T), includeInactive), c => (T)(object)c);
+        }
+
+        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result)
+        {
+            result.Clear();
+            result.AddRange(GetComponentsInChildren<T>(includeInactive));
+        }
+
+        public Component GetComponentInParent(Type type)
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+            {
+                Component c = t.gameObject.activeInHierarchy ? t.gameObject.GetComponent(type) : null;
+                if (c != null) return c;
+            }
+            return null;
+        }
+
+        public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
+
+        public T[] GetComponentsInParent<T>(bool includeInactive)
+        {
+            List<T> result = new List<T>();
+            for (Transform t = transform; t != null; t = t.parent)
+                if (includeInactive || t.gameObject.activeInHierarchy) result.AddRange(t.gameObject.GetComponents<T>());
+            return result.ToArray();
+        }
+
+        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            bool received = false;
+            foreach (Component c in m_Components.ToArray())
+            {
+                MonoBehaviour mb = c as MonoBehaviour;
+                if (mb != null && Engine.CallByName(mb, methodName, value)) received = true;
+            }
+            if (!received && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+
+        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+                t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
+        }
+
+        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
+
+        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
+        {
+            foreach (Transform t in GetComponentsInChildren<Transform>(false))
+                t.gameObject.SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
+        }
+
+        public static GameObject Find(string name)
+        {
+            if (name == null) return null;
+            string path = name.TrimStart('/');
+            int slash = path.IndexOf('/');
+            foreach (GameObject go in Engine.SceneObjects())
+            {
+                if (!go.activeInHierarchy) continue;
+                if (slash < 0)
+                {
+                    if (go.name == path) return go;
+                }
+                else if (go.transform.parent == null && go.name == path.Substring(0, slash))
+                {
+                    Transform t = go.transform.Find(path.Substring(slash + 1));
+                    if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+                }
+            }
+            return null;
+        }
+
+        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
+
+        public static GameObject FindGameObjectWithTag(string tag)
+        {
+            GameObject[] all = FindGameObjectsWithTag(tag);
+            return all.Length > 0 ? all[0] : null;
+        }
+
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+        {
+            List<GameObject> result = new List<GameObject>();
+            foreach (GameObject go in Engine.SceneObjects())
+                if (go.activeInHierarchy && go.m_Tag == tag) result.Add(go);
+            return result.ToArray();
+        }
+
+        public static GameObject CreatePrimitive(PrimitiveType type)
+        {
+            GameObject go = new GameObject(type.ToString());
+            go.AddComponent<MeshFilter>().mesh = new Mesh();
+            go.AddComponent<MeshRenderer>();
+            return go;
+        }
+
+        internal override void DestroyNow()
+        {
+            if (m_Destroyed) return;
+            if (!m_IsAsset && activeInHierarchy) Engine.ActivationChanged(this, false);
+            m_ActiveSelf = false;
+            foreach (Transform child in transform.m_Children.ToArray()) child.gameObject.DestroyNow();
+            foreach (Component c in m_Components.ToArray())
+            {
+                Engine.ComponentGone(c);
+                c.m_Destroyed = true;
+            }
+            transform.DetachFromParent();
+            m_Destroyed = true;
+            Engine.RemoveObject(this);
+        }
+    }
+}

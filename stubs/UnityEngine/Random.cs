@@ -1,0 +1,43 @@
+// Stands in for the Unity engine: Random.
+namespace UnityEngine
+{
+    public static class Random
+    {
+        static System.Random s_Random = new System.Random();
+        static int s_Seed;
+
+        public static int seed
+        {
+            get { return s_Seed; }
+            set { s_Seed = value; s_Random = new System.Random(value); }
+        }
+
+        public static float value { get { return (float)s_Random.NextDouble(); } }
+
+        public static float Range(float min, float max) { return min + (float)s_Random.NextDouble() * (max - min); }
+
+        public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
+
+        public static Vector2 insideUnitCircle
+        {
+            get
+            {
+                float a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(value);
+                return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r);
+            }
+        }
+
+        public static Vector3 onUnitSphere
+        {
+            get
+            {
+                float z = Range(-1f, 1f), a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(1f - z * z);
+                return new Vector3(Mathf.Cos(a) * r, Mathf.Sin(a) * r, z);
+            }
+        }
+
+        public static Vector3 insideUnitSphere { get { return onUnitSphere * Mathf.Pow(value, 1f / 3f); } }
+
+        public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
+    }
+}

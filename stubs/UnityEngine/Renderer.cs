@@ -1,0 +1,69 @@
+// Stands in for the Unity engine: Renderer; draws nothing, keeps its materials and settings.
+namespace UnityEngine
+{
+    public class Renderer : Component
+    {
+        Material[] m_Materials = new Material[0];
+        bool m_Instanced;
+        Bounds m_Bounds;
+
+        public bool enabled { get; set; }
+        public bool castShadows { get; set; }
+        public bool receiveShadows { get; set; }
+        public int sortingOrder { get; set; }
+        public string sortingLayerName { get; set; }
+        public int sortingLayerID { get; set; }
+        public int lightmapIndex { get; set; }
+        public Vector4 lightmapScaleOffset { get; set; }
+        public Vector4 lightmapTilingOffset { get { return lightmapScaleOffset; } set { lightmapScaleOffset = value; } }
+        public bool useLightProbes { get; set; }
+        public Transform probeAnchor { get; set; }
+        public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
+
+        public Renderer() { enabled = true; }
+
+        public Bounds bounds
+        {
+            get { Bounds b = m_Bounds; b.center += transform.position; return b; }
+            set { m_Bounds = value; }
+        }
+
+        public Material sharedMaterial
+        {
+            get { return m_Materials.Length > 0 ? m_Materials[0] : null; }
+            set { if (m_Materials.Length == 0) m_Materials = new Material[1]; m_Materials[0] = value; }
+        }
+
+        public Material[] sharedMaterials
+        {
+            get { return (Material[])m_Materials.Clone(); }
+            set { m_Materials = value == null ? new Material[0] : (Material[])value.Clone(); m_Instanced = false; }
+        }
+
+        // Like the engine, the first use of material/materials gives this renderer its own copies.
+        public Material material
+        {
+            get { Instance(); return sharedMaterial; }
+            set { sharedMaterial = value; m_Instanced = true; }
+        }
+
+        public Material[] materials
+        {
+            get { Instance(); return sharedMaterials; }
+            set { sharedMaterials = value; m_Instanced = true; }
+        }
+
+        void Instance()
+        {
+            if (m_Instanced) return;
+            m_Instanced = true;
+            for (int i = 0; i < m_Materials.Length; i++)
+                if (m_Materials[i] != null)
+                {
+                    Material copy = new Material(m_Materials[i]);
+                    copy.name = m_Materials[i].name + " (Instance)";
+                    m_Materials[i] = copy;
+                }
+        }
+    }
+}

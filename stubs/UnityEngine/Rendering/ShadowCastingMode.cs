@@ -1,0 +1,11 @@
+// Stands in for the Unity engine: UnityEngine.Rendering.ShadowCastingMode.
+namespace UnityEngine.Rendering
+{
+    public enum ShadowCastingMode
+    {
+        Off = 0,
+        On = 1,
+        TwoSided = 2,
+        ShadowsOnly = 3
+    }
+}

@@ -1,0 +1,9 @@
+// Stands in for the Unity engine: StaticBatchingUtility (batches nothing).
+namespace UnityEngine
+{
+    public sealed class StaticBatchingUtility
+    {
+        public static void Combine(GameObject staticBatchRoot) { }
+        public static void Combine(GameObject[] gos, GameObject staticBatchRoot) { }
+    }
+}

@@ -1,0 +1,15 @@
+// Stands in for the Unity engine: TextAsset, the bytes of a text or binary file.
+using System.Text;
+
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        internal byte[] m_Bytes = new byte[0];
+
+        public byte[] bytes { get { return m_Bytes; } }
+        public string text { get { return Encoding.UTF8.GetString(m_Bytes); } }
+
+        public override string ToString() { return text; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the Unity engine: WaitForEndOfFrame.
+namespace UnityEngine
+{
+    public sealed class WaitForEndOfFrame : YieldInstruction
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the Unity engine: WaitForFixedUpdate.
+namespace UnityEngine
+{
+    public sealed class WaitForFixedUpdate : YieldInstruction
+    {
+    }
+}
