@@ -76,7 +76,7 @@ namespace Host
         // The scene as the code finds it: "UI Root/Camera/AppRoot" with the loading screen, SceneRoot, and the scene camera.
         static void CreateScene()
         {
-            GameObject uiRoot = Child(null, "UI Root", typeof(UIRoot));
+            GameObject uiRoot = Child(null, "UI Root");
             GameObject camera = Child(uiRoot, "Camera", typeof(Camera), typeof(UICamera));
             GameObject app = Child(camera, "AppRoot");
             GameObject maxDepth = Child(app, "MaxDepth");
@@ -113,8 +113,8 @@ namespace Host
         {
             List<KeyValuePair<string, Func<bool>>> steps = new List<KeyValuePair<string, Func<bool>>>();
             steps.Add(Step("AppRoot.Start -> RootInit: SceneRoot.Init, AppRoot.Init, SceneRoot.UILoadingReady", () => UpdateManager.Instance != null));
-            steps.Add(Step("ResourceLoadManager.LoadData -> ConfigManager.CInitDB: config database open", () => File.Exists(FileUtility.GetCacheAssetPath() + "config/game_model.db")));
-            steps.Add(Step("AtlasUpdateHelper: atlas files copied", () => UIUtility.GetPlayerProfabValue("reslevel") == AtlasUpdateHelper.reslevel));
+            steps.Add(Step("ResourceLoadManager.LoadData -> ConfigManager.CInitDB: config database open, help_des read", () => UpdateLoading.Instance.helpdes.Count > 0));
+            steps.Add(Step("AtlasUpdateHelper: atlas files in place", () => UIUtility.GetPlayerProfabValue("reslevel") == AtlasUpdateHelper.reslevel));
             steps.Add(Step("AppRoot.initLua: UI root loaded, LuaRootObject unpacked the scripts and called LuaInit", () => AppRoot.GetInstance().uiRoot != null));
             for (int frame = 1; (frames <= 0 || frame <= frames) && !Engine.quitRequested; frame++)
             {

@@ -52,9 +52,12 @@ class MaxHeap<T>
     {
         // The last element is moved into the hole and sifted down before the tail is dropped.
         // __heapDown therefore counts the soon-removed tail as out of range by using Count-2.
+        // Moved into a hole below the root it may also be larger than its new parent.
         m_vHeap[index] = m_vHeap[m_vHeap.Count - 1];
         __heapDown(index);
         m_vHeap.RemoveAt(m_vHeap.Count - 1);
+        if (index < m_vHeap.Count)
+            __heapUp(index);
     }
 
     public void Remove(T element)
@@ -89,8 +92,7 @@ class MaxHeap<T>
 
     public int Size()
     {
-        // Before the first Push the list is empty, so this returns -1 instead of 0.
-        return m_vHeap.Count - 1;
+        return m_vHeap.Count > 0 ? m_vHeap.Count - 1 : 0;
     }
 
     /// <summary>

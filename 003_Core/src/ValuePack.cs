@@ -236,9 +236,9 @@ public class ParamPackComparer
     }
 
     /// <summary>
-    /// Every target group must be present in the source and pass. Inside a group only the last key
-    /// compared decides iscan, and a key absent from the source counts as a match. A target group
-    /// missing from the source, or an empty target list, fails.
+    /// Every target group must be present in the source and pass. Inside a group every key must
+    /// pass, and a key absent from the source counts as a match. A target group missing from the
+    /// source, or an empty target list, fails.
     /// </summary>
     public bool CheckValues(List<ParamItem> sourceValues, List<ParamItem> values)
     {
@@ -284,6 +284,10 @@ public class ParamPackComparer
                         else
                         {
                             iscan = true;
+                        }
+                        if (!iscan)
+                        {
+                            break;
                         }
                     }
                 }

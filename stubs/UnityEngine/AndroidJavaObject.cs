@@ -17,8 +17,6 @@ namespace UnityEngine
         public void Set<FieldType>(string fieldName, FieldType val) { }
         public FieldType GetStatic<FieldType>(string fieldName) { return default(FieldType); }
         public void SetStatic<FieldType>(string fieldName, FieldType val) { }
-        public IntPtr GetRawObject() { return IntPtr.Zero; }
-        public IntPtr GetRawClass() { return IntPtr.Zero; }
         public void Dispose() { }
     }
 }

@@ -9,9 +9,7 @@ namespace UnityEngine
         List<AnimationState> m_States = new List<AnimationState>();
 
         public AnimationClip clip;
-        public bool playAutomatically = true;
         public WrapMode wrapMode;
-        public bool animatePhysics;
         public AnimationCullingType cullingType;
         public Bounds localBounds;
 
@@ -20,8 +18,6 @@ namespace UnityEngine
         public bool isPlaying { get { return m_States.Exists(s => s.playing); } }
 
         public IEnumerator GetEnumerator() { return m_States.ToArray().GetEnumerator(); }
-
-        public int GetClipCount() { return m_States.Count; }
 
         public AnimationClip GetClip(string name)
         {
@@ -73,12 +69,8 @@ namespace UnityEngine
         public void Blend(string animation) { Play(animation); }
         public void Blend(string animation, float targetWeight) { Play(animation); }
         public void Blend(string animation, float targetWeight, float fadeLength) { Play(animation); }
-        public AnimationState PlayQueued(string animation) { Play(animation); return this[animation]; }
-        public AnimationState PlayQueued(string animation, QueueMode queue) { Play(animation); return this[animation]; }
-        public AnimationState PlayQueued(string animation, QueueMode queue, PlayMode mode) { Play(animation, mode); return this[animation]; }
         public AnimationState CrossFadeQueued(string animation) { Play(animation); return this[animation]; }
         public AnimationState CrossFadeQueued(string animation, float fadeLength) { Play(animation); return this[animation]; }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) { Play(animation); return this[animation]; }
 
         public void Stop() { foreach (AnimationState s in m_States) s.End(); }
 
@@ -90,7 +82,5 @@ namespace UnityEngine
 
         public void Rewind() { foreach (AnimationState s in m_States) s.time = 0f; }
         public void Rewind(string name) { AnimationState s = this[name]; if (s != null) s.time = 0f; }
-        public void Sample() { }
-        public void SyncLayer(int layer) { }
     }
 }

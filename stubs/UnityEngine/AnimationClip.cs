@@ -18,14 +18,5 @@ namespace UnityEngine
         public AnimationEvent[] events { get { return m_Events.ToArray(); } set { m_Events = new List<AnimationEvent>(value); } }
 
         public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
-
-        public void SetCurve(string relativePath, System.Type type, string propertyName, AnimationCurve curve)
-        {
-            if (curve != null && curve.length > 0) length = Mathf.Max(length, curve[curve.length - 1].time);
-        }
-
-        public void ClearCurves() { }
-        public void EnsureQuaternionContinuity() { }
-        public void SampleAnimation(GameObject go, float time) { }
     }
 }

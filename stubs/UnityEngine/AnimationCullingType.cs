@@ -4,8 +4,6 @@ namespace UnityEngine
     public enum AnimationCullingType
     {
         AlwaysAnimate = 0,
-        BasedOnRenderers = 1,
-        BasedOnClipBounds = 2,
-        BasedOnUserBounds = 3
+        BasedOnRenderers = 1
     }
 }

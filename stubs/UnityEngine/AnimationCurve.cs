@@ -35,15 +35,6 @@ namespace UnityEngine
             return i;
         }
 
-        public int MoveKey(int index, Keyframe key)
-        {
-            m_Keys.RemoveAt(index);
-            return AddKey(key);
-        }
-
-        public void RemoveKey(int index) { m_Keys.RemoveAt(index); }
-        public void SmoothTangents(int index, float weight) { }
-
         public float Evaluate(float time)
         {
             int n = m_Keys.Count;
@@ -77,11 +68,6 @@ namespace UnityEngine
         {
             float t = (valueEnd - valueStart) / (timeEnd - timeStart);
             return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, t), new Keyframe(timeEnd, valueEnd, t, 0f));
-        }
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
         }
     }
 }

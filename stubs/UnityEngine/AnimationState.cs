@@ -1,7 +1,7 @@
 // Stands in for the Unity engine: AnimationState, one clip's play state on an Animation.
 namespace UnityEngine
 {
-    public sealed class AnimationState : TrackedReference
+    public sealed class AnimationState
     {
         internal float m_StartTime;
         internal bool m_Playing;
@@ -14,7 +14,6 @@ namespace UnityEngine
         public bool enabled { get; set; }
         public int layer { get; set; }
         public WrapMode wrapMode { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
 
         internal AnimationState(string name, AnimationClip clip)
@@ -32,12 +31,6 @@ namespace UnityEngine
             set { m_Time = value; m_StartTime = Time.time - (speed != 0f ? value / speed : 0f); }
         }
 
-        public float normalizedTime
-        {
-            get { return length > 0f ? time / length : 0f; }
-            set { time = value * length; }
-        }
-
         internal bool playing
         {
             get
@@ -53,6 +46,5 @@ namespace UnityEngine
 
         public void AddMixingTransform(Transform mix) { }
         public void AddMixingTransform(Transform mix, bool recursive) { }
-        public void RemoveMixingTransform(Transform mix) { }
     }
 }

@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: Application; paths point at folders of this checkout (see README).
+// Stands in for the Unity engine: Application; paths point at folders of this checkout.
 using System;
 using System.IO;
 
@@ -6,32 +6,15 @@ namespace UnityEngine
 {
     public static class Application
     {
-        public delegate void LogCallback(string condition, string stackTrace, LogType type);
-
         static string s_DataPath;
         static string s_StreamingAssetsPath;
         static string s_PersistentDataPath;
 
-        public static event LogCallback logMessageReceived;
-
         public static int targetFrameRate = -1;
-        public static bool runInBackground;
         public static ThreadPriority backgroundLoadingPriority = ThreadPriority.Normal;
-        public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
         public static string unityVersion = "4.6.9f1";
-        public static string version = "1.0";
-        public static string bundleIdentifier = "";
-        public static string productName = "";
-        public static string companyName = "";
-        public static SystemLanguage systemLanguage = SystemLanguage.Chinese;
-        public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isLoadingLevel { get { return false; } }
-        public static int loadedLevel { get { return 0; } }
-        public static string loadedLevelName { get { return ""; } }
 
         // GAME_DATA, else the `data` folder of the first folder above the program that holds `data` and Game.sln.
         public static string dataPath
@@ -81,21 +64,11 @@ namespace UnityEngine
             set { s_PersistentDataPath = value; }
         }
 
-        public static string temporaryCachePath { get { return persistentDataPath + "/cache"; } }
-
         public static void Quit() { Engine.s_QuitRequested = true; }
 
         public static void OpenURL(string url)
         {
             Debug.Log("OpenURL " + url);
-        }
-
-        public static void RegisterLogCallback(LogCallback handler) { logMessageReceived += handler; }
-
-        internal static void SendLog(string condition, string stackTrace, LogType type)
-        {
-            LogCallback handler = logMessageReceived;
-            if (handler != null) handler(condition, stackTrace, type);
         }
     }
 }

@@ -17,22 +17,7 @@ namespace UnityEngine
 
         public Object mainAsset { get { return m_Assets.Count > 0 ? m_Assets[0] : null; } }
 
-        public static AssetBundle CreateFromFile(string path)
-        {
-            path = WWW.LocalPath(path);
-            return File.Exists(path) ? new AssetBundle(File.ReadAllBytes(path), Path.GetFileNameWithoutExtension(path), Path.GetDirectoryName(path)) : null;
-        }
-
-        public static AssetBundle LoadFromFile(string path) { return CreateFromFile(path); }
         public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return new AssetBundle(binary, "", null); }
-        public static AssetBundle LoadFromMemory(byte[] binary) { return CreateFromMemoryImmediate(binary); }
-
-        public static AssetBundleCreateRequest CreateFromMemory(byte[] binary)
-        {
-            AssetBundleCreateRequest r = new AssetBundleCreateRequest();
-            r.m_Bundle = CreateFromMemoryImmediate(binary);
-            return r;
-        }
 
         public bool Contains(string name) { return Load(name) != null; }
 
@@ -58,13 +43,10 @@ namespace UnityEngine
             return r;
         }
 
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) { return LoadAsync(name, type); }
-
         public Object[] LoadAll() { return m_Assets.ToArray(); }
         public Object[] LoadAll(Type type) { return m_Assets.FindAll(o => type.IsInstanceOfType(o)).ToArray(); }
         public Object[] LoadAllAssets() { return LoadAll(); }
         public Object[] LoadAllAssets(Type type) { return LoadAll(type); }
-        public string[] GetAllAssetNames() { return m_Assets.ConvertAll(o => o.name).ToArray(); }
 
         public void Unload(bool unloadAllLoadedObjects)
         {

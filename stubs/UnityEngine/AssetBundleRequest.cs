@@ -6,6 +6,5 @@ namespace UnityEngine
         internal Object m_Asset;
 
         public Object asset { get { return m_Asset; } }
-        public Object[] allAssets { get { return m_Asset == null ? new Object[0] : new Object[] { m_Asset }; } }
     }
 }

@@ -7,7 +7,6 @@ namespace UnityEngine
         public int samples { get; set; }
         public int channels { get; set; }
         public int frequency { get; set; }
-        public bool isReadyToPlay { get { return true; } }
 
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream)
         {

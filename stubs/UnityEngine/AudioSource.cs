@@ -9,16 +9,9 @@ namespace UnityEngine
         public float volume = 1f;
         public float pitch = 1f;
         public bool loop;
-        public bool mute;
         public bool playOnAwake = true;
-        public bool ignoreListenerVolume;
-        public bool ignoreListenerPause;
-        public float spatialBlend;
-        public float minDistance = 1f;
         public float maxDistance = 500f;
         public int priority = 128;
-        public float panLevel = 1f;
-        public AudioRolloffMode rolloffMode;
 
         public bool isPlaying
         {
@@ -33,13 +26,9 @@ namespace UnityEngine
 
         public void Play() { m_StartTime = Time.time; }
         public void Play(ulong delay) { m_StartTime = Time.time; }
-        public void PlayDelayed(float delay) { m_StartTime = Time.time + delay; }
         public void Stop() { m_StartTime = -1f; }
         public void Pause() { m_StartTime = -1f; }
         public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
-
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
     }
 }

@@ -26,18 +26,6 @@ namespace UnityEngine
             return point.x >= a.x && point.x <= b.x && point.y >= a.y && point.y <= b.y && point.z >= a.z && point.z <= b.z;
         }
 
-        public bool Intersects(Bounds bounds)
-        {
-            return min.x <= bounds.max.x && max.x >= bounds.min.x && min.y <= bounds.max.y && max.y >= bounds.min.y && min.z <= bounds.max.z && max.z >= bounds.min.z;
-        }
-
-        public float SqrDistance(Vector3 point)
-        {
-            Vector3 a = min, b = max;
-            Vector3 c = new Vector3(Mathf.Clamp(point.x, a.x, b.x), Mathf.Clamp(point.y, a.y, b.y), Mathf.Clamp(point.z, a.z, b.z));
-            return (c - point).sqrMagnitude;
-        }
-
         public bool IntersectRay(Ray ray)
         {
             float d;

@@ -10,21 +10,14 @@ namespace UnityEngine
 
         public float fieldOfView = 60f;
         public float nearClipPlane = 0.3f;
-        public float farClipPlane = 1000f;
         public bool orthographic;
         public float orthographicSize = 5f;
         public float depth;
         public int cullingMask = -1;
-        public int eventMask = -1;
         public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
         public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
         public Rect rect = new Rect(0f, 0f, 1f, 1f);
         public RenderTexture targetTexture;
-        public bool useOcclusionCulling = true;
-        public bool hdr;
-        public DepthTextureMode depthTextureMode;
-        public float[] layerCullDistances = new float[32];
-        public bool layerCullSpherical;
 
         public Camera() { s_Cameras.Add(this); }
 
@@ -41,17 +34,6 @@ namespace UnityEngine
             }
         }
 
-        public static Camera[] allCameras
-        {
-            get
-            {
-                s_Cameras.RemoveAll(c => c.m_Destroyed);
-                return s_Cameras.FindAll(c => c.m_GameObject != null && !c.m_GameObject.m_IsAsset && c.isActiveAndEnabled).ToArray();
-            }
-        }
-
-        public static int allCamerasCount { get { return allCameras.Length; } }
-
         public Rect pixelRect
         {
             get { return new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height); }
@@ -66,23 +48,6 @@ namespace UnityEngine
             get { return m_Aspect > 0f ? m_Aspect : pixelHeight > 0f ? pixelWidth / pixelHeight : 1f; }
             set { m_Aspect = value; }
         }
-
-        public void ResetAspect() { m_Aspect = -1f; }
-
-        public Matrix4x4 cameraToWorldMatrix { get { return Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one) * Matrix4x4.Scale(new Vector3(1f, 1f, -1f)); } }
-        public Matrix4x4 worldToCameraMatrix { get { return cameraToWorldMatrix.inverse; } }
-
-        public Matrix4x4 projectionMatrix
-        {
-            get
-            {
-                float h = orthographicSize;
-                return orthographic ? Matrix4x4.Ortho(-h * aspect, h * aspect, -h, h, nearClipPlane, farClipPlane) : Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane);
-            }
-            set { }
-        }
-
-        public void ResetProjectionMatrix() { }
 
         // Half size of the view at distance z in camera space.
         Vector2 HalfExtents(float z)
@@ -131,14 +96,5 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(ScreenToViewportPoint(position)); }
 
         public void Render() { }
-        public void RenderWithShader(Shader shader, string replacementTag) { }
-        public void SetReplacementShader(Shader shader, string replacementTag) { }
-        public void ResetReplacementShader() { }
-        public void CopyFrom(Camera other)
-        {
-            fieldOfView = other.fieldOfView; nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane;
-            orthographic = other.orthographic; orthographicSize = other.orthographicSize; depth = other.depth;
-            cullingMask = other.cullingMask; clearFlags = other.clearFlags; backgroundColor = other.backgroundColor; rect = other.rect;
-        }
     }
 }

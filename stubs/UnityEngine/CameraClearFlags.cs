@@ -5,8 +5,6 @@ namespace UnityEngine
     {
         Skybox = 1,
         Color = 2,
-        SolidColor = 2,
-        Depth = 3,
-        Nothing = 4
+        SolidColor = 2
     }
 }

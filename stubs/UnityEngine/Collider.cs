@@ -4,10 +4,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; }
-        public bool isTrigger { get; set; }
-        public PhysicMaterial material { get; set; }
-        public PhysicMaterial sharedMaterial { get; set; }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
 
         public Collider() { enabled = true; }
 
@@ -24,13 +20,6 @@ namespace UnityEngine
                     b.Encapsulate(transform.TransformPoint(local.center + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z)));
                 return b;
             }
-        }
-
-        public Vector3 ClosestPointOnBounds(Vector3 position)
-        {
-            Bounds b = bounds;
-            Vector3 a = b.min, c = b.max;
-            return new Vector3(Mathf.Clamp(position.x, a.x, c.x), Mathf.Clamp(position.y, a.y, c.y), Mathf.Clamp(position.z, a.z, c.z));
         }
 
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)

@@ -19,10 +19,8 @@ namespace UnityEngine
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Camera camera { get { return GetComponent<Camera>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-        public Light light { get { return GetComponent<Light>(); } }
 
         public bool CompareTag(string tag) { return m_GameObject.CompareTag(tag); }
         public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }

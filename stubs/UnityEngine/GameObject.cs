@@ -73,28 +73,39 @@ namespace UnityEngine
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Camera camera { get { return GetComponent<Camera>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-        public Light light { get { return GetComponent<Light>(); } }
 
+        // A component type by name, from the loaded assemblies (else also those they reference).
         internal static Type FindType(string name)
         {
-            Type found;
             lock (s_TypesByName)
             {
+                Type found;
                 if (s_TypesByName.TryGetValue(name, out found)) return found;
-                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                found = SearchType(name);
+                if (found == null)
                 {
-                    Type[] types;
-                    try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
-                    foreach (Type t in types)
-                        if (t != null && (t.FullName == name || t.Name == name) && typeof(Component).IsAssignableFrom(t)) { found = t; break; }
-                    if (found != null) break;
+                    foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                        foreach (AssemblyName r in a.GetReferencedAssemblies())
+                            try { Assembly.Load(r); } catch (Exception) { }
+                    found = SearchType(name);
                 }
-                s_TypesByName[name] = found;
+                if (found != null) s_TypesByName[name] = found;
+                return found;
             }
-            return found;
+        }
+
+        static Type SearchType(string name)
+        {
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
+                foreach (Type t in types)
+                    if (t != null && (t.FullName == name || t.Name == name) && typeof(Component).IsAssignableFrom(t)) return t;
+            }
+            return null;
         }
 
         public Component AddComponent(Type componentType)
@@ -279,14 +290,6 @@ namespace UnityEngine
             foreach (GameObject go in Engine.SceneObjects())
                 if (go.activeInHierarchy && go.m_Tag == tag) result.Add(go);
             return result.ToArray();
-        }
-
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            GameObject go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>().mesh = new Mesh();
-            go.AddComponent<MeshRenderer>();
-            return go;
         }
 
         internal override void DestroyNow()

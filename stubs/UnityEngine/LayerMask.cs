@@ -26,8 +26,6 @@ namespace UnityEngine
             return m;
         }
 
-        public static string LayerToName(int layer) { return layer >= 0 && layer < 32 ? s_Names[layer] ?? "" : ""; }
-
         public static int NameToLayer(string layerName)
         {
             if (string.IsNullOrEmpty(layerName)) return -1;
@@ -36,17 +34,6 @@ namespace UnityEngine
             for (int i = 8; i < 32; i++)
                 if (s_Names[i] == null) { s_Names[i] = layerName; return i; }
             return -1;
-        }
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (string n in layerNames)
-            {
-                int l = NameToLayer(n);
-                if (l >= 0) mask |= 1 << l;
-            }
-            return mask;
         }
     }
 }

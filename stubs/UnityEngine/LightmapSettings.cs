@@ -5,6 +5,5 @@ namespace UnityEngine
     {
         public static LightmapData[] lightmaps = new LightmapData[0];
         public static LightmapsMode lightmapsMode;
-        public static ColorSpace bakedColorSpace;
     }
 }

@@ -12,8 +12,6 @@ namespace UnityEngine
         public Vector2[] uv2 { get; set; }
         public Color[] colors { get; set; }
         public Color32[] colors32 { get; set; }
-        public BoneWeight[] boneWeights { get; set; }
-        public Matrix4x4[] bindposes { get; set; }
         public Bounds bounds { get; set; }
         public int vertexCount { get { return vertices == null ? 0 : vertices.Length; } }
 
@@ -27,9 +25,6 @@ namespace UnityEngine
 
         public int[] triangles { get { return m_SubMeshes[0]; } set { m_SubMeshes = new int[][] { value ?? new int[0] }; } }
 
-        public int[] GetTriangles(int submesh) { return m_SubMeshes[submesh]; }
-        public void SetTriangles(int[] triangles, int submesh) { m_SubMeshes[submesh] = triangles; }
-        public int[] GetIndices(int submesh) { return m_SubMeshes[submesh]; }
         public void SetIndices(int[] indices, MeshTopology topology, int submesh) { m_SubMeshes[submesh] = indices; }
 
         public void Clear() { Clear(true); }
@@ -54,7 +49,5 @@ namespace UnityEngine
         }
 
         public void RecalculateNormals() { }
-        public void Optimize() { }
-        public void MarkDynamic() { }
     }
 }

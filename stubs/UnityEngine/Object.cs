@@ -11,8 +11,6 @@ namespace UnityEngine
         internal bool m_Destroyed;
         internal string m_Name = "";
 
-        public HideFlags hideFlags { get; set; }
-
         public string name
         {
             get { return GetName(); }

@@ -11,7 +11,6 @@ namespace UnityEngine
             public float startLifetime { get; set; }
             public float size { get; set; }
             public float rotation { get; set; }
-            public float angularVelocity { get; set; }
             public Color32 color { get; set; }
             public uint randomSeed { get; set; }
         }
@@ -24,24 +23,11 @@ namespace UnityEngine
         public bool loop = true;
         public bool playOnAwake = true;
         public float playbackSpeed = 1f;
-        public float startDelay;
         public float startLifetime = 5f;
-        public float startSpeed = 5f;
-        public float startSize = 1f;
         public float startRotation;
-        public Color startColor = Color.white;
-        public float emissionRate = 10f;
-        public bool enableEmission = true;
-        public float gravityModifier;
-        public int maxParticles = 1000;
-        public ParticleSystemSimulationSpace simulationSpace;
         public uint randomSeed;
 
         public bool isPlaying { get { return m_Playing && !m_Paused && (loop || time < duration + startLifetime); } }
-        public bool isPaused { get { return m_Paused; } }
-        public bool isStopped { get { return !isPlaying && !m_Paused; } }
-        public bool isEmitting { get { return isPlaying; } }
-        public int particleCount { get { return 0; } }
 
         public float time
         {
@@ -62,9 +48,7 @@ namespace UnityEngine
         public void Simulate(float t) { Simulate(t, true, true); }
         public void Simulate(float t, bool withChildren) { Simulate(t, withChildren, true); }
         public void Simulate(float t, bool withChildren, bool restart) { foreach (ParticleSystem p in All(withChildren)) { p.m_Playing = true; p.m_Paused = true; p.m_StartTime = Time.time - t; } }
-        public void Emit(int count) { }
         public int GetParticles(Particle[] particles) { return 0; }
-        public void SetParticles(Particle[] particles, int size) { }
         public bool IsAlive() { return IsAlive(true); }
         public bool IsAlive(bool withChildren) { foreach (ParticleSystem p in All(withChildren)) if (p.isPlaying) return true; return false; }
     }

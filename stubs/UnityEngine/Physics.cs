@@ -5,10 +5,7 @@ namespace UnityEngine
 {
     public static class Physics
     {
-        public const int IgnoreRaycastLayer = 4;
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
-        public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
 
         public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask)
         {
@@ -44,24 +41,5 @@ namespace UnityEngine
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(new Ray(origin, direction), out hitInfo); }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance) { return Raycast(new Ray(origin, direction), out hitInfo, distance); }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance, int layerMask) { return Raycast(new Ray(origin, direction), out hitInfo, distance, layerMask); }
-
-        public static bool Linecast(Vector3 start, Vector3 end) { RaycastHit h; return Linecast(start, end, out h); }
-        public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { RaycastHit h; return Raycast(new Ray(start, end - start), out h, (end - start).magnitude, layerMask); }
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { return Raycast(new Ray(start, end - start), out hitInfo, (end - start).magnitude); }
-
-        public static Collider[] OverlapSphere(Vector3 position, float radius) { return OverlapSphere(position, radius, AllLayers); }
-
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
-        {
-            List<Collider> found = new List<Collider>();
-            foreach (Collider c in Object.FindObjectsOfType<Collider>())
-                if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0 && c.bounds.SqrDistance(position) <= radius * radius) found.Add(c);
-            return found.ToArray();
-        }
-
-        public static void IgnoreCollision(Collider collider1, Collider collider2) { }
-        public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore) { }
-        public static void IgnoreLayerCollision(int layer1, int layer2) { }
-        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { }
     }
 }

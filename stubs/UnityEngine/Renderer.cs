@@ -9,16 +9,10 @@ namespace UnityEngine
 
         public bool enabled { get; set; }
         public bool castShadows { get; set; }
-        public bool receiveShadows { get; set; }
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; }
-        public int sortingLayerID { get; set; }
         public int lightmapIndex { get; set; }
         public Vector4 lightmapScaleOffset { get; set; }
         public Vector4 lightmapTilingOffset { get { return lightmapScaleOffset; } set { lightmapScaleOffset = value; } }
-        public bool useLightProbes { get; set; }
-        public Transform probeAnchor { get; set; }
-        public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 
         public Renderer() { enabled = true; }
 

@@ -60,8 +60,6 @@ namespace UnityEngine
             return r;
         }
 
-        public static void UnloadAsset(Object assetToUnload) { }
-
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
     }
 }

@@ -8,10 +8,6 @@ namespace UnityEngine
         static Dictionary<string, Shader> s_Shaders = new Dictionary<string, Shader>();
         static Dictionary<string, float> s_GlobalFloats = new Dictionary<string, float>();
 
-        public int maximumLOD { get; set; }
-        public static int globalMaximumLOD { get; set; }
-        public bool isSupported { get { return true; } }
-
         public static Shader Find(string name)
         {
             Shader s;
@@ -23,12 +19,5 @@ namespace UnityEngine
             }
             return s;
         }
-
-        public static int PropertyToID(string name) { return name.GetHashCode(); }
-        public static void SetGlobalFloat(string propertyName, float value) { s_GlobalFloats[propertyName] = value; }
-        public static void SetGlobalColor(string propertyName, Color color) { }
-        public static void SetGlobalVector(string propertyName, Vector4 vec) { }
-        public static void SetGlobalTexture(string propertyName, Texture tex) { }
-        public static void WarmupAllShaders() { }
     }
 }

@@ -5,11 +5,6 @@ namespace UnityEngine
     {
         public Transform[] bones { get; set; }
         public Mesh sharedMesh { get; set; }
-        public Transform rootBone { get; set; }
-        public SkinQuality quality { get; set; }
-        public bool updateWhenOffscreen { get; set; }
         public Bounds localBounds { get; set; }
-
-        public void BakeMesh(Mesh mesh) { }
     }
 }

@@ -15,27 +15,12 @@ namespace UnityEngine
 
         public int heightmapWidth { get { return m_Heights.GetLength(0); } }
         public int heightmapHeight { get { return m_Heights.GetLength(1); } }
-        public Vector3 heightmapScale { get { return new Vector3(size.x / (heightmapWidth - 1), size.y, size.z / (heightmapHeight - 1)); } }
 
         public float GetHeight(int x, int y)
         {
             x = Mathf.Clamp(x, 0, heightmapWidth - 1);
             y = Mathf.Clamp(y, 0, heightmapHeight - 1);
             return m_Heights[y, x] * size.y;
-        }
-
-        public float[,] GetHeights(int xBase, int yBase, int width, int height)
-        {
-            float[,] r = new float[height, width];
-            for (int y = 0; y < height; y++)
-                for (int x = 0; x < width; x++) r[y, x] = m_Heights[yBase + y, xBase + x];
-            return r;
-        }
-
-        public void SetHeights(int xBase, int yBase, float[,] heights)
-        {
-            for (int y = 0; y < heights.GetLength(0); y++)
-                for (int x = 0; x < heights.GetLength(1); x++) m_Heights[yBase + y, xBase + x] = heights[y, x];
         }
 
         public float GetInterpolatedHeight(float x, float y)

@@ -8,10 +8,5 @@ namespace UnityEngine
 
         public virtual int width { get { return m_Width; } set { m_Width = value; } }
         public virtual int height { get { return m_Height; } set { m_Height = value; } }
-        public FilterMode filterMode { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; }
-        public float mipMapBias { get; set; }
-        public Vector2 texelSize { get { return new Vector2(1f / width, 1f / height); } }
     }
 }

@@ -1,10 +1,9 @@
-// Stands in for the Unity engine: ThreadPriority (background loading priority).
+// Stands in for the Unity engine: ThreadPriority.
 namespace UnityEngine
 {
     public enum ThreadPriority
     {
         Low = 0,
-        BelowNormal = 1,
         Normal = 2,
         High = 4
     }

@@ -17,17 +17,11 @@ namespace UnityEngine
         public static float fixedDeltaTime = 0.02f;
         public static float maximumDeltaTime = 0.3333333f;
         public static float timeScale = 1f;
-        public static int captureFramerate;
 
         public static float time { get { return m_InFixedUpdate ? m_FixedTime : s_Time; } }
         public static float deltaTime { get { return m_InFixedUpdate ? fixedDeltaTime : s_DeltaTime; } }
-        public static float fixedTime { get { return m_FixedTime; } }
-        public static float unscaledTime { get { return s_UnscaledTime; } }
         public static float unscaledDeltaTime { get { return s_UnscaledDeltaTime; } }
-        public static float smoothDeltaTime { get { return s_DeltaTime; } }
-        public static float timeSinceLevelLoad { get { return s_Time; } }
         public static int frameCount { get { return s_FrameCount; } }
-        public static int renderedFrameCount { get { return s_FrameCount; } }
         public static float realtimeSinceStartup { get { return (float)s_Clock.Elapsed.TotalSeconds; } }
 
         internal static void Advance(float unscaledDelta)

@@ -32,7 +32,6 @@ namespace UnityEngine
 
         public static float Dot(Vector4 a, Vector4 b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
         public static Vector4 Scale(Vector4 a, Vector4 b) { return new Vector4(a.x * b.x, a.y * b.y, a.z * b.z, a.w * b.w); }
-        public static float Distance(Vector4 a, Vector4 b) { return (a - b).magnitude; }
 
         public static Vector4 Lerp(Vector4 a, Vector4 b, float t)
         {

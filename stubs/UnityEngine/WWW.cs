@@ -18,7 +18,6 @@ namespace UnityEngine
         Dictionary<string, string> m_ResponseHeaders = new Dictionary<string, string>();
 
         public string url { get; private set; }
-        public ThreadPriority threadPriority { get; set; }
 
         public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form != null ? form.data : null, form != null ? form.headers : null) { }
@@ -77,24 +76,15 @@ namespace UnityEngine
 
         public bool isDone { get { return m_Done; } }
         public float progress { get { return m_Done ? 1f : 0f; } }
-        public float uploadProgress { get { return m_Done ? 1f : 0f; } }
         public int bytesDownloaded { get { return m_Bytes != null ? m_Bytes.Length : 0; } }
         public int size { get { return bytesDownloaded; } }
         public string error { get { return m_Done ? m_Error : null; } }
-        public Dictionary<string, string> responseHeaders { get { return m_ResponseHeaders; } }
 
         public byte[] bytes { get { return m_Done && m_Bytes != null ? m_Bytes : new byte[0]; } }
 
         public string text { get { return m_Done && m_Bytes != null ? Encoding.UTF8.GetString(m_Bytes) : ""; } }
 
         public Texture2D texture { get { return AssetFile.ImageTexture(bytes); } }
-        public Texture2D textureNonReadable { get { return texture; } }
-
-        public void LoadImageIntoTexture(Texture2D tex)
-        {
-            Texture2D t = texture;
-            tex.Resize(t.width, t.height);
-        }
 
         public AssetBundle assetBundle
         {
@@ -118,10 +108,5 @@ namespace UnityEngine
 
         public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? "").Replace("%20", "+"); }
         public static string EscapeURL(string s, Encoding e) { return EscapeURL(s); }
-        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString((s ?? "").Replace("+", " ")); }
-        public static string UnEscapeURL(string s, Encoding e) { return UnEscapeURL(s); }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
     }
 }

@@ -86,6 +86,7 @@ namespace Core.Manager
 
                     if (timer.maxTimes > 0 && timer.executedTimes >= timer.maxTimes) {
                         m_timers.Remove(timer);
+                        i--;
                     }                
                 }
             }

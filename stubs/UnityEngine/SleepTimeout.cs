@@ -1,9 +1,0 @@
-// Stands in for the Unity engine: SleepTimeout.
-namespace UnityEngine
-{
-    public sealed class SleepTimeout
-    {
-        public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
-    }
-}
