@@ -245,9 +245,9 @@ public class EffectMgr : ISingleton<EffectMgr>
                 FieldInfo[] fields = type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 foreach (FieldInfo fi in fields)
                 {
-                    // Only writable fields are restored from the snapshot; readonly and const
-                    // fields are skipped.
-                    if (!fi.IsInitOnly && !fi.IsLiteral && fi.GetType().IsValueType)
+                    // Only writable value-type fields are restored from the snapshot; readonly
+                    // and const fields are skipped.
+                    if (!fi.IsInitOnly && !fi.IsLiteral && fi.FieldType.IsValueType)
                     {
                         fi.SetValue(comp, si.filedInfos[fi.Name]);
                     }

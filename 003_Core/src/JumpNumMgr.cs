@@ -77,8 +77,6 @@ internal class JumpNum
         }
 
         float curTime = Time.time;
-        // This test reads the field fSizeMaxTime. ActiveDamageBoard declares a local of the same
-        // name, so the field stays 0 and a number finishes 1 s after it was shown.
         if (curTime - ShowTime > 1.0f + fSizeMaxTime)
         {
             isFinish = true;
@@ -208,8 +206,7 @@ internal class JumpNum
             float fCounterScalePlusTime = tabDamageBoardType.ScalePlusTime / 1000f;             //当前飘字文本由最小到最大过程时间
             float fCounterSizeOver = tabDamageBoardType.TextSizeOver / 1000f;                    //当前飘字文本最终大小
             float fCounterScaleMinusTime = tabDamageBoardType.ScaleMinusTime / 1000f;           //当前飘字文本由最大到最终过程时间
-            // This local hides the fSizeMaxTime field that FixedUpdate reads.
-            float fSizeMaxTime = tabDamageBoardType.ScaleMinusTime / 1000f;
+            fSizeMaxTime = tabDamageBoardType.ScaleMinusTime / 1000f;
 
 
 

@@ -278,12 +278,14 @@ INSERT INTO config_key_value (name, value) VALUES ('ele_call_duration', '10'), (
 INSERT INTO mission VALUES (1001, 0, 0, 1, 1, '', '', 0, '', '1', 1, '', 0, '', '3001', 1, '', '', 0, '', '', 0, 0, 0, 0, '', 0);
 INSERT INTO mission_type VALUES (3001, 3, '1,2001', '', '', '', 0, '', '', '');
 -- One blank scene (map_10001: terrain, grid, two linked fly points, an air wall) and a fly route between its two platforms (scene change, fly points).
-INSERT INTO map (id, mapType, name, mapFileName, mapBGM, monsterSetId, pkType, auto, arrow, cameraChange) VALUES (10001, 2, 'map', 'map_10001', 0, 10001, 1, 0, 1, '');
+INSERT INTO map VALUES (10001, 2, 'map', 'map_10001', 0, '', 10001, 0, 0, '', 1, 1, 0, 0, '', 0, 0, 0, '', 0, 0, 1, '');
 INSERT INTO flyConnection (id, SourceTaiID, DestTaiID, flypointid) VALUES (1, 1, 2, 1), (2, 2, 1, 2);
--- A blank monster that fights (client AI, skills, buffs): model 9901, one skill 990101 whose AI chain casts it, a stun buff 9901 (effect 16) and a skill-cooldown buff 9902 (effect 12).
+-- A blank monster and a main role of the same body that fight (client AI, skills, buffs): model 9901, one skill 990101 whose AI chain casts it, a stun buff 9901 (effect 16) and a skill-cooldown buff 9902 (effect 12).
 INSERT INTO pre_model (id, model_name, pic_id, weapon_id, weapon_pic, offset, radius, height, center, animation, mode) VALUES (9901, 'blankmonster', 1, 1, 1, '', 50, 150, '0,75,0', '', '');
 INSERT INTO monster (id, name, identity, pre_model_id, type, rigid_body, model_size, head_icon, icon_quality, walk_speed, speed, exp_times, hp_times, atk_times, magic_times, pdef_times, mdef_times, hit_rate, dodge_rate, crit_rate, crit_res_rate, skill_id, buff_id, circle, dieCamera, story_talk, debut, changeAngle, skillSet) VALUES (9901, 'monster', 0, 9901, 0, 0, 100, '', 0, 200, 300, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, '990101', '', 0, 0, '', 0, 0, 'blankmonster');
 INSERT INTO base_data (lv, pro, exp) VALUES (1, '', 0);
+INSERT INTO monster_des (id, name) VALUES (9901, 'monster');
+INSERT INTO role (id, name, des, feature, nature, show_skill, pro, race, sex, pre_model_id, creat_id, head_icon, head_icon2, buff_id, type, attack_id, heal_skill, dash_skill, auto_range, speed, grow, job_icon, skillSet) VALUES (9901, 'role', '', '', '', '', 1, 1, 1, 9901, 0, '', '', '9902', 1, '990101', 0, 0, 500, 300, '', '', 'blankmonster');
 INSERT INTO Monster_AI (id, max_lv, vision, field, atk_range, ai_id) VALUES (9901, 1, 1000, 2000, 300, '990101');
 INSERT INTO Monster_AI_chain (id, order_id, symbol, times, cool_down, target, condition, range_min, range_max, change, action) VALUES (990101, 1, 0, -1, 0, 3, '', 0, 0, 10000, '2,1');
 INSERT INTO skill (id, name, type, sort, move_stop, range, adjust, dash, des, atlasPath, icon, trigger, probability, probability_grow, show_id, cooldown, cooldown_grow, damage_type, damage_ratio, damage_ratio_grow, trigger_skill, trigger_buff) VALUES (990101, 'hit', 1, 1, 0, 300, 0, 0, '', '', '', 0, 0, 0, 0, 3000, 1000, '1', '10000', '0', '', '');
@@ -293,4 +295,18 @@ INSERT INTO buff (id, type, sort, family, basic_target, range, target, target_nu
 INSERT INTO buffEffect (use_effect, effect_type, overlay_type, ShaderPriority, ShaderName, ShaderParams, ShaderRequiredScript, ShaderRequiredScriptParams, HideBones) VALUES (16, 16, 0, 0, '', '', '', '', ''), (12, 12, 0, 0, '', '', '', '', '');
 -- Two skills, each a root event starting a 0.5 s delay (skill/public, skill/role_1), and the role whose set is role_1 (skill data).
 INSERT INTO skill (id, name, type, sort, move_stop, range, adjust, dash, des, atlasPath, icon, trigger, probability, probability_grow, show_id, cooldown, cooldown_grow, damage_type, damage_ratio, damage_ratio_grow, trigger_skill, trigger_buff) VALUES (1001, 'attack', 1, 1, 0, 300, 0, 0, '', '', '', 0, 10000, 0, 0, 1500, 0, '', '', '', '', ''), (1101, 'slash', 6, 1, 0, 500, 0, 0, '', '', '', 0, 5000, 0, 0, 3000, 0, '', '', '', '', '');
-INSERT INTO role (id, name, des, feature, nature, show_skill, pro, race, sex, pre_model_id, creat_id, head_icon, head_icon2, buff_id, type, attack_id, heal_skill, dash_skill, auto_range, speed, grow, job_icon, skillSet) VALUES (1, 'role', '', '', '', '', 1, 1, 1, 1, 1, '', '', '', 1, '1001', 0, 0, 0, 0, '', '', 'role_1');
+INSERT INTO role (id, name, des, feature, nature, show_skill, pro, race, sex, pre_model_id, creat_id, head_icon, head_icon2, buff_id, type, attack_id, heal_skill, dash_skill, auto_range, speed, grow, job_icon, skillSet) VALUES (1, 'role', '', '', '', '', 1, 1, 1, 1, 1, '', '', '9902', 1, '1001', 0, 0, 0, 600, '', '', 'role_1');
+INSERT INTO DamageBoard VALUES (3, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0);
+INSERT INTO DamageBoard VALUES (0, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0);
+-- A costume on the blank model (role costume ids of a logged-in role in the scene jobs).
+INSERT INTO fashion VALUES (9901, 1, 1, 'blank', '', '', 9901, '', '', 0, 0);
+-- Level triggers of the tutorial scene 19901 (LevelManger.Init): a kill starts story 1001, its end the next story 1002
+-- and a guide, and then the area round the scene's origin story 1003.
+INSERT INTO storyTrigger VALUES (11, '1001', 19901, 1, 0, '10060001', '0', 0, 0);
+INSERT INTO storyTrigger VALUES (12, '1002', 19901, 3, 0, '0', '0', 0, 0);
+INSERT INTO storyTrigger VALUES (13, '1003', 19901, 0, 19901, '0', '0', 0, 0);
+INSERT INTO storyGuide VALUES (1002, 5);
+INSERT INTO moveArea VALUES (19901, 19901, 1, '0,0', '', 500, '', '0', '');
+-- A guide area of map 10001 (path arrows) and the arena maps that show PvP scores on life bars.
+INSERT INTO moveArea VALUES (19902, 10001, 1, '700,400', '700,400', 100, '100,100', '0', '');
+INSERT INTO config_key_value (name, value) VALUES ('Pvpking_map', '10001');

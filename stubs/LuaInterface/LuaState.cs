@@ -21,7 +21,7 @@ namespace LuaInterface
         // on as LuaInterface.LuaFunction/LuaTable wherever the C# method parameter, field or
         // property takes one (or object), and back as plain Lua values when C# returns them.
         private const string Glue = @"
-local wrap, unwrap, accepts = ...
+local wrap, unwrap, accepts, invoke = ...
 local reg, pack, unpack, type, getmetatable = debug.getregistry(), table.pack, table.unpack, type, getmetatable
 local own = {[getmetatable(wrap({}))] = true, [getmetatable(wrap(print))] = true}
 local function out(...)
@@ -39,11 +39,12 @@ local function member(o, k, v)
   if f == nil then
     local mask = accepts(o, k)
     f = function(...)
-      local a = pack(...)
+      local a, wrapped = pack(...), false
       for i = 1, a.n do
         local t = type(a[i])
-        if (mask >> (i - 1)) & 1 == 1 and (t == 'table' or t == 'function') then a[i] = wrap(a[i]) end
+        if (mask >> (i - 1)) & 1 == 1 and (t == 'table' or t == 'function') then a[i] = wrap(a[i]) wrapped = true end
       end
+      if wrapped then return out(invoke(o, k, a, a.n)) end
       return out(v(unpack(a, 1, a.n)))
     end
     cache[v] = f
@@ -74,7 +75,7 @@ reg.lua_field = function(o, k, v) if accepts(o, k) & 1 == 1 then return wrap(v) 
             lua = new NLua.Lua();
             lua.State.Encoding = Encoding.UTF8;
             length = lua.LoadString("return #...", "length");
-            lua.LoadString(Glue, "glue").Call(Register("Wrap"), Register("Unwrap"), Register("Accepts"));
+            lua.LoadString(Glue, "glue").Call(Register("Wrap"), Register("Unwrap"), Register("Accepts"), Register("Invoke"));
         }
 
         public object[] DoString(string chunk)
@@ -150,6 +151,59 @@ reg.lua_field = function(o, k, v) if accepts(o, k) & 1 == 1 then return wrap(v) 
                 }
             }
             return mask;
+        }
+
+        /// <summary>
+        /// Calls the overload that takes the wrapped LuaFunction/LuaTable arguments, as the bridge's
+        /// own type checks do: NLua alone would pick a delegate overload at the same position.
+        /// </summary>
+        private object Invoke(object target, string name, NLua.LuaTable args, long count)
+        {
+            ProxyType proxy = target as ProxyType;
+            Type type = proxy != null ? proxy.UnderlyingSystemType : target.GetType();
+            foreach (MethodInfo method in type.GetMethods())
+            {
+                int first = method.IsStatic ? 0 : 1;
+                ParameterInfo[] parameters = method.GetParameters();
+                if (method.Name != name || parameters.Length < count - first)
+                {
+                    continue;
+                }
+                object[] values = new object[parameters.Length];
+                bool match = true;
+                for (int i = 0; i < parameters.Length && match; i++)
+                {
+                    if (i + first < count)
+                    {
+                        match = Convert(args[i + first + 1], parameters[i].ParameterType, out values[i]);
+                    }
+                    else
+                    {
+                        match = parameters[i].IsOptional;
+                        values[i] = parameters[i].DefaultValue;
+                    }
+                }
+                if (match)
+                {
+                    return method.Invoke(method.IsStatic ? null : args[1], values);
+                }
+            }
+            throw new MissingMethodException(type.Name, name);
+        }
+
+        private static bool Convert(object value, Type type, out object result)
+        {
+            result = value;
+            if (value == null || type.IsInstanceOfType(value))
+            {
+                return value != null || !type.IsValueType;
+            }
+            if (value is IConvertible && (type.IsPrimitive || type.IsEnum))
+            {
+                result = type.IsEnum ? Enum.ToObject(type, value) : System.Convert.ChangeType(value, type);
+                return true;
+            }
+            return false;
         }
 
         private static bool Accepts(Type type)

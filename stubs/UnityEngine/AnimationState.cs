@@ -3,48 +3,33 @@ namespace UnityEngine
 {
     public sealed class AnimationState
     {
-        internal float m_StartTime;
-        internal bool m_Playing;
         float m_Time;
-
-        public string name { get; set; }
-        public AnimationClip clip { get; internal set; }
-        public float speed { get; set; }
-        public float weight { get; set; }
-        public bool enabled { get; set; }
-        public int layer { get; set; }
-        public WrapMode wrapMode { get; set; }
-        public float length { get { return clip != null ? clip.length : 0f; } }
+        float m_Since;
+        float m_Speed = 1f;
+        bool m_Playing;
 
         internal AnimationState(string name, AnimationClip clip)
         {
             this.name = name;
             this.clip = clip;
-            speed = 1f;
-            weight = 1f;
-            wrapMode = clip != null ? clip.wrapMode : WrapMode.Default;
         }
 
-        public float time
+        public string name { get; private set; }
+        public AnimationClip clip { get; private set; }
+
+        public float speed
         {
-            get { return m_Playing ? (Time.time - m_StartTime) * speed : m_Time; }
-            set { m_Time = value; m_StartTime = Time.time - (speed != 0f ? value / speed : 0f); }
+            get { return m_Speed; }
+            set { m_Time = time; m_Since = Time.time; m_Speed = value; }
         }
 
-        internal bool playing
-        {
-            get
-            {
-                if (!m_Playing) return false;
-                WrapMode mode = wrapMode;
-                return mode == WrapMode.Loop || mode == WrapMode.PingPong || mode == WrapMode.ClampForever || speed == 0f || time < length;
-            }
-        }
+        public float time { get { return m_Playing ? m_Time + (Time.time - m_Since) * m_Speed : m_Time; } }
 
-        internal void Begin() { m_Playing = true; enabled = true; m_StartTime = Time.time; }
-        internal void End() { m_Time = time; m_Playing = false; enabled = false; }
+        // Playing until the clip's length has passed (a stopped clock, speed 0, keeps it playing).
+        internal bool playing { get { return m_Playing && (clip == null || m_Speed == 0f || time < clip.length); } }
 
-        public void AddMixingTransform(Transform mix) { }
-        public void AddMixingTransform(Transform mix, bool recursive) { }
+        internal void Begin() { m_Time = 0f; m_Since = Time.time; m_Playing = true; }
+        internal void End() { m_Time = time; m_Playing = false; }
+        internal void Rewind() { m_Time = 0f; m_Since = Time.time; }
     }
 }

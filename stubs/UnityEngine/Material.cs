@@ -39,7 +39,6 @@ namespace UnityEngine
         public void SetColor(string propertyName, Color color) { m_Props[propertyName] = color; }
         public Color GetColor(string propertyName) { return Get(propertyName, Color.white); }
         public void SetFloat(string propertyName, float value) { m_Props[propertyName] = value; }
-        public float GetFloat(string propertyName) { return Get(propertyName, 0f); }
         public void SetInt(string propertyName, int value) { m_Props[propertyName] = (float)value; }
         public int GetInt(string propertyName) { return (int)Get(propertyName, 0f); }
         public void SetVector(string propertyName, Vector4 vector) { m_Props[propertyName] = vector; }

@@ -20,8 +20,6 @@ namespace UnityEngine
         internal virtual string GetName() { return m_Name; }
         internal virtual void SetName(string value) { m_Name = value; }
 
-        public int GetInstanceID() { return m_InstanceID; }
-
         public override int GetHashCode() { return m_InstanceID; }
 
         public override bool Equals(object other)

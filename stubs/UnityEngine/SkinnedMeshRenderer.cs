@@ -5,6 +5,5 @@ namespace UnityEngine
     {
         public Transform[] bones { get; set; }
         public Mesh sharedMesh { get; set; }
-        public Bounds localBounds { get; set; }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using Core.Base;
 using Core.Manager;
 using Fight.Core;
 using LuaInterface;
@@ -33,17 +34,22 @@ public class DataTests
 	{
 		Launched();
 		CacheManager cache = ISingleton<CacheManager>.Instance;
-		string path = "Version/AtlasFile.txt";
-		LoadData loaded = null;
-		cache.LoadAsset(path, LoadType.WWW_LOCAL, AssetType.TXT, CacheType.UNLOAD_ON_UI_CHANGE, d => loaded = d);
+		string bundle = FileUtility.GetUIPath("MainUI"), path = "Version/AtlasFile.txt";
+		LoadData loaded = null, text = null;
+		cache.LoadAsset(bundle, LoadType.WWW_LOCAL, AssetType.ASSET_BUNDLE, CacheType.UNLOAD_ON_UI_CHANGE, d => loaded = d);
+		cache.LoadAsset(path, LoadType.WWW_LOCAL, AssetType.TXT, CacheType.UNLOAD_ON_UI_CHANGE, d => text = d);
 		Assert.Null(loaded);
 		Frames(5);
-		Assert.Contains("<FileList>", (string)loaded.data);
+		AssetRootObject root = (AssetRootObject)loaded.data;
+		Assert.Equal("MainUIPanel", root.mainItem.name);
+		Assert.Contains("<FileList>", (string)text.data);
 		LoadData again = null;
-		cache.LoadAsset(path, LoadType.WWW_LOCAL, AssetType.TXT, CacheType.UNLOAD_ON_UI_CHANGE, d => again = d);
+		cache.LoadAsset(bundle, LoadType.WWW_LOCAL, AssetType.ASSET_BUNDLE, CacheType.UNLOAD_ON_UI_CHANGE, d => again = d);
 		Assert.Same(loaded, again);
 
 		cache.ClearData(CacheType.UNLOAD_ON_UI_CHANGE);
+		Assert.True(root == null);
+		Assert.Null(cache.GetLoadData(bundle, CacheType.UNLOAD_ON_UI_CHANGE));
 		Assert.Null(cache.GetLoadData(path, CacheType.UNLOAD_ON_UI_CHANGE));
 
 		LuaState lua = new LuaState();

@@ -88,7 +88,7 @@ public class NetworkTests : IDisposable
 			if (true.Equals(Lua(condition)))
 				return;
 		}
-		Assert.True(false, "never reached: " + condition);
+		Assert.Fail("never reached: " + condition);
 	}
 
 	private const string SendPk = "ProtocolManager:StartAddRequest(1026) ProtocolManager:AddRequest('pk', {0}) ProtocolManager:EndRequest('', false)";
@@ -263,5 +263,188 @@ public class NetworkTests : IDisposable
 		{
 			listener.Stop();
 		}
+	}
+
+	// The launched program (launched once for the test run) connects to a listener here; unless a main role exists, the listener's 103 logs in.
+	private TcpClient LaunchAndLogIn(TcpListener listener)
+	{
+		if (Root.AppRoot.GetInstance() == null)
+			Host.Program.Launch("127.0.0.1:" + port);
+		else
+		{
+			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
+			ProtocolManager.Instance.Connect((Action)null);
+		}
+		for (DateTime end = DateTime.Now.AddSeconds(10); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
+			Engine.Step();
+		TcpClient peer = listener.AcceptTcpClient();
+		if (EntityManager.Instance.mainRole == null)
+		{
+			PBMessage.login_Role_response response = new PBMessage.login_Role_response();
+			response.role = new PBMessage.PBRoleSimpInfo();
+			response.role.guid = 7001;
+			response.role.jobId = 1;
+			response.role.name = "hero";
+			response.role.fashion_pos_1 = 9901;
+			response.role.fashion_pos_2 = 9901;
+			response.role.sceneId = 1001;
+			response.role.sceneOnlyId = 5;
+			byte[] frame = Frame(103, 0, response);
+			peer.GetStream().Write(frame, 0, frame.Length);
+			for (DateTime end = DateTime.Now.AddSeconds(10); EntityManager.Instance.mainRole == null && DateTime.Now < end; Thread.Sleep(10))
+				Engine.Step();
+		}
+		return peer;
+	}
+
+	// The server's 103 reaches the script, which hands it to SceneCommander.LoginRole: player model and main role.
+	[Fact]
+	public void LoginRoleFromTheServerCreatesTheMainRole()
+	{
+		port = FreePort();
+		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+		listener.Start();
+		try
+		{
+			LaunchAndLogIn(listener).Close();
+		}
+		finally
+		{
+			listener.Stop();
+		}
+		Assert.Equal(7001L, Fight.Core.Models.playerModel.RoleID);
+		Assert.Equal(1001, Fight.Core.Models.playerModel.GetCurSceneId());
+		Assert.Equal(5, Fight.Core.Models.playerModel.GetCurSceneOnlyId());
+		Assert.Equal(7001L, EntityManager.Instance.mainRole.GID);
+	}
+
+	private static List<MessageDataHz> Counted(CheckMessageHz counter, string list)
+	{
+		return (List<MessageDataHz>)typeof(CheckMessageHz).GetField(list, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(counter);
+	}
+
+	// A GM line typed into the debug console goes out as request 99; the message counter counts what goes out and comes in.
+	[Fact]
+	public void GmCommandFromTheConsoleIsSentAndCounted()
+	{
+		port = FreePort();
+		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+		listener.Start();
+		GameObject counterObject = new GameObject("CheckMessageHz");
+		try
+		{
+			using (TcpClient peer = LaunchAndLogIn(listener))
+			{
+				CheckMessageHz counter = counterObject.AddComponent<CheckMessageHz>();
+				Engine.Step();
+				Input.inputString = "gm addmoney 100\n";
+				Engine.Step();
+				Input.inputString = "";
+
+				NetworkStream stream = peer.GetStream();
+				stream.ReadTimeout = 5000;
+				MProtoBufSerializer serializer = new MProtoBufSerializer();
+				PBMessage.PBMessage message;
+				byte[] body;
+				do
+				{
+					byte[] head = new byte[4];
+					Assert.Equal(4, stream.Read(head, 0, 4));
+					body = new byte[ProtocolSocket.GetInt32(head, false)];
+					for (int got = 0; got < body.Length; )
+						got += stream.Read(body, got, body.Length - got);
+					message = (PBMessage.PBMessage)serializer.Deserialize(new MemoryStream(body), null, typeof(PBMessage.PBMessage));
+				}
+				while (message.code != 99);
+				Assert.Equal("addmoney 100", ((PBMessage.gm_request)serializer.Deserialize(new MemoryStream(message.content), null, typeof(PBMessage.gm_request))).gm_string);
+
+				PBMessage.keepalive_response alive = new PBMessage.keepalive_response();
+				alive.nowTime = 1;
+				byte[] frame = Frame(102, 0, alive);
+				stream.Write(frame, 0, frame.Length);
+				stream.Write(frame, 0, frame.Length);
+				for (DateTime end = DateTime.Now.AddSeconds(5); Counted(counter, "receiveMessageDatas").Count == 0 || Counted(counter, "receiveMessageDatas")[0].messageJs < 2; Thread.Sleep(10))
+				{
+					Assert.True(DateTime.Now < end);
+					Engine.Step();
+				}
+				MessageDataHz sent = Counted(counter, "sendMessageDatas").Find(d => d.messageCode == 99);
+				Assert.Equal(1, sent.messageJs);
+				Assert.Equal(body.Length + 4, sent.messageSize);
+				MessageDataHz received = Counted(counter, "receiveMessageDatas")[0];
+				Assert.Equal(-102, received.messageCode);
+				Assert.Equal(2 * (frame.Length - 4), received.messageSize);
+			}
+		}
+		finally
+		{
+			UnityEngine.Object.Destroy(counterObject);
+			Engine.Step();
+			listener.Stop();
+		}
+	}
+
+	// The DPS meter sums damage and healing per fighter over the tracked time; the log switches pass a message when any of its categories is on.
+	[Fact]
+	public void DpsMeterAndLogSwitches()
+	{
+		port = FreePort();
+		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+		listener.Start();
+		try
+		{
+			LaunchAndLogIn(listener).Close();
+		}
+		finally
+		{
+			listener.Stop();
+		}
+		Fight.Core.Entity main = EntityManager.Instance.mainRole;
+		GameObject meterObject = new GameObject("DpsMgr");
+		DpsMgr meter = meterObject.AddComponent<DpsMgr>();
+		try
+		{
+			Engine.Step(0.1f);
+			Assert.Same(meter, DpsMgr.getinstance());
+			Assert.True(meter.stime > 0);
+			meter.AddEntity(main, 300);
+			meter.AddEntity(main, 200);
+			meter.AddEntity(main, -50);
+			DpsData data = meter.getData()[main.GID];
+			Assert.Equal(500f, data.allhurt);
+			Assert.Equal(500f / meter.stime, data.shurt);
+			Assert.Equal(50f, data.allcure);
+			Assert.Equal(50f / meter.stime, data.scure);
+			meter.StartJs(false);
+			Engine.Step(0.1f);
+			Assert.Empty(meter.getData());
+			Assert.Equal(0f, meter.stime);
+		}
+		finally
+		{
+			UnityEngine.Object.Destroy(meterObject);
+			Engine.Step();
+		}
+
+		TextWriter output = Console.Out, errors = Console.Error;
+		StringWriter written = new StringWriter();
+		Console.SetOut(written);
+		Console.SetError(written);
+		try
+		{
+			DebugPro.SetValiePriority(DebugProPriority.UI | DebugProPriority.SCENE);
+			DebugPro.Log(DebugProPriority.SYSTEM, "system");
+			DebugPro.LogError(DebugProPriority.SYSTEM | DebugProPriority.UI, "ui");
+			DebugPro.LogWarning(DebugProPriority.SCENE, "scene");
+			DebugPro.Log(DebugProPriority.NORMAL, "normal");
+			DebugPro.Log(0, "none");
+		}
+		finally
+		{
+			Console.SetOut(output);
+			Console.SetError(errors);
+			DebugPro.SetValiePriority(DebugProPriority.SYSTEM);
+		}
+		Assert.Equal(new string[] { "Error: ui", "Warning: scene" }, written.ToString().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
 	}
 }

@@ -37,8 +37,12 @@ public class UiTests
 					item = ui:CreateItem('ListItem')
 					missing = ui:CreateItem('NoSuchItem')
 				end)
+			end
+			function font(cache, ui)
+				cache:LuaLoadAsset('ui/GlobalAsset_Android_4.6.9f1.Asset', 2, 0, 0, function(data) ui:SetFont(data.data:GetItem('zh_CN_Black')) end)
 			end");
 		lua.GetFunction("show").Call(ISingleton<UIManager>.Instance);
+		lua.GetFunction("font").Call(ISingleton<CacheManager>.Instance, ISingleton<UIManager>.Instance);
 		Frames(10);
 		GameObject shown = lua.DoString("return shown")[0] as GameObject;
 		Assert.Equal("MainUI", shown.name);
@@ -47,6 +51,7 @@ public class UiTests
 		Assert.Equal("ListItem", item.name);
 		Assert.NotNull(item.transform.FindChild("text").GetComponent<UILabel>());
 		Assert.Null(lua.DoString("return missing")[0]);
+		Assert.Equal("zh_CN_Black", ISingleton<UIManager>.Instance.GetFont().name);
 	}
 
 	// Prompt lines: at most three on screen, the oldest reused; each fades out after its time.
@@ -293,5 +298,189 @@ public class UiTests
 		Assert.True(warrior.GetComponent<Animation>().IsPlaying("X03"));
 		scene.EndRoleSelect();
 		Assert.Null(GameObject.Find("Creat_role"));
+	}
+
+	// Overhead bars: a drop's name bar, and an NPC bar whose quest icon the script switches through "c288".
+	[Fact]
+	public void LifeBarsShowNamesAndQuestIcons()
+	{
+		Launched();
+		LifebarMananger bars = ISingleton<LifebarMananger>.Instance;
+		Frames(3);
+		GameObject drop = new GameObject("jui_drop");
+		GameObject model = new GameObject("model");
+		model.transform.parent = drop.transform;
+		Lifebar bar = bars.AddDropItemName(model.transform, 1.5f, "Sword");
+		Assert.Equal("Sword", bar.roleName.text);
+		Assert.False(bar.hpSlider.gameObject.activeSelf);
+		Assert.Same(drop.transform, bar.relevanceTrans);
+		bar.SetValue(30, 120);
+		Assert.Equal(0.25f, bar.hpSlider.value);
+
+		bar.npcID = 7;
+		LuaState lua = new LuaState();
+		lua.DoString("function task(commands, scene) commands:Notify('c288', { npcID = 7, sceneID = scene, iconName = 'icon_task', isGray = false }, true) end");
+		lua.GetFunction("task").Call(ISingleton<CommandManager>.Instance, LifebarMananger.curSceneID);
+		GameObject icon = bar.transItem.transform.FindChild("roleIcon").gameObject;
+		Assert.True(icon.activeSelf);
+		Assert.Equal("icon_task", icon.GetComponent<UISprite>().spriteName);
+		bars.RemoveLifeBar(bar);
+		Assert.False(bar.transItem.activeSelf);
+		UnityEngine.Object.Destroy(drop);
+	}
+
+	// A damage number floats up with its type prefix and goes once its table time (1 s + the shrink time) is over.
+	[Fact]
+	public void DamageNumberShowsAndExpires()
+	{
+		Launched();
+		EffectManager.InitJump();
+		Transform parent = GameObject.Find("JumpNumParent").transform;
+		EffectManager.JumpNum("3,120", Vector3.zero, Vector3.zero, Vector3.up, 0.5f, 0.25f);
+		Transform number = parent.GetChild(parent.childCount - 1);
+		Assert.True(number.gameObject.activeSelf);
+		Assert.Equal("[ffffff]+120", number.FindChild("text").GetComponent<UILabel>().text);
+		for (int i = 0; i < 23; i++)
+			Engine.Step(0.05f);
+		Assert.True(number.gameObject.activeSelf);
+		for (int i = 0; i < 5; i++)
+			Engine.Step(0.05f);
+		Assert.False(number.gameObject.activeSelf);
+	}
+
+	// A model drawn into a UI texture: its own camera renders the loaded model into the texture; cleared, the slot is reused.
+	[Fact]
+	public void PlayerModelRendersIntoUiTexture()
+	{
+		Launched();
+		PlayerRenderManager render = ISingleton<PlayerRenderManager>.Instance;
+		render.Init();
+		GameObject tex = new GameObject("jui_tex", typeof(UITexture));
+		int index = render.CreateRenderTexture(tex, "Model_blankmonster", -1, 1, 1, -1, 256, new Vector3(0, 1, -5), new Vector3(0, 180, 0), 1.2f, Vector3.zero, null, false, 9901);
+		Assert.Equal(-1, render.CreateRenderTexture(null, "Model_blankmonster", -1, 1, 1, -1, 256, Vector3.zero, Vector3.zero, 1, Vector3.zero));
+		Frames(5);
+		RenderTexture target = tex.GetComponent<UITexture>().mainTexture as RenderTexture;
+		Assert.NotNull(target);
+		Assert.Equal(256, target.width);
+		Transform slot = GameObject.Find("renderItem" + index).transform;
+		Camera camera = slot.GetComponentInChildren<Camera>();
+		Assert.Same(target, camera.targetTexture);
+		Assert.Equal(1536, camera.cullingMask);
+		Assert.NotNull(slot.GetComponentInChildren<UIModel>());
+
+		render.ClearRenderTexturyByID(index);
+		Assert.False(slot.gameObject.activeSelf);
+		int again = render.CreateRenderTexture(tex, "Model_blankmonster", -1, 1, 1, -1, 128, Vector3.zero, Vector3.zero, 1, Vector3.zero, null, null, 9901, 9901);
+		Assert.Equal(index + 1, again);
+		Frames(5);
+		Assert.Equal(128, (tex.GetComponent<UITexture>().mainTexture as RenderTexture).width);
+		render.ClearRenderTexture();
+		UnityEngine.Object.Destroy(tex);
+	}
+
+	class JuiListItem : UIListItem
+	{
+		public static System.Collections.Generic.List<int> inits = new System.Collections.Generic.List<int>();
+		public override void OnInitItem() { inits.Add(index); }
+	}
+
+	// A list view keeps a few item objects for a long list: scrolling moves the one that leaves the top to the next index below.
+	[Fact]
+	public void ListViewRecyclesItemsWhenScrolled()
+	{
+		Launched();
+		GameObject go = new GameObject("jui_list");
+		go.SetActive(false);
+		UIPanel panel = go.AddComponent<UIPanel>();
+		panel.baseClipRegion = new Vector4(0, 0, 300, 300);
+		go.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+		UIListView list = go.AddComponent<UIListView>();
+		list.maxInstanceCount = 5;
+		list.mPrefabTem = new GameObject("row", typeof(UIWidget));
+		list.mItemParent = new GameObject("items").transform;
+		list.mItemParent.parent = go.transform;
+		go.SetActive(true);
+		Frames(1);
+		Assert.False(list.mPrefabTem.activeSelf);
+
+		list.AddItem<JuiListItem>(20);
+		Assert.Equal(20, list.GetCount());
+		Assert.Equal(5, list.GetChildInstanceCount());
+		Assert.Equal(4, list.GetMaxInstanceIndex());
+		Assert.Equal(-300f, list.GetCurCanSeeScript(3).tran.localPosition.y);
+
+		JuiListItem.inits.Clear();
+		panel.clipOffset = new Vector2(0, -300);
+		Assert.Equal(1, list.GetMinInstanceIndex());
+		Assert.Equal(5, list.GetMaxInstanceIndex());
+		Assert.Equal(-500f, list.GetCurCanSeeScript(5).tran.localPosition.y);
+		Assert.Contains(5, JuiListItem.inits);
+
+		list.MoveToStart();
+		Assert.Equal(0, list.GetMinInstanceIndex());
+		Assert.Equal(4, list.GetMaxInstanceIndex());
+		list.Clear();
+		Assert.Equal(0, list.GetCount());
+		UnityEngine.Object.Destroy(go);
+	}
+
+	// A server message as the script layer hands it on: protocol data under its code, then the code notified.
+	static void Receive(int code, object content)
+	{
+		PBProtocol protocol = new PBProtocol();
+		protocol.code = code;
+		protocol.content = content;
+		protocol.resultParams = new System.Collections.Generic.List<string>();
+		CommandManager.Instance.SetProtocolData(code.ToString(), protocol);
+		CommandManager.Instance.Notify(code.ToString(), false);
+		CommandManager.Instance.SetProtocolData(code.ToString(), null);
+		Frames(1);
+	}
+
+	// Logged in and standing at (3, 4) of arena map 10001.
+	static Fight.Core.Entity InScene()
+	{
+		Launched();
+		if (EntityManager.Instance.mainRole == null)
+		{
+			PBMessage.login_Role_response login = new PBMessage.login_Role_response();
+			login.role = new PBMessage.PBRoleSimpInfo { guid = 7, sceneId = 10001, jobId = 1, camp = 1, fashion_pos_1 = 9901, fashion_pos_2 = 9901 };
+			Receive(101, new PBMessage.Login_response());
+			Receive(103, login);
+			for (int i = 0; i < 400 && EntityManager.Instance.mainRole == null; i++)
+				Frames(1);
+		}
+		Receive(1102, new PBMessage.OnEnterScene_response { scene = 10001 });
+		for (int i = 0; i < 400 && !ProtocolManager.Instance.active; i++)
+			Frames(1);
+		Receive(1101, new PBMessage.EnterSceneOK_response { scene = 10001, x = 300, y = 400 });
+		for (int i = 0; i < 400 && Fight.Core.SceneRoot.Instance.UILoading.activeInHierarchy; i++)
+			Frames(1);
+		Assert.NotNull(EntityManager.Instance.mainRole);
+		return EntityManager.Instance.mainRole;
+	}
+
+	// Path arrows: one a unit from the main role to the guide point, redrawn as it moves, hidden on request; arena scores on its bar.
+	[Fact]
+	public void PathArrowsAndArenaScore()
+	{
+		Fight.Core.Entity main = InScene();
+		LuaState lua = new LuaState();
+		lua.DoString("function guide(p) p:InitMoveEffect(19902) end");
+		lua.GetFunction("guide").Call(PathfindingEffectManager.Instance);
+		Transform arrows = GameObject.Find("PathfindingEffect").transform;
+		Func<int> shown = () => { int n = 0; for (int i = 0; i < arrows.childCount; i++) if (arrows.GetChild(i).gameObject.activeSelf) n++; return n; };
+		Assert.Equal(4, shown());
+		Assert.Equal(7f, GameObject.Find("fx_ui_goal_yellow").transform.position.x, 3);
+		CommandManager.Instance.Notify("c262");
+		Assert.Equal(4, shown());
+		PathfindingEffectManager.Instance.HideEffect();
+		Assert.False(arrows.gameObject.activeSelf);
+
+		Assert.True(main.lifeBar.rolescore.activeSelf);
+		PBMessage.War_arena_get_flag_update_response scores = new PBMessage.War_arena_get_flag_update_response();
+		scores.info.Add(new PBMessage.PBPair64 { key = main.GID, value = 25 });
+		Receive(3141, scores);
+		Assert.Equal("25", main.lifeBar.rolescore.GetComponent<UILabel>().text);
 	}
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using Core.Manager;
 using Fight.Core;
 using PBMessage;
@@ -9,24 +11,45 @@ using Xunit;
 
 // The scene jobs through the launched program: a server message reaches SceneCommander as ProtocolManager.DoExecuteResponse
 // and the script layer hand it on (protocol data set under its code, then the code notified).
-public class WorldTests
+public class WorldTests : IClassFixture<WorldTests.Server>
 {
-	private static bool launched;
+	// A listener that takes the program's connection and holds it, so the session stays connected.
+	public class Server : IDisposable
+	{
+		public TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+
+		public Server()
+		{
+			listener.Start();
+		}
+
+		public void Dispose()
+		{
+			ProtocolManager.Instance.Disconnect(true);
+			listener.Stop();
+		}
+	}
+
+	private static Server server;
+
+	public WorldTests(Server fixture)
+	{
+		if (server == null)
+		{
+			server = fixture;
+			Host.Program.Launch("127.0.0.1:" + ((IPEndPoint)fixture.listener.LocalEndpoint).Port);
+		}
+	}
 
 	private static void Launch()
 	{
-		if (!launched)
-		{
-			launched = true;
-			Host.Program.Launch("127.0.0.1:1");
-		}
 		Until(() => AppRoot.GetInstance() != null && AppRoot.GetInstance().uiRoot != null);
 	}
 
 	private static void Until(Func<bool> done)
 	{
 		for (int i = 0; i < 400 && !done(); i++)
-			Engine.Step(0.025f);
+			Engine.Run(1);
 		Assert.True(done());
 	}
 
@@ -39,38 +62,192 @@ public class WorldTests
 		CommandManager.Instance.SetProtocolData(code.ToString(), protocol);
 		CommandManager.Instance.Notify(code.ToString(), false);
 		CommandManager.Instance.SetProtocolData(code.ToString(), null);
-		Engine.Step(0.025f);
+		Engine.Run(1);
 	}
 
-	private static void EnterScene()
+	// Login (101, 103), then the enter-scene handshake: 1102 loads the scene, 1101 places the main role at (x, z).
+	private static Entity EnterScene(int x, int z)
 	{
 		Launch();
-		if (false && EntityManager.Instance.mainRole == null)
+		if (EntityManager.Instance.mainRole == null)
 		{
+			Receive(101, new Login_response());
 			login_Role_response login = new login_Role_response();
 			login.role = new PBRoleSimpInfo();
 			login.role.guid = 7;
 			login.role.sceneId = 10001;
 			login.role.jobId = 1;
+			login.role.camp = 1;
+			login.role.fashion_pos_1 = 9901;
+			login.role.fashion_pos_2 = 9901;
 			Receive(103, login);
 			Until(() => EntityManager.Instance.mainRole != null);
 		}
 		OnEnterScene_response enter = new OnEnterScene_response();
 		enter.scene = 10001;
 		Receive(1102, enter);
+		Until(() => ProtocolManager.Instance.active);
+		EnterSceneOK_response ok = new EnterSceneOK_response();
+		ok.scene = 10001;
+		ok.x = x * 100;
+		ok.y = z * 100;
+		Receive(1101, ok);
+		Until(() => !SceneRoot.Instance.UILoading.activeInHierarchy);
+		return EntityManager.Instance.mainRole;
 	}
 
 	[Fact]
-	public void ChangeSceneLoadsTerrainGridAndFlyPoints()
+	public void ChangeSceneLoadsTerrainGridFlyPointsAndAirWalls()
 	{
-		EnterScene();
-		Until(() => SceneRoot.Instance.getGridData() != null);
-		EnterSceneOK_response ok = new EnterSceneOK_response();
-		ok.scene = 10001;
-		ok.x = 300;
-		ok.y = 400;
-		return;
-		Receive(1101, ok);
-		Assert.Equal(new Vector3(3, 0, 4), EntityManager.Instance.mainRole.Position);
+		Entity main = EnterScene(3, 4);
+		Assert.Equal(new Vector3(3, 0, 4), main.Position);
+		Assert.True(main.visible);
+		Assert.False(SceneManager.Instance.IsTeleporting);
+		Assert.Equal(10001, Models.playerModel.GetCurSceneId());
+		GridData grid = SceneRoot.Instance.getGridData();
+		Assert.Equal(16, grid.mRowNum);
+		Assert.False(SceneRoot.Instance.CanEnter(8, 11));
+		Assert.True(SceneRoot.Instance.CanEnter(8, 12));
+		Assert.True(SceneRoot.Instance.CanEnter(7, 3));
+		SceneLoader loader = (SceneLoader)SceneManager.Instance.GetSceneLoader();
+		Assert.Equal(2, loader.m_dicFlyPoints.Count);
+		Assert.Equal(2, FlyPointManager.Instance.GetTargetFlyPointId(1));
+		Assert.True(AirWallManager.Instance.AreaDic.ContainsKey(1));
+		Assert.True(ArrowGuildManager.Instance.IsEnable);
+	}
+
+	[Fact]
+	public void EnteringAndLeavingEyeshotShowsAndRemovesEntities()
+	{
+		EnterScene(3, 4);
+		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
+		PBOtherRoleSimpInfo monster = new PBOtherRoleSimpInfo();
+		monster.guid = 501;
+		monster.type = (int)ESpritType.monster;
+		monster.modelId = 9901;
+		monster.x = 500;
+		monster.y = 600;
+		monster.curr_hp = 80;
+		monster.max_hp = 100;
+		enter.others.Add(monster);
+		Receive(1091, enter);
+		Until(() => EntityManager.Instance.GetEntity(501) != null);
+		Entity entity = EntityManager.Instance.GetEntity(501);
+		Assert.Equal(EntityType.MONSTER, entity.GetItemType());
+		Assert.Equal(new Vector3(5, 0, 6), entity.Position);
+
+		LeaveEyeshotMsg_response leave = new LeaveEyeshotMsg_response();
+		leave.guids.Add(501);
+		Receive(1092, leave);
+		Assert.Null(EntityManager.Instance.GetEntity(501));
+	}
+
+	private static Entity Monster(long guid, int x, int y)
+	{
+		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
+		PBOtherRoleSimpInfo monster = new PBOtherRoleSimpInfo();
+		monster.guid = guid;
+		monster.type = (int)ESpritType.monster;
+		monster.modelId = 9901;
+		monster.x = x;
+		monster.y = y;
+		monster.curr_hp = 80;
+		monster.max_hp = 100;
+		monster.camp = 2;
+		enter.others.Add(monster);
+		Receive(1091, enter);
+		Until(() => EntityManager.Instance.GetEntity(guid) != null);
+		return EntityManager.Instance.GetEntity(guid);
+	}
+
+	[Fact]
+	public void CombatResultsApplyHpThreatTargetPkAndRevive()
+	{
+		Entity main = EnterScene(3, 4);
+		Entity monster = Monster(503, 900, 900);
+
+		Role_useSkill_fighting_response hit = new Role_useSkill_fighting_response();
+		DeductHpEvent deduct = new DeductHpEvent();
+		deduct.id = 503;
+		deduct.attacker = main.GID;
+		deduct.curr_hp = 30;
+		hit.target_event.Add(deduct);
+		Receive(1085, hit);
+		Assert.Equal(30f, monster.HP);
+
+		Update_Enmity_response enmity = new Update_Enmity_response();
+		enmity.id = 503;
+		enmity.enmity.Add(new PBPair64 { key = main.GID, value = 100 });
+		Receive(1094, enmity);
+		Assert.Same(main, monster.Target);
+		Update_monster_target_response target = new Update_monster_target_response();
+		target.guid = 503;
+		target.target = 0;
+		Receive(1083, target);
+		Assert.Null(monster.Target);
+
+		Change_PkModel_response pk = new Change_PkModel_response();
+		pk.guid = main.GID;
+		pk.pk = 3;
+		Receive(1026, pk);
+		Assert.Equal(3, main.PkMode);
+
+		Role_property_update_response property = new Role_property_update_response();
+		property.attrs.Add(new PBPair { key = (int)CharAttribute.MAX_HP, value = 500 });
+		property.attrs.Add(new PBPair { key = (int)CharAttribute.CUR_HP, value = 400 });
+		Receive(109, property);
+		Assert.Equal(400f, main.HP);
+
+		deduct.curr_hp = 0;
+		Receive(1085, hit);
+		Assert.True(monster.IsDead());
+		Reborn_Do_response reborn = new Reborn_Do_response();
+		reborn.reborn.Add(new PBReborn { id = 503, x = 1000, y = 1100, hp = 100 });
+		Receive(6503, reborn);
+		Assert.False(monster.IsDead());
+		Assert.Equal(100f, monster.HP);
+		Assert.Equal(new Vector3(10, 0, 11), monster.Position);
+	}
+
+	[Fact]
+	public void FightActionRaisesAndDropsAirWall()
+	{
+		EnterScene(3, 4);
+		Assert.True(SceneRoot.Instance.CanEnter(4, 12));
+		FightAction_response action = new FightAction_response();
+		action.type = 1;
+		action.ids.Add(1);
+		Receive(6606, action);
+		Until(() => !SceneRoot.Instance.CanEnter(4, 12));
+		Assert.False(SceneRoot.Instance.CanEnter(4, 13));
+		action.type = 2;
+		Receive(6606, action);
+		Assert.True(SceneRoot.Instance.CanEnter(4, 12));
+	}
+
+	[Fact]
+	public void JoystickSteersAndPathfindingWalksAroundObstacles()
+	{
+		Entity main = EnterScene(3, 4);
+		GameObject stick = new GameObject("JoyStick");
+		stick.AddComponent<JoyStick>();
+		stick.SendMessage("OnDrag", new Vector2(0, 100));
+		for (int i = 0; i < 10; i++)
+			Engine.Run(1);
+		Assert.True(main.IsMoving);
+		stick.SendMessage("OnPress", false);
+		Assert.False(main.IsMoving);
+		Assert.NotEqual(new Vector3(3, 0, 4), main.Position);
+		UnityEngine.Object.Destroy(stick);
+
+		main.SetPosition(new Vector3(3, 0, 4), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
+		MoveResult result = MoveResult.NONE;
+		float farthestZ = 0;
+		SceneRoot.Instance.MoveTo(12, 4, (item, ret, p) => result = ret);
+		Until(() => { farthestZ = Mathf.Max(farthestZ, main.Position.z); return result != MoveResult.NONE; });
+		Assert.Equal(MoveResult.REACH, result);
+		Assert.Equal(12f, main.Position.x, 2);
+		Assert.Equal(4f, main.Position.z, 2);
+		Assert.True(farthestZ >= 12f);
 	}
 }

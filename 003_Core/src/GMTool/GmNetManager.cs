@@ -94,12 +94,17 @@ namespace GMTool
                 myStream.Close();
                 WebResponse wResp = request.GetResponse();
                 Stream dataStream = wResp.GetResponseStream();
-                
+                MemoryStream responseStream = new MemoryStream();
+                dataStream.CopyTo(responseStream);
+                wResp.Close();
+                if (message.callback != null)
+                {
+                    m_callbacks.Enqueue(new CallBackNode() { result = true, response = responseStream.ToArray(), param = message.param, callback = message.callback });
+                }
             }
             catch (Exception e)
             {
-                // A callback is queued only when the post throws. result stays false and response
-                // stays null.
+                // A failed post queues its callback with result false and no response.
                 if (message.callback != null)
                 {
                     CallBackNode node = new CallBackNode()

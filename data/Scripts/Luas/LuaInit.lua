@@ -13,6 +13,8 @@ function LuaInit(root, config, cache, ui, timer, protocol, scene)
 	TimerManager = timer
 	ProtocolManager = protocol
 	SceneManager = scene
+	luanet.load_assembly("Core")
+	CommandManager = luanet.import_type("Core.Manager.CommandManager")
 	print("Lua: LuaInit keeps the managers")
 
 	-- The server address is the setting the start leaves in PlayerPrefs.
@@ -66,4 +68,6 @@ function OnResponseEnd()
 	if handler then
 		handler(Response)
 	end
+	-- C# listeners of the code (SceneCommander...) read the message from the command's protocol data, set while this runs.
+	CommandManager.Instance:Notify(tostring(Response.code))
 end

@@ -33,7 +33,7 @@ namespace Core.Manager
         private WWWForm postForm;
 
         public void StartRequestPost(string url, WWWForm post,
-            System.Action<string> callback, bool once = true, int time = 0)
+            System.Action<string> callback, bool once = true, int time = 3000)
         {
             if (this.downloading)
             {

@@ -223,9 +223,7 @@ namespace Core.Manager
 
                     if (socket == null)
                     {
-                        // This path always creates an IPv4 socket, whatever family m_ipAddress
-                        // has.
-                        socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        socket = new Socket(m_ipAddress != null ? m_ipAddress.AddressFamily : AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                     }
 
                     if (socket != null && m_ipAddress != null)

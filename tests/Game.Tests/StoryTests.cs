@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using Core.Manager;
+using Fight.Core;
+using LuaInterface;
+using PBMessage;
+using UnityEngine;
+using Xunit;
+
+// The story jobs through the launched program: the story file the scene loader reads, the axis StoryManager plays each
+// frame of SceneRoot, the script layer answering through StoryActions, and the level's triggers.
+public class StoryTests
+{
+	internal static void LoggedIn()
+	{
+		TestGame.Launched();
+		if (EntityManager.Instance.mainRole == null)
+		{
+			TestGame.Frames(40);
+			login_Role_response login = new login_Role_response();
+			login.role = new PBRoleSimpInfo();
+			login.role.guid = 7;
+			login.role.sceneId = 10001;
+			login.role.jobId = 1;
+			login.role.fashion_pos_1 = 9901;
+			login.role.fashion_pos_2 = 9901;
+			PBProtocol protocol = new PBProtocol();
+			protocol.code = 103;
+			protocol.content = login;
+			protocol.resultParams = new List<string>();
+			CommandManager.Instance.SetProtocolData("103", protocol);
+			CommandManager.Instance.Notify("103", false);
+			CommandManager.Instance.SetProtocolData("103", null);
+			Until(() => EntityManager.Instance.mainRole != null);
+		}
+	}
+
+	internal static void Until(Func<bool> done)
+	{
+		for (int i = 0; i < 300 && !done(); i++)
+			Engine.Step(0.025f);
+		Assert.True(done());
+	}
+
+	[Fact]
+	public void StoryFilePlaysItsEventsWithTheScript()
+	{
+		LoggedIn();
+		(SceneManager.Instance.GetSceneLoader() as SceneLoader).LoadStoryData();
+		TestGame.Frames(5);
+		LuaState lua = new LuaState();
+		lua.DoString("luanet.load_assembly('Core') StoryActions = luanet.import_type('StoryActions') talks = {} " +
+			"StoryActions.SetTalkDialogEvent(function(model, pos, speed, text) table.insert(talks, tostring(pos) .. ':' .. text) end)");
+		List<int> started = new List<int>();
+		Action<int, int> onSelect = (id, index) => started.Add(index);
+		Singleton<StoryManager>.instance.onSelectEvent += onSelect;
+		Singleton<StoryManager>.instance.AddStoryAxis(1001);
+		TestGame.Frames(3);
+		Assert.Equal("2:story_1001_1,", lua.DoString("return talks[1]")[0]);
+		Assert.Equal(new[] { 0 }, started);
+
+		lua.DoString("StoryActions.SetTalkDialogFinish()");
+		Until(() => started.Count == 4);
+		Until(() => EffectManager.GetEffect("fx_ui_goaldir") != null);
+		Assert.Equal(4, started.Count);
+		Until(() => started.Count == 5);
+		Singleton<StoryManager>.instance.onSelectEvent -= onSelect;
+		TestGame.Frames(2);
+		Singleton<StoryManager>.instance.AddStoryAxis(1001);
+		TestGame.Frames(1);
+		Singleton<StoryManager>.instance.RemoveStoryAxisByid(1001);
+	}
+
+	[Fact]
+	public void LevelTriggersChainStoriesAndGuides()
+	{
+		LoggedIn();
+		(SceneManager.Instance.GetSceneLoader() as SceneLoader).LoadStoryData();
+		TestGame.Frames(5);
+		int scene = Models.playerModel.GetCurSceneId();
+		Models.playerModel.SetSceneId(19901);
+		List<int> stories = new List<int>();
+		Action<int, int> onSelect = (id, index) => { if (index == 0) stories.Add(id); };
+		Singleton<StoryManager>.instance.onSelectEvent += onSelect;
+		object guide = null;
+		int listener = CommandManager.Instance.AddListener("c391", (CommandData d) => { guide = d.GetDefaultData(); });
+
+		LevelManger.Instance.Init(19901);
+		LevelManger.Instance.TriggerKillMonster(10060002);
+		TestGame.Frames(2);
+		Assert.Empty(stories);
+		LevelManger.Instance.TriggerKillMonster(10060001);
+		TestGame.Frames(2);
+		StoryActions.SetTalkDialogFinish();
+		Until(() => stories.Count == 3);
+		Assert.Equal(new[] { 1001, 1002, 1003 }, stories);
+		Assert.Equal(5, guide);
+
+		CommandManager.Instance.RemoveListener(listener);
+		Singleton<StoryManager>.instance.onSelectEvent -= onSelect;
+		Models.playerModel.SetSceneId(scene);
+	}
+}
