@@ -104,7 +104,7 @@ namespace Host
             sceneRoot.UILoading = loading;
             sceneRoot.OpacityBoxTip = tip;
 
-            Child(null, "Main Camera", typeof(Camera), typeof(SceneCamera));
+            Child(null, "Main Camera", typeof(Camera), typeof(SceneCamera)).tag = "MainCamera";
             Log("scene created: UI Root/Camera/AppRoot (AppRoot, UILoading, OpacityBoxTip), SceneRoot, Main Camera");
         }
 

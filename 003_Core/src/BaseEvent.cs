@@ -523,6 +523,7 @@ public abstract class BaseEvent
     {
         //重置下个事件参数
         ResetNextEventParams();
+        valuePack = new ParamPack();
         hasDone = false;
         hasStarted = false;
     }

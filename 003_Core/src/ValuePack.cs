@@ -237,8 +237,8 @@ public class ParamPackComparer
 
     /// <summary>
     /// Every target group must be present in the source and pass. Inside a group every key must
-    /// pass, and a key absent from the source counts as a match. A target group missing from the
-    /// source, or an empty target list, fails.
+    /// pass, and a key absent from the source fails. A target group missing from the source, or
+    /// an empty target list, fails too.
     /// </summary>
     public bool CheckValues(List<ParamItem> sourceValues, List<ParamItem> values)
     {
@@ -283,7 +283,7 @@ public class ParamPackComparer
                         }
                         else
                         {
-                            iscan = true;
+                            iscan = false;
                         }
                         if (!iscan)
                         {

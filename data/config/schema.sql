@@ -296,7 +296,7 @@ INSERT INTO buffEffect (use_effect, effect_type, overlay_type, ShaderPriority, S
 -- Two skills, each a root event starting a 0.5 s delay (skill/public, skill/role_1), and the role whose set is role_1 (skill data).
 INSERT INTO skill (id, name, type, sort, move_stop, range, adjust, dash, des, atlasPath, icon, trigger, probability, probability_grow, show_id, cooldown, cooldown_grow, damage_type, damage_ratio, damage_ratio_grow, trigger_skill, trigger_buff) VALUES (1001, 'attack', 1, 1, 0, 300, 0, 0, '', '', '', 0, 10000, 0, 0, 1500, 0, '', '', '', '', ''), (1101, 'slash', 6, 1, 0, 500, 0, 0, '', '', '', 0, 5000, 0, 0, 3000, 0, '', '', '', '', '');
 INSERT INTO role (id, name, des, feature, nature, show_skill, pro, race, sex, pre_model_id, creat_id, head_icon, head_icon2, buff_id, type, attack_id, heal_skill, dash_skill, auto_range, speed, grow, job_icon, skillSet) VALUES (1, 'role', '', '', '', '', 1, 1, 1, 1, 1, '', '', '9902', 1, '1001', 0, 0, 0, 600, '', '', 'role_1');
-INSERT INTO DamageBoard VALUES (3, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0);
+INSERT INTO DamageBoard VALUES (3, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (10, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 200, 0);
 INSERT INTO DamageBoard VALUES (0, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0);
 -- A costume on the blank model (role costume ids of a logged-in role in the scene jobs).
 INSERT INTO fashion VALUES (9901, 1, 1, 'blank', '', '', 9901, '', '', 0, 0);

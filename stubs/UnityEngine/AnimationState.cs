@@ -1,12 +1,15 @@
 // Stands in for the Unity engine: AnimationState, one clip's play state on an Animation.
 namespace UnityEngine
 {
+    [System.Serializable]
     public sealed class AnimationState
     {
         float m_Time;
         float m_Since;
         float m_Speed = 1f;
         bool m_Playing;
+
+        AnimationState() { }
 
         internal AnimationState(string name, AnimationClip clip)
         {

@@ -56,9 +56,9 @@ namespace UnityEngine
             if (w is WaitForFixedUpdate) return phase == 0;
             if (phase != 1) return false;
             if (w is Coroutine) return ((Coroutine)w).m_Done;
+            if (Time.frameCount <= m_YieldFrame) return false;
             if (w is WWW) return ((WWW)w).isDone;
             if (w is AsyncOperation) return ((AsyncOperation)w).isDone;
-            if (Time.frameCount <= m_YieldFrame) return false;
             if (w is WaitForSeconds) return Time.time >= m_WaitUntil;
             return true;
         }

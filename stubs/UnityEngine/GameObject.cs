@@ -10,7 +10,6 @@ namespace UnityEngine
         internal List<Component> m_Components = new List<Component>();
         internal bool m_ActiveSelf = true;
         internal bool m_IsAsset;
-        internal bool m_DontDestroy;
         string m_Tag = "Untagged";
         static Dictionary<string, Type> s_TypesByName = new Dictionary<string, Type>();
 

@@ -25,7 +25,7 @@ namespace UnityEngine
         public override bool Equals(object other)
         {
             Object o = other as Object;
-            if (o == null && other != null) return false;
+            if (ReferenceEquals(o, null) && other != null) return false;
             return this == o;
         }
 
@@ -104,11 +104,8 @@ namespace UnityEngine
 
         internal virtual void DestroyNow() { m_Destroyed = true; }
 
-        public static void DontDestroyOnLoad(Object target)
-        {
-            GameObject go = target as GameObject ?? (target is Component ? ((Component)target).gameObject : null);
-            if (go != null) go.transform.root.gameObject.m_DontDestroy = true;
-        }
+        // There is one scene and it is never unloaded, so every object already lives on.
+        public static void DontDestroyOnLoad(Object target) { }
 
         public static Object FindObjectOfType(Type type)
         {

@@ -8,8 +8,6 @@ namespace UnityEngine
 {
     static class ObjectCloner
     {
-        static readonly MethodInfo s_MemberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
-
         // Returns the copy of `want` (a component of src's hierarchy) or of src itself.
         internal static Object Clone(GameObject src, Component want, Action<Transform> place)
         {
@@ -54,12 +52,21 @@ namespace UnityEngine
             return go;
         }
 
+        // The engine copies public or [SerializeField] fields of serializable types; the stand-in's own components copy all their state.
         static bool Serialized(FieldInfo f)
         {
             if (f.IsStatic || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) return false;
             if (f.DeclaringType.Assembly == typeof(Object).Assembly)
                 return f.DeclaringType != typeof(Object) && f.DeclaringType != typeof(Component) && f.DeclaringType != typeof(MonoBehaviour);
-            return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+            return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && CanSerialize(f.FieldType);
+        }
+
+        static bool CanSerialize(Type t)
+        {
+            if (t.IsArray) return t.GetArrayRank() == 1 && CanSerialize(t.GetElementType());
+            if (t.IsGenericType) return t.GetGenericTypeDefinition() == typeof(List<>) && CanSerialize(t.GetGenericArguments()[0]);
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || (t.IsValueType && t.Assembly == typeof(Object).Assembly) ||
+                (t.IsSerializable && t != typeof(object) && !typeof(Delegate).IsAssignableFrom(t));
         }
 
         static void CopyFields(object src, object dst, Dictionary<Object, Object> map)
@@ -92,11 +99,11 @@ namespace UnityEngine
                 foreach (object item in (IList)value) list.Add(CopyValue(item, map, depth + 1));
                 return list;
             }
-            if (!type.IsValueType && type.IsSerializable && !(value is Delegate))
+            if (!type.IsValueType && CanSerialize(type) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
             {
-                object copy = s_MemberwiseClone.Invoke(value, null);
+                object copy = Activator.CreateInstance(type, true);
                 foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                    if (!f.IsStatic && !f.IsInitOnly) f.SetValue(copy, CopyValue(f.GetValue(value), map, depth + 1));
+                    if (Serialized(f)) f.SetValue(copy, CopyValue(f.GetValue(value), map, depth + 1));
                 return copy;
             }
             return value;

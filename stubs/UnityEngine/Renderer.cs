@@ -4,23 +4,15 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material[] m_Materials = new Material[0];
+        [System.NonSerialized]
         bool m_Instanced;
-        Bounds m_Bounds;
 
         public bool enabled { get; set; }
-        public bool castShadows { get; set; }
         public int sortingOrder { get; set; }
         public int lightmapIndex { get; set; }
-        public Vector4 lightmapScaleOffset { get; set; }
-        public Vector4 lightmapTilingOffset { get { return lightmapScaleOffset; } set { lightmapScaleOffset = value; } }
+        public Vector4 lightmapTilingOffset { get; set; }
 
         public Renderer() { enabled = true; }
-
-        public Bounds bounds
-        {
-            get { Bounds b = m_Bounds; b.center += transform.position; return b; }
-            set { m_Bounds = value; }
-        }
 
         public Material sharedMaterial
         {

@@ -1,5 +1,4 @@
 // Stands in for the Unity engine: Resources, reading the placeholder assets under Application.dataPath + "/Resources".
-using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -7,12 +6,13 @@ namespace UnityEngine
 {
     public static class Resources
     {
-        static Dictionary<string, List<Object>> s_Loaded = new Dictionary<string, List<Object>>();
+        static Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
 
-        static List<Object> Read(string path)
+        // The main asset of the file at path (with any extension), loaded once while it lives.
+        public static Object Load(string path)
         {
-            List<Object> assets;
-            if (s_Loaded.TryGetValue(path, out assets) && assets.TrueForAll(o => o != null)) return assets;
+            Object asset;
+            if (s_Loaded.TryGetValue(path, out asset) && asset != null) return asset;
             string full = Path.Combine(Application.dataPath + "/Resources", path);
             string dir = Path.GetDirectoryName(full), file = null;
             if (File.Exists(full)) file = full;
@@ -20,43 +20,15 @@ namespace UnityEngine
                 foreach (string f in Directory.GetFiles(dir, Path.GetFileName(full) + ".*"))
                     if (!f.EndsWith(".meta")) { file = f; break; }
             if (file == null) return null;
-            assets = AssetFile.Read(File.ReadAllBytes(file), Path.GetFileName(file), dir);
-            s_Loaded[path] = assets;
-            return assets;
+            asset = AssetFile.Read(File.ReadAllBytes(file), Path.GetFileName(file), dir)[0];
+            s_Loaded[path] = asset;
+            return asset;
         }
 
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
-
-        public static Object Load(string path, Type systemTypeInstance)
-        {
-            List<Object> assets = Read(path);
-            return assets == null ? null : assets.Find(o => systemTypeInstance.IsInstanceOfType(o));
-        }
-
-        public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
-
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            List<Object> result = new List<Object>();
-            string dir = Path.Combine(Application.dataPath + "/Resources", path);
-            if (Directory.Exists(dir))
-                foreach (string f in Directory.GetFiles(dir))
-                    if (!f.EndsWith(".meta"))
-                    {
-                        Object o = Load(Path.Combine(path, Path.GetFileNameWithoutExtension(f)), systemTypeInstance);
-                        if (o != null) result.Add(o);
-                    }
-            return result.ToArray();
-        }
-
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-
-        public static ResourceRequest LoadAsync(string path, Type type)
+        public static ResourceRequest LoadAsync(string path)
         {
             ResourceRequest r = new ResourceRequest();
-            r.m_Asset = Load(path, type);
+            r.m_Asset = Load(path);
             return r;
         }
 

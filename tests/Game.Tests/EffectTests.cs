@@ -6,7 +6,8 @@ using UnityEngine;
 using Xunit;
 
 // The effect jobs through the launched program: EffectMgr loading, playing and pooling an effect as skills ask for it,
-// its curves, the shake that skills and stories start, and the scene camera that follows the main role each frame.
+// its curves, the shake that skills and stories start, the scene camera that follows the main role each frame, and the
+// looks the script and buffs change (fashion, shader stack, hit flash).
 public class EffectTests
 {
 	[Fact]
@@ -104,7 +105,7 @@ public class EffectTests
 		List<KeyValuePair<string, string>> red = new List<KeyValuePair<string, string>>();
 		red.Add(new KeyValuePair<string, string>("_Color", "color(255,0,0,255)"));
 		List<KeyValuePair<string, string>> half = new List<KeyValuePair<string, string>>();
-		half.Add(new KeyValuePair<string, string>("_Power", "float(0.5)"));
+		half.Add(new KeyValuePair<string, string>("_Power", "float(2)"));
 		List<KeyValuePair<string, string>> time = new List<KeyValuePair<string, string>>();
 		time.Add(new KeyValuePair<string, string>("activeTime", "float(3)"));
 
@@ -114,7 +115,7 @@ public class EffectTests
 		int stone = role.rendererManager.PushShader(new ShaderParam(role, 5, "QQ/Stone", half, "PEffectRoot", time));
 		role.rendererManager.PushShader(new ShaderParam(role, 0, "QQ/Low", none, null, none));
 		Assert.Equal("QQ/Stone", body.material.shader.name);
-		Assert.Equal(0.5f, body.material.GetFloat("_Power"));
+		Assert.Equal(2, body.material.GetInt("_Power"));
 		Assert.Equal(3f, body.GetComponent<PEffectRoot>().activeTime);
 		role.rendererManager.RemoveShader(stone);
 		Assert.Equal("QQ/Frozen", body.material.shader.name);
@@ -124,8 +125,8 @@ public class EffectTests
 
 		List<Material> flashed = new List<Material> { body.material };
 		ShaderFlashManager.StartFlash(role, flashed, Color.white, 0.2f, AnimationCurve.Linear(0, 1, 1, 1));
-		Assert.Equal(1f, flashed[0].GetFloat("_HitFlashStrength"));
+		Assert.Equal(1, flashed[0].GetInt("_HitFlashStrength"));
 		StoryTests.Until(() => flashed.Count == 0);
-		Assert.Equal(0f, body.material.GetFloat("_HitFlashStrength"));
+		Assert.Equal(0, body.material.GetInt("_HitFlashStrength"));
 	}
 }

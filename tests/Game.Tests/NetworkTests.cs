@@ -60,16 +60,16 @@ public class NetworkTests : IDisposable
 	}
 
 	// The script layer's entry, handed the protocol manager as LuaRootObject.Awake does; the server setting is the start's.
-	private void LuaInit()
+	private void LuaInit(string ip = "127.0.0.1")
 	{
-		PlayerPrefs.SetString("ServerIp", "127.0.0.1");
+		PlayerPrefs.SetString("ServerIp", ip);
 		PlayerPrefs.SetInt("ServerPort", port);
 		lua = new LuaState();
 		lua.DoFile("LuaInit.lua");
 		lua.DoString("connected = 0 lost = 0 got = {} local f = OnConnected OnConnected = function() connected = connected + 1 f() end "
 			+ "ResponseHandlers[1026] = function(r) table.insert(got, r.content.pk) end");
 		protocol = new ProtocolManager();
-		lua.GetFunction("LuaInit").Call(null, null, null, null, null, protocol, null);
+		lua.GetFunction("LuaInit").Call(null, ConfigManager.Instance, CacheManager.Instance, UIManager.Instance, TimerManager.Instance, protocol, SceneManager.Instance);
 		lua.DoString("ProtocolManager:OnConnectLost(function() lost = lost + 1 end)");
 	}
 
@@ -121,7 +121,6 @@ public class NetworkTests : IDisposable
 	{
 		port = FreePort();
 		// Nothing listens yet: the script hears it through its not-logged-in handler.
-		PlayerPrefs.SetInt("ServerPort", port);
 		LuaInit();
 		lua.DoString("nologin = 0 ProtocolManager:SetNoLogin(function() nologin = nologin + 1 end)");
 		Until("nologin == 1");
@@ -187,6 +186,36 @@ public class NetworkTests : IDisposable
 			Assert.DoesNotContain(serverLog, l => l.Contains("pk=7"));
 		protocol.SetActive(true);
 		Until("got[2] == 7");
+	}
+
+	// The setting may name an IPv6 address: reconnecting after the script drops the connection reaches it as connecting did.
+	[Fact]
+	public void ReConnectReachesAnIPv6Server()
+	{
+		TcpListener listener = new TcpListener(IPAddress.IPv6Loopback, 0);
+		listener.Start();
+		port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		try
+		{
+			LuaInit("::1");
+			listener.AcceptTcpClient().Close();
+			Until("connected == 1");
+			lua.DoString("ProtocolManager:SetIsConnect(false)");
+			Until("lost == 1");
+
+			lua.DoString("reconnected = 0 ProtocolManager:ReConnect(function() reconnected = reconnected + 1 end)");
+			Until("reconnected == 1");
+			using (TcpClient peer = listener.AcceptTcpClient())
+			{
+				byte[] frame = PkFrame(9);
+				peer.GetStream().Write(frame, 0, frame.Length);
+				Until("got[1] == 9");
+			}
+		}
+		finally
+		{
+			listener.Stop();
+		}
 	}
 
 	private static byte[] Frame(int code, int result, object content, params string[] resultParams)
@@ -265,13 +294,16 @@ public class NetworkTests : IDisposable
 		}
 	}
 
-	// The launched program (launched once for the test run) connects to a listener here; unless a main role exists, the listener's 103 logs in.
+	// The launched program (launched once for the test run) connects to a listener here; unless a main role exists, the listener's 103 logs in
+	// (with the role the other test classes log in with).
 	private TcpClient LaunchAndLogIn(TcpListener listener)
 	{
 		if (Root.AppRoot.GetInstance() == null)
 			Host.Program.Launch("127.0.0.1:" + port);
 		else
 		{
+			// An earlier test's scene change may have left the messages held back.
+			ProtocolManager.Instance.SetActive(true);
 			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
 			ProtocolManager.Instance.Connect((Action)null);
 		}
@@ -282,12 +314,13 @@ public class NetworkTests : IDisposable
 		{
 			PBMessage.login_Role_response response = new PBMessage.login_Role_response();
 			response.role = new PBMessage.PBRoleSimpInfo();
-			response.role.guid = 7001;
+			response.role.guid = 7;
 			response.role.jobId = 1;
+			response.role.camp = 1;
 			response.role.name = "hero";
 			response.role.fashion_pos_1 = 9901;
 			response.role.fashion_pos_2 = 9901;
-			response.role.sceneId = 1001;
+			response.role.sceneId = 10001;
 			response.role.sceneOnlyId = 5;
 			byte[] frame = Frame(103, 0, response);
 			peer.GetStream().Write(frame, 0, frame.Length);
@@ -297,7 +330,8 @@ public class NetworkTests : IDisposable
 		return peer;
 	}
 
-	// The server's 103 reaches the script, which hands it to SceneCommander.LoginRole: player model and main role.
+	// The server's 103 reaches the script, which hands it to SceneCommander.LoginRole: player model and main role; a 103 with the
+	// main role in place (after a reconnect) asks to enter the role's scene instead.
 	[Fact]
 	public void LoginRoleFromTheServerCreatesTheMainRole()
 	{
@@ -306,16 +340,59 @@ public class NetworkTests : IDisposable
 		listener.Start();
 		try
 		{
-			LaunchAndLogIn(listener).Close();
+			// Another test class may have logged the shared program in already.
+			bool first = Root.AppRoot.GetInstance() == null || EntityManager.Instance.mainRole == null;
+			using (TcpClient peer = LaunchAndLogIn(listener))
+			{
+				if (first)
+				{
+					Assert.Equal(7L, Fight.Core.Models.playerModel.RoleID);
+					Assert.Equal(10001, Fight.Core.Models.playerModel.GetCurSceneId());
+					Assert.Equal(5, Fight.Core.Models.playerModel.GetCurSceneOnlyId());
+					Assert.Equal("hero", Fight.Core.Models.playerModel.GetMainRoleVo().roleName);
+				}
+				Assert.Equal(Fight.Core.Models.playerModel.RoleID, EntityManager.Instance.mainRole.GID);
+
+				PBMessage.login_Role_response again = new PBMessage.login_Role_response();
+				again.role = new PBMessage.PBRoleSimpInfo();
+				again.role.guid = 7;
+				again.role.sceneId = 1002;
+				again.role.sceneOnlyId = 6;
+				byte[] frame = Frame(103, 0, again);
+				peer.GetStream().Write(frame, 0, frame.Length);
+				PBMessage.OnEnterScene_request enter = (PBMessage.OnEnterScene_request)ReadRequest(peer, 1102, typeof(PBMessage.OnEnterScene_request), Engine.Step);
+				Assert.Equal(1002, enter.scene);
+				Assert.Equal(6, enter.sceneOnlyId);
+			}
 		}
 		finally
 		{
 			listener.Stop();
 		}
-		Assert.Equal(7001L, Fight.Core.Models.playerModel.RoleID);
-		Assert.Equal(1001, Fight.Core.Models.playerModel.GetCurSceneId());
-		Assert.Equal(5, Fight.Core.Models.playerModel.GetCurSceneOnlyId());
-		Assert.Equal(7001L, EntityManager.Instance.mainRole.GID);
+	}
+
+	// The content of the next request of the code the client sends to the peer, running frames meanwhile.
+	private static object ReadRequest(TcpClient peer, int code, Type type, Action frame)
+	{
+		NetworkStream stream = peer.GetStream();
+		MProtoBufSerializer serializer = new MProtoBufSerializer();
+		List<byte> bytes = new List<byte>();
+		for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end; Thread.Sleep(10))
+		{
+			frame();
+			while (peer.Available > 0)
+				bytes.Add((byte)stream.ReadByte());
+			while (bytes.Count >= 4 && bytes.Count >= 4 + ProtocolSocket.GetInt32(bytes.GetRange(0, 4).ToArray(), false))
+			{
+				int length = ProtocolSocket.GetInt32(bytes.GetRange(0, 4).ToArray(), false);
+				PBMessage.PBMessage message = (PBMessage.PBMessage)serializer.Deserialize(new MemoryStream(bytes.GetRange(4, length).ToArray()), null, typeof(PBMessage.PBMessage));
+				bytes.RemoveRange(0, 4 + length);
+				if (message.code == code)
+					return serializer.Deserialize(new MemoryStream(message.content), null, type);
+			}
+		}
+		Assert.Fail("no request " + code);
+		return null;
 	}
 
 	private static List<MessageDataHz> Counted(CheckMessageHz counter, string list)
@@ -341,28 +418,14 @@ public class NetworkTests : IDisposable
 				Engine.Step();
 				Input.inputString = "";
 
-				NetworkStream stream = peer.GetStream();
-				stream.ReadTimeout = 5000;
-				MProtoBufSerializer serializer = new MProtoBufSerializer();
-				PBMessage.PBMessage message;
-				byte[] body;
-				do
-				{
-					byte[] head = new byte[4];
-					Assert.Equal(4, stream.Read(head, 0, 4));
-					body = new byte[ProtocolSocket.GetInt32(head, false)];
-					for (int got = 0; got < body.Length; )
-						got += stream.Read(body, got, body.Length - got);
-					message = (PBMessage.PBMessage)serializer.Deserialize(new MemoryStream(body), null, typeof(PBMessage.PBMessage));
-				}
-				while (message.code != 99);
-				Assert.Equal("addmoney 100", ((PBMessage.gm_request)serializer.Deserialize(new MemoryStream(message.content), null, typeof(PBMessage.gm_request))).gm_string);
+				PBMessage.gm_request gm = (PBMessage.gm_request)ReadRequest(peer, 99, typeof(PBMessage.gm_request), () => { });
+				Assert.Equal("addmoney 100", gm.gm_string);
 
 				PBMessage.keepalive_response alive = new PBMessage.keepalive_response();
 				alive.nowTime = 1;
 				byte[] frame = Frame(102, 0, alive);
-				stream.Write(frame, 0, frame.Length);
-				stream.Write(frame, 0, frame.Length);
+				peer.GetStream().Write(frame, 0, frame.Length);
+				peer.GetStream().Write(frame, 0, frame.Length);
 				for (DateTime end = DateTime.Now.AddSeconds(5); Counted(counter, "receiveMessageDatas").Count == 0 || Counted(counter, "receiveMessageDatas")[0].messageJs < 2; Thread.Sleep(10))
 				{
 					Assert.True(DateTime.Now < end);
@@ -370,7 +433,7 @@ public class NetworkTests : IDisposable
 				}
 				MessageDataHz sent = Counted(counter, "sendMessageDatas").Find(d => d.messageCode == 99);
 				Assert.Equal(1, sent.messageJs);
-				Assert.Equal(body.Length + 4, sent.messageSize);
+				Assert.Equal(Frame(99, 0, gm).Length, sent.messageSize);
 				MessageDataHz received = Counted(counter, "receiveMessageDatas")[0];
 				Assert.Equal(-102, received.messageCode);
 				Assert.Equal(2 * (frame.Length - 4), received.messageSize);

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using Core.Manager;
 using Fight.Core;
 using PBMessage;
@@ -8,8 +11,35 @@ using Root;
 using UnityEngine;
 using Xunit;
 
-public class SkillTests
+public class SkillTests : IClassFixture<SkillTests.Connected>
 {
+	// The game server's end of the connection: the client sends its casts and moves to it while the tests run.
+	public sealed class Connected : IDisposable
+	{
+		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		TcpClient peer;
+
+		public Connected()
+		{
+			Launched();
+			listener.Start();
+			ProtocolManager.Instance.SetActive(true);
+			ProtocolManager.Instance.SetIpAddress("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+			ProtocolManager.Instance.Connect((Action)null);
+			for (DateTime end = DateTime.Now.AddSeconds(10); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
+				Engine.Step();
+			peer = listener.AcceptTcpClient();
+			Models.playerModel.IsInGameScene = true;
+		}
+
+		public void Dispose()
+		{
+			ProtocolManager.Instance.Disconnect();
+			peer.Close();
+			listener.Stop();
+		}
+	}
+
 	internal const int HitSkill = 990101, StunBuff = 9901, CdBuff = 9902;
 	static long s_guid = 990000;
 
@@ -27,15 +57,27 @@ public class SkillTests
 			LoadMonsterSkills();
 		if (ISingleton<EntityManager>.Instance.mainRole == null)
 			CreateMainRole();
+		if (SceneRoot.Instance.getGridData() == null)
+			EnterScene();
+		ISingleton<EntityManager>.Instance.mainRole.GetItemVo().camp = 1;
+	}
+
+	// The blank scene 10001 (a walkable grid), entered as the enter-scene reply does.
+	static void EnterScene()
+	{
+		int entered = 0;
+		ISingleton<SceneManager>.Instance.ChangeScene(10001, id => entered = id);
+		for (int i = 0; i < 300 && entered == 0; i++)
+			Engine.Step();
+		Assert.Equal(10001, entered);
 	}
 
 	// The main role as the login reply makes it (role 9901, camp 1), created and loaded before anything else shows.
 	static void CreateMainRole()
 	{
 		Models.playerModel.Init();
-		EntityData vo = Models.playerModel.CreateRoleVo(EntityType.MAIN_ROLE, 9901, ++s_guid, 0f, -20f, "role", 0f, "role");
+		EntityData vo = Models.playerModel.CreateRoleVo(EntityType.MAIN_ROLE, 9901, ++s_guid, 0f, 0f, "role", 0f, "role");
 		vo.hp = vo.maxHp = 1000000;
-		vo.camp = 1;
 		vo.SetDefaltAssetName();
 		Entity role = ISingleton<EntityManager>.Instance.CreateEntity(vo, CacheType.FOREVER_EXIST, vo.assetName, null);
 		for (int i = 0; i < 50 && role.model == null; i++)
@@ -90,13 +132,14 @@ public class SkillTests
 	}
 
 	// A monster as the server shows it (1091): data from its message, created by the entity manager, model loaded.
-	internal static Monster Spawn(float x, int camp)
+	internal static Monster Spawn(float x, int camp, float z = 0f)
 	{
 		PBOtherRoleSimpInfo pb = new PBOtherRoleSimpInfo();
 		pb.type = 2;
 		pb.modelId = 9901;
 		pb.guid = ++s_guid;
 		pb.x = (int)(x * 100);
+		pb.y = (int)(z * 100);
 		pb.camp = camp;
 		pb.level = 1;
 		pb.curr_hp = pb.max_hp = 1000;
@@ -114,8 +157,9 @@ public class SkillTests
 			ISingleton<EntityManager>.Instance.RemoveEntity(e.GID);
 	}
 
-	// A monster casts its skill at another camp's monster: the graph's target check finds it, the hit plays its hit
-	// reaction and the stun buff lands; the skill then ends, calls back and starts its cooldown.
+	// A monster casts its skill: the graph's target check finds the other camp's monster within 5, the hit plays its
+	// reaction and the stun buff lands; the skill ends, calls back and starts its cooldown. The pooled skill is then
+	// cast again by another monster and hits its new target the same way.
 	[Fact]
 	public void CastRunsTheEventTimeline()
 	{
@@ -123,18 +167,46 @@ public class SkillTests
 		Monster caster = Spawn(0f, 1);
 		Monster victim = Spawn(2f, 2);
 		Monster far = Spawn(9f, 2);
+		Frames(2);
 		List<SkillData> done = new List<SkillData>();
 		Assert.Equal(1, caster.PlaySkill(HitSkill, victim, (e, d) => done.Add(d)));
+		Assert.Equal(RoleAnimationState.BeHit, victim.GetState());
 		Frames(3);
 
 		Assert.Equal(new[] { HitSkill }, done.ConvertAll(d => d.id));
-		Assert.Equal(RoleAnimationState.BeHit, victim.GetState());
 		Assert.Contains(victim.GetAllBuffs(), b => b.GetBuffData().modelId == StunBuff);
 		Assert.True(victim.IsStun);
 		Assert.Empty(far.GetAllBuffs());
 		Assert.False(caster.GetSkillManager().HasSkillPlaying());
 		Assert.True(caster.GetIsInCDTime(HitSkill));
-		Assert.Equal(-1, caster.PlaySkill(HitSkill, victim));
-		Remove(caster, victim, far);
+
+		Monster caster2 = Spawn(12f, 1);
+		Monster victim2 = Spawn(10f, 2);
+		Frames(2);
+		Assert.Equal(1, caster2.PlaySkill(HitSkill, victim2));
+		Assert.Equal(RoleAnimationState.BeHit, victim2.GetState());
+		Assert.Contains(victim2.GetAllBuffs(), b => b.GetBuffData().modelId == StunBuff);
+		Remove(caster, victim, far, caster2, victim2);
+	}
+
+	// A buff from the server (or a skill) stuns: the entity can neither move nor cast until the buff is removed.
+	[Fact]
+	public void StunBuffBlocksCastingUntilRemoved()
+	{
+		Launched();
+		Monster monster = Spawn(20f, 2);
+		Frames(2);
+		monster.AddBuff(Models.buffModel.GetBuffData(StunBuff), 77, 1, monster);
+		Assert.True(monster.IsStun);
+		Assert.False(monster.CanMove);
+		Assert.Equal(-1, monster.PlaySkill(HitSkill));
+
+		monster.RemoveBuff(77);
+		Assert.Empty(monster.GetAllBuffs());
+		Assert.False(monster.IsStun);
+		Assert.True(monster.CanMove);
+		Frames(1);
+		Assert.Equal(1, monster.PlaySkill(HitSkill));
+		Remove(monster);
 	}
 }

@@ -46,11 +46,11 @@ public class StoryTests
 	public void StoryFilePlaysItsEventsWithTheScript()
 	{
 		LoggedIn();
-		(SceneManager.Instance.GetSceneLoader() as SceneLoader).LoadStoryData();
-		TestGame.Frames(5);
 		LuaState lua = new LuaState();
-		lua.DoString("luanet.load_assembly('Core') StoryActions = luanet.import_type('StoryActions') talks = {} " +
+		lua.DoString("luanet.load_assembly('Core') luanet.import_type('Core.Manager.SceneManager').Instance:GetSceneLoader():LoadStoryData() " +
+			"StoryActions = luanet.import_type('StoryActions') talks = {} " +
 			"StoryActions.SetTalkDialogEvent(function(model, pos, speed, text) table.insert(talks, tostring(pos) .. ':' .. text) end)");
+		TestGame.Frames(5);
 		List<int> started = new List<int>();
 		Action<int, int> onSelect = (id, index) => started.Add(index);
 		Singleton<StoryManager>.instance.onSelectEvent += onSelect;
@@ -61,14 +61,17 @@ public class StoryTests
 
 		lua.DoString("StoryActions.SetTalkDialogFinish()");
 		Until(() => started.Count == 4);
-		Until(() => EffectManager.GetEffect("fx_ui_goaldir") != null);
-		Assert.Equal(4, started.Count);
+		Assert.NotNull(EffectManager.GetEffect("fx_ui_goaldir"));
+		float delayed = Time.time;
 		Until(() => started.Count == 5);
-		Singleton<StoryManager>.instance.onSelectEvent -= onSelect;
+		Assert.True(Time.time - delayed >= 0.5f);
 		TestGame.Frames(2);
 		Singleton<StoryManager>.instance.AddStoryAxis(1001);
 		TestGame.Frames(1);
+		Assert.Equal(new[] { 0, 1, 2, 3, 4, 0 }, started);
+		Singleton<StoryManager>.instance.onSelectEvent -= onSelect;
 		Singleton<StoryManager>.instance.RemoveStoryAxisByid(1001);
+		StoryActions.talkDialogEvent = null;
 	}
 
 	[Fact]
@@ -80,11 +83,14 @@ public class StoryTests
 		int scene = Models.playerModel.GetCurSceneId();
 		Models.playerModel.SetSceneId(19901);
 		List<int> stories = new List<int>();
-		Action<int, int> onSelect = (id, index) => { if (index == 0) stories.Add(id); };
+		List<int> branch = new List<int>();
+		Action<int, int> onSelect = (id, index) => { if (index == 0) stories.Add(id); if (id == 1002) branch.Add(index); };
 		Singleton<StoryManager>.instance.onSelectEvent += onSelect;
 		object guide = null;
 		int listener = CommandManager.Instance.AddListener("c391", (CommandData d) => { guide = d.GetDefaultData(); });
 
+		Transform role = EntityManager.Instance.mainRole.transform;
+		role.position = new Vector3(10, 0, 0);
 		LevelManger.Instance.Init(19901);
 		LevelManger.Instance.TriggerKillMonster(10060002);
 		TestGame.Frames(2);
@@ -92,9 +98,18 @@ public class StoryTests
 		LevelManger.Instance.TriggerKillMonster(10060001);
 		TestGame.Frames(2);
 		StoryActions.SetTalkDialogFinish();
+		Until(() => stories.Count == 2);
+		TestGame.Frames(2);
+		Assert.Equal(new[] { 0 }, branch);
+		StoryActions.SetChoiceSelectEvent(3);
+		Until(() => guide != null);
+		Assert.Equal(5, guide);
+		Assert.Equal(new[] { 0, 2 }, branch);
+		TestGame.Frames(5);
+		Assert.Equal(2, stories.Count);
+		role.position = new Vector3(1, 0, 1);
 		Until(() => stories.Count == 3);
 		Assert.Equal(new[] { 1001, 1002, 1003 }, stories);
-		Assert.Equal(5, guide);
 
 		CommandManager.Instance.RemoveListener(listener);
 		Singleton<StoryManager>.instance.onSelectEvent -= onSelect;

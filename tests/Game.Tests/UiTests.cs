@@ -8,27 +8,11 @@ using Xunit;
 
 public class UiTests
 {
-	// The program as it starts (no server on port 1): frames run until the UI root is loaded.
-	static void Launched()
-	{
-		if (AppRoot.GetInstance() == null)
-			Host.Program.Launch("127.0.0.1:1");
-		for (int i = 0; i < 300 && AppRoot.GetInstance().uiRoot == null; i++)
-			Engine.Step();
-		Assert.NotNull(AppRoot.GetInstance().uiRoot);
-	}
-
-	static void Frames(int n)
-	{
-		for (int i = 0; i < n; i++)
-			Engine.Step();
-	}
-
 	// A screen script switches to its screen, then copies an item of it, as the Lua layer does.
 	[Fact]
 	public void LuaSwitchesScreenAndCreatesItems()
 	{
-		Launched();
+		TestGame.Launched();
 		LuaState lua = new LuaState();
 		lua.DoString(@"
 			function show(ui)
@@ -43,7 +27,7 @@ public class UiTests
 			end");
 		lua.GetFunction("show").Call(ISingleton<UIManager>.Instance);
 		lua.GetFunction("font").Call(ISingleton<CacheManager>.Instance, ISingleton<UIManager>.Instance);
-		Frames(10);
+		TestGame.Frames(10);
 		GameObject shown = lua.DoString("return shown")[0] as GameObject;
 		Assert.Equal("MainUI", shown.name);
 		Assert.NotNull(shown.GetComponent<UIMainUI>());
@@ -54,19 +38,21 @@ public class UiTests
 		Assert.Equal("zh_CN_Black", ISingleton<UIManager>.Instance.GetFont().name);
 	}
 
-	// Prompt lines: at most three on screen, the oldest reused; each fades out after its time.
+	// Prompt lines, given or from the sysPrompt table: at most three on screen, the oldest reused.
 	[Fact]
-	public void PromptMessagesShowAndFade()
+	public void PromptMessagesKeepThreeOnScreen()
 	{
-		Launched();
+		TestGame.Launched();
 		PromptMessageManager prompts = ISingleton<PromptMessageManager>.Instance;
-		Frames(5);
+		TestGame.Frames(5);
 		Transform parent = AppRoot.GetInstance().promptMessageParent;
-		for (int i = 1; i <= 4; i++)
+		for (int i = 1; i <= 3; i++)
 			prompts.ShowPromptMessage("line " + i);
+		UIUtility.ShowPromptMessageByID(1);
 		Assert.Equal(3, parent.childCount);
 		UILabel newest = parent.FindChild("3").FindChild("text").GetComponent<UILabel>();
-		Assert.Equal("line 4", newest.text);
+		Assert.Equal("\u80cc\u5305\u5df2\u6ee1", newest.text);
+		Assert.Equal("line 3", parent.FindChild("1").FindChild("text").GetComponent<UILabel>().text);
 		Assert.NotNull(newest.bitmapFont);
 		prompts.FixedUpdate();
 		Assert.True(parent.FindChild("3").gameObject.activeSelf);
@@ -76,14 +62,13 @@ public class UiTests
 	[Fact]
 	public void RewardLinesFromLuaShowOneByOne()
 	{
-		Launched();
+		TestGame.Launched();
 		RewardPromptManager rewards = ISingleton<RewardPromptManager>.Instance;
-		Frames(5);
+		TestGame.Frames(5);
 		LuaState lua = new LuaState();
 		lua.DoString("function reward(m) m:AddShowList({ { name = 'Gold', num = '5' }, { name = 'Gem', num = 2 } }) end");
 		lua.GetFunction("reward").Call(rewards);
 		Transform root = AppRoot.GetInstance().maxDepthRoot;
-		int before = root.childCount;
 		Thread.Sleep(500);
 		rewards.FixedUpdate();
 		UILabel text = root.GetChild(root.childCount - 1).FindChild("text").GetComponent<UILabel>();
@@ -100,8 +85,8 @@ public class UiTests
 	[Fact]
 	public void LabelWithImageLaysOutTextIconAndLink()
 	{
-		Launched();
-		Frames(5);
+		TestGame.Launched();
+		TestGame.Frames(5);
 		UIAtlas face = Singleton<AtlasManager>.instance.GetUIAtlas("FaceAtlas");
 		face.spriteList.Add(new UISpriteData { name = "smile", width = 24, height = 24 });
 		GameObject parent = new GameObject("jui_chat");
@@ -133,7 +118,7 @@ public class UiTests
 	[Fact]
 	public void AutoQuestFollowsTheMissionTable()
 	{
-		Launched();
+		TestGame.Launched();
 		MissionAutoManager missions = ISingleton<MissionAutoManager>.Instance;
 		LuaState lua = new LuaState();
 		lua.DoString(@"
@@ -153,7 +138,7 @@ public class UiTests
 	[Fact]
 	public void SummonSlotCoolsDown()
 	{
-		Launched();
+		TestGame.Launched();
 		CallSpriteManager sprites = ISingleton<CallSpriteManager>.Instance;
 		sprites.InitCdTime();
 		Assert.Equal(30f, sprites.ele_call_CD);
@@ -174,7 +159,7 @@ public class UiTests
 	[Fact]
 	public void NumberAnimationCountsToTarget()
 	{
-		Launched();
+		TestGame.Launched();
 		GameObject label = new GameObject("jui_num", typeof(UILabel));
 		PlayNumAnim anim = label.AddComponent<PlayNumAnim>();
 		LuaState lua = new LuaState();
@@ -201,7 +186,7 @@ public class UiTests
 	[Fact]
 	public void ChatRowsFillOnlyInView()
 	{
-		Launched();
+		TestGame.Launched();
 		GameObject view = ScrollView("jui_chatview", UIScrollView.Movement.Vertical);
 		GameObject table = new GameObject("table");
 		table.transform.parent = view.transform;
@@ -224,7 +209,7 @@ public class UiTests
 		Assert.Equal("m6,m5,m4,m3", lua.DoString("return table.concat(filled, ',')")[0]);
 		Assert.Equal(2L, Convert.ToInt64(lua.DoString("return released")[0]));
 		lua.GetFunction("set").Call(chat, 2);
-		Frames(1);
+		TestGame.Frames(1);
 		Assert.Equal(2, table.transform.childCount);
 		Assert.Equal(6L, Convert.ToInt64(lua.DoString("return released")[0]));
 		UnityEngine.Object.Destroy(view);
@@ -235,7 +220,7 @@ public class UiTests
 	[Fact]
 	public void WrapListReusesRowsAcrossPages()
 	{
-		Launched();
+		TestGame.Launched();
 		GameObject view = ScrollView("jui_wrapview", UIScrollView.Movement.Vertical);
 		GameObject grid = new GameObject("grid");
 		grid.SetActive(false);
@@ -253,13 +238,13 @@ public class UiTests
 				wrap:Init(row, 10, true, function() finished = true end)
 			end");
 		lua.GetFunction("init").Call(wrap, row);
-		Frames(2);
+		TestGame.Frames(2);
 		Assert.Equal(3, grid.transform.childCount);
 		Assert.Equal("0,1,2", lua.DoString("return table.concat(shown, ',')")[0]);
 		Assert.Equal(true, lua.DoString("return finished")[0]);
 		lua.DoString("shown = {}");
 		wrap.SetIndex(3);
-		Frames(1);
+		TestGame.Frames(1);
 		Assert.Equal("3,4,5", lua.DoString("return table.concat(shown, ',')")[0]);
 		Assert.Equal(-300f, grid.transform.FindChild("0_0").localPosition.y);
 		UnityEngine.Object.Destroy(view);
@@ -269,7 +254,7 @@ public class UiTests
 	[Fact]
 	public void CharacterCreationScene()
 	{
-		Launched();
+		TestGame.Launched();
 		LuaState lua = new LuaState();
 		lua.DoString(@"
 			function enter(scene)
@@ -277,7 +262,7 @@ public class UiTests
 				scene:LoadCreatRoleScene()
 			end");
 		lua.GetFunction("enter").Call(Fight.Core.CreatRoleLoading.GetInstance());
-		Frames(3);
+		TestGame.Frames(3);
 		Assert.Equal(true, lua.DoString("return shown")[0]);
 		Assert.Equal(false, lua.DoString("return loading")[0]);
 		Fight.Core.CreatRoleLoading scene = Fight.Core.CreatRoleLoading.GetInstance();
@@ -304,9 +289,9 @@ public class UiTests
 	[Fact]
 	public void LifeBarsShowNamesAndQuestIcons()
 	{
-		Launched();
+		TestGame.Launched();
 		LifebarMananger bars = ISingleton<LifebarMananger>.Instance;
-		Frames(3);
+		TestGame.Frames(3);
 		GameObject drop = new GameObject("jui_drop");
 		GameObject model = new GameObject("model");
 		model.transform.parent = drop.transform;
@@ -333,7 +318,7 @@ public class UiTests
 	[Fact]
 	public void DamageNumberShowsAndExpires()
 	{
-		Launched();
+		TestGame.Launched();
 		EffectManager.InitJump();
 		Transform parent = GameObject.Find("JumpNumParent").transform;
 		EffectManager.JumpNum("3,120", Vector3.zero, Vector3.zero, Vector3.up, 0.5f, 0.25f);
@@ -352,13 +337,13 @@ public class UiTests
 	[Fact]
 	public void PlayerModelRendersIntoUiTexture()
 	{
-		Launched();
+		TestGame.Launched();
 		PlayerRenderManager render = ISingleton<PlayerRenderManager>.Instance;
 		render.Init();
 		GameObject tex = new GameObject("jui_tex", typeof(UITexture));
 		int index = render.CreateRenderTexture(tex, "Model_blankmonster", -1, 1, 1, -1, 256, new Vector3(0, 1, -5), new Vector3(0, 180, 0), 1.2f, Vector3.zero, null, false, 9901);
 		Assert.Equal(-1, render.CreateRenderTexture(null, "Model_blankmonster", -1, 1, 1, -1, 256, Vector3.zero, Vector3.zero, 1, Vector3.zero));
-		Frames(5);
+		TestGame.Frames(5);
 		RenderTexture target = tex.GetComponent<UITexture>().mainTexture as RenderTexture;
 		Assert.NotNull(target);
 		Assert.Equal(256, target.width);
@@ -372,7 +357,7 @@ public class UiTests
 		Assert.False(slot.gameObject.activeSelf);
 		int again = render.CreateRenderTexture(tex, "Model_blankmonster", -1, 1, 1, -1, 128, Vector3.zero, Vector3.zero, 1, Vector3.zero, null, null, 9901, 9901);
 		Assert.Equal(index + 1, again);
-		Frames(5);
+		TestGame.Frames(5);
 		Assert.Equal(128, (tex.GetComponent<UITexture>().mainTexture as RenderTexture).width);
 		render.ClearRenderTexture();
 		UnityEngine.Object.Destroy(tex);
@@ -388,7 +373,7 @@ public class UiTests
 	[Fact]
 	public void ListViewRecyclesItemsWhenScrolled()
 	{
-		Launched();
+		TestGame.Launched();
 		GameObject go = new GameObject("jui_list");
 		go.SetActive(false);
 		UIPanel panel = go.AddComponent<UIPanel>();
@@ -400,7 +385,7 @@ public class UiTests
 		list.mItemParent = new GameObject("items").transform;
 		list.mItemParent.parent = go.transform;
 		go.SetActive(true);
-		Frames(1);
+		TestGame.Frames(1);
 		Assert.False(list.mPrefabTem.activeSelf);
 
 		list.AddItem<JuiListItem>(20);
@@ -434,13 +419,13 @@ public class UiTests
 		CommandManager.Instance.SetProtocolData(code.ToString(), protocol);
 		CommandManager.Instance.Notify(code.ToString(), false);
 		CommandManager.Instance.SetProtocolData(code.ToString(), null);
-		Frames(1);
+		TestGame.Frames(1);
 	}
 
-	// Logged in and standing at (3, 4) of arena map 10001.
+	// Logged in and standing at (3, 4) of arena map 10001, the role info after it.
 	static Fight.Core.Entity InScene()
 	{
-		Launched();
+		TestGame.Launched();
 		if (EntityManager.Instance.mainRole == null)
 		{
 			PBMessage.login_Role_response login = new PBMessage.login_Role_response();
@@ -448,14 +433,16 @@ public class UiTests
 			Receive(101, new PBMessage.Login_response());
 			Receive(103, login);
 			for (int i = 0; i < 400 && EntityManager.Instance.mainRole == null; i++)
-				Frames(1);
+				TestGame.Frames(1);
 		}
 		Receive(1102, new PBMessage.OnEnterScene_response { scene = 10001 });
 		for (int i = 0; i < 400 && !ProtocolManager.Instance.active; i++)
-			Frames(1);
+			TestGame.Frames(1);
 		Receive(1101, new PBMessage.EnterSceneOK_response { scene = 10001, x = 300, y = 400 });
 		for (int i = 0; i < 400 && Fight.Core.SceneRoot.Instance.UILoading.activeInHierarchy; i++)
-			Frames(1);
+			TestGame.Frames(1);
+		Receive(104, new PBMessage.Get_role_info_response());
+		TestGame.Frames(3);
 		Assert.NotNull(EntityManager.Instance.mainRole);
 		return EntityManager.Instance.mainRole;
 	}
@@ -471,7 +458,7 @@ public class UiTests
 		Transform arrows = GameObject.Find("PathfindingEffect").transform;
 		Func<int> shown = () => { int n = 0; for (int i = 0; i < arrows.childCount; i++) if (arrows.GetChild(i).gameObject.activeSelf) n++; return n; };
 		Assert.Equal(4, shown());
-		Assert.Equal(7f, GameObject.Find("fx_ui_goal_yellow").transform.position.x, 3);
+		Assert.Equal(7f, GameObject.Find("fx_ui_goal_yellow(Clone)").transform.position.x, 3);
 		CommandManager.Instance.Notify("c262");
 		Assert.Equal(4, shown());
 		PathfindingEffectManager.Instance.HideEffect();
@@ -482,5 +469,23 @@ public class UiTests
 		scores.info.Add(new PBMessage.PBPair64 { key = main.GID, value = 25 });
 		Receive(3141, scores);
 		Assert.Equal("25", main.lifeBar.rolescore.GetComponent<UILabel>().text);
+	}
+
+	// Auto quest on the frame loop: once the main role stands within a unit of the quest point, auto-fight opens and "c368" goes out.
+	[Fact]
+	public void AutoQuestOpensAutoFightAtTheQuestPoint()
+	{
+		Fight.Core.Entity main = InScene();
+		int arrived = 0;
+		int id = CommandManager.Instance.AddListener("c368", d => arrived++);
+		MissionAutoManager missions = ISingleton<MissionAutoManager>.Instance;
+		UIUtility.autopos = new Vector2(main.Position.x + 0.5f, main.Position.z);
+		missions.start = true;
+		Engine.Step(0.1f);
+		Assert.False(missions.start);
+		Assert.Equal(1, arrived);
+		Assert.True(main.GetAI().AutoSelect.IsAutoFightOpen);
+		main.GetAI().AutoSelect.ExitAutoFight();
+		CommandManager.Instance.RemoveListener(id);
 	}
 }

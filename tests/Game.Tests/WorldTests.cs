@@ -78,6 +78,7 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 			login.role.sceneId = 10001;
 			login.role.jobId = 1;
 			login.role.camp = 1;
+			login.role.islind = 1;
 			login.role.fashion_pos_1 = 9901;
 			login.role.fashion_pos_2 = 9901;
 			Receive(103, login);
@@ -154,6 +155,7 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		monster.curr_hp = 80;
 		monster.max_hp = 100;
 		monster.camp = 2;
+		monster.level = 1;
 		enter.others.Add(monster);
 		Receive(1091, enter);
 		Until(() => EntityManager.Instance.GetEntity(guid) != null);
@@ -249,5 +251,101 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		Assert.Equal(12f, main.Position.x, 2);
 		Assert.Equal(4f, main.Position.z, 2);
 		Assert.True(farthestZ >= 12f);
+	}
+
+	private static void Move(int code, long guid, int x, int y)
+	{
+		SceneSpriteMove move = new SceneSpriteMove();
+		move.id = guid;
+		move.x = x;
+		move.y = y;
+		move.moveing = 1;
+		Move_broad_response broad = new Move_broad_response();
+		broad.infos = move;
+		Receive(code, broad);
+	}
+
+	[Fact]
+	public void ServerMovesAndActionsDriveOtherUnits()
+	{
+		EnterScene(3, 4);
+		Entity monster = Monster(504, 500, 500);
+		Assert.Equal(AI_DEFINE.SERVER_MONSTER, monster.GetAI().AiType);
+
+		Move(1081, 504, 700, 500);
+		Assert.True(monster.IsMoving);
+		Until(() => !monster.IsMoving);
+		Assert.Equal(new Vector3(7, 0, 5), monster.Position);
+		Move(1081, 504, 1400, 1400);
+		Until(() => !monster.IsMoving);
+		Assert.Equal(new Vector3(14, 0, 14), monster.Position);
+
+		AI_Action_Synchronize_response sync = new AI_Action_Synchronize_response();
+		sync.action = new PBAI_Action();
+		sync.action.itemId = 504;
+		sync.action.actionType = (int)OperationSynchronizeType.MoveToBegin;
+		sync.action.param1.AddRange(new long[] { 14000000, 14000000, 12000000, 14000000 });
+		Receive(1084, sync);
+		Until(() => !monster.IsMoving);
+		Assert.Equal(12f, monster.Position.x, 2);
+
+		Move(1081, 999, 100, 100);
+		Assert.Equal(12f, monster.Position.x, 2);
+
+		// Another player is walked to a near position and put at once on a far one.
+		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
+		PBOtherRoleSimpInfo role = new PBOtherRoleSimpInfo();
+		role.guid = 505;
+		role.type = (int)ESpritType.player;
+		role.jobId = 1;
+		role.modelId = 1;
+		role.fashion_pos_1 = 9901;
+		role.fashion_pos_2 = 9901;
+		role.move_speed = 600;
+		role.curr_hp = 100;
+		role.max_hp = 100;
+		role.x = 500;
+		role.y = 500;
+		enter.others.Add(role);
+		Receive(1091, enter);
+		Until(() => EntityManager.Instance.GetEntity(505) != null);
+		Entity player = EntityManager.Instance.GetEntity(505);
+		Assert.Equal(AI_DEFINE.SERVER_ROLE, player.GetAI().AiType);
+		Move(1081, 505, 600, 500);
+		Assert.True(player.IsMoving);
+		Until(() => player.Position == new Vector3(6, 0, 5));
+		Move(1081, 505, 1400, 1400);
+		Assert.Equal(new Vector3(14, 0, 14), player.Position);
+	}
+
+	[Fact]
+	public void FlyRoutesLeadToTheFlyPointAndTeamsTrackMembers()
+	{
+		Entity main = EnterScene(3, 4);
+		FlyPointManager.Instance.FlyPointAutoMoveTo(14, 12, 2);
+		Assert.True(FlyPointManager.Instance.m_bIsAutoSearching);
+		Assert.Equal(2, FlyPointManager.Instance.m_AutoFlyPointPath.Count);
+		Assert.Equal(2f, FlyPointManager.Instance.m_AutoFlyPointPath[0].PosX);
+		Until(() => FlyPointManager.Instance.IsReachPoint(main.Position));
+		FlyPointManager.Instance.Finish();
+		Assert.False(FlyPointManager.Instance.m_bIsAutoSearching);
+		FlyPointManager.Instance.FlyPointAutoMoveTo(14, 12, 3);
+		Assert.False(FlyPointManager.Instance.m_bIsAutoSearching);
+
+		Entity monster = Monster(506, 600, 600);
+		main.hatredList.AddHartedTarget(monster);
+		Team_Get_TeamInfo_response team = new Team_Get_TeamInfo_response();
+		team.teamId = 1;
+		team.teamInfo = new PBTeam();
+		team.teamInfo.member.Add(new PBMember { id = main.GID, is_follow = 1 });
+		team.teamInfo.member.Add(new PBMember { id = 506, is_follow = 1 });
+		Receive(4122, team);
+		Assert.True(EntityManager.Instance.IsInTeam(506));
+		Assert.False(main.hatredList.Contains(monster));
+		Assert.False(Models.playerModel.IsFollowTeamCaptain);
+		Team_Push_Del_response del = new Team_Push_Del_response();
+		del.id = main.GID;
+		Receive(4115, del);
+		Assert.Empty(EntityManager.Instance.TeamList);
 	}
 }

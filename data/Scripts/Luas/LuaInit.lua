@@ -23,6 +23,9 @@ function LuaInit(root, config, cache, ui, timer, protocol, scene)
 	local ip = PlayerPrefs.GetString("ServerIp", "127.0.0.1")
 	local port = PlayerPrefs.GetInt("ServerPort", 9001)
 
+	-- The stories of the scenes load with the launch; they count towards the loading screen.
+	SceneManager:GetSceneLoader():LoadStoryData()
+
 	ProtocolManager:InitDeserializeFunc(OnResponseStart, OnResponseCommand, OnResponseEnd)
 	ProtocolManager:SetIpAddress(ip, port)
 	ProtocolManager:Connect(OnConnected)
