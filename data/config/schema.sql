@@ -310,3 +310,6 @@ INSERT INTO moveArea VALUES (19901, 19901, 1, '0,0', '', 500, '', '0', '');
 -- A guide area of map 10001 (path arrows) and the arena maps that show PvP scores on life bars.
 INSERT INTO moveArea VALUES (19902, 10001, 1, '700,400', '700,400', 100, '100,100', '0', '');
 INSERT INTO config_key_value (name, value) VALUES ('Pvpking_map', '10001');
+-- An NPC on the blank model (clicking an NPC walks the main role to it).
+INSERT INTO NPC VALUES (9901, 9901, '', 0, 0, 100, '', '', 0, 0, 200, 300, 1, 1, 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, '');
+INSERT INTO npc_des VALUES (9901, 'npc', '', '', '');

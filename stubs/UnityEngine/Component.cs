@@ -6,7 +6,7 @@ namespace UnityEngine
 {
     public class Component : Object
     {
-        internal GameObject m_GameObject;
+        internal GameObject m_GameObject { get; set; }
 
         public GameObject gameObject { get { return m_GameObject; } }
         public Transform transform { get { return m_GameObject != null ? m_GameObject.transform : null; } }

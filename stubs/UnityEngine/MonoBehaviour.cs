@@ -5,9 +5,9 @@ namespace UnityEngine
 {
     public class MonoBehaviour : Behaviour
     {
-        internal bool m_Awoken;
-        internal bool m_Started;
-        internal bool m_OnEnableCalled;
+        internal bool m_Awoken { get; set; }
+        internal bool m_Started { get; set; }
+        internal bool m_OnEnableCalled { get; set; }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
 

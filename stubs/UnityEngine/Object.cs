@@ -7,9 +7,10 @@ namespace UnityEngine
     public class Object
     {
         static int s_NextID = 1;
-        internal int m_InstanceID = s_NextID++;
-        internal bool m_Destroyed;
-        internal string m_Name = "";
+        // The engine's own state is kept in properties, so a script's GetFields does not see it (nor in Component, MonoBehaviour).
+        internal int m_InstanceID { get; set; } = s_NextID++;
+        internal bool m_Destroyed { get; set; }
+        internal string m_Name { get; set; } = "";
 
         public string name
         {

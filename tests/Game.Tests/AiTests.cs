@@ -45,7 +45,7 @@ public class AiTests : IClassFixture<SkillTests.Connected>
 	}
 
 	// Auto-fight (switched on by the script layer): the main role picks the nearest enemy in reach as its target and
-	// casts its first skill at it; a friend beside it is left alone. Switched off, the target is dropped.
+	// casts its first skill at it (reported to the server); a friend beside it is left alone. Switched off, the target is dropped.
 	[Fact]
 	public void AutoFightTargetsAndHitsTheNearestEnemy()
 	{
@@ -55,8 +55,9 @@ public class AiTests : IClassFixture<SkillTests.Connected>
 		Monster enemy = SkillTests.Spawn(role.Position.x + 2f, 2, role.Position.z);
 		Monster farEnemy = SkillTests.Spawn(role.Position.x + 4f, 2, role.Position.z);
 		SkillAutoSelectTarget auto = role.GetAI().AutoSelect;
+		role.GetSkillManager().cur_play_skillid = 0;
 		auto.OpenAutoFight();
-		Assert.True(Until(() => enemy.GetAllBuffs().Count > 0, 4f));
+		Assert.True(Until(() => role.GetSkillManager().cur_play_skillid == role.GetItemVo().normalSkillList[0], 4f));
 		Assert.Same(enemy, role.GetAI().skilltarget);
 		Assert.Empty(friend.GetAllBuffs());
 

@@ -12,34 +12,18 @@ using Xunit;
 
 public class DataTests
 {
-	// The program as it starts (no server on port 1): frames run until the UI root is loaded.
-	static void Launched()
-	{
-		if (AppRoot.GetInstance() == null)
-			Host.Program.Launch("127.0.0.1:1");
-		for (int i = 0; i < 300 && AppRoot.GetInstance().uiRoot == null; i++)
-			Engine.Step();
-		Assert.NotNull(AppRoot.GetInstance().uiRoot);
-	}
-
-	static void Frames(int n)
-	{
-		for (int i = 0; i < n; i++)
-			Engine.Step();
-	}
-
 	// Loads through the frame loop, hands a cached asset back at once, and frees it by its cache type.
 	[Fact]
 	public void CacheLoadsAssetsAndFreesThemByCacheType()
 	{
-		Launched();
+		TestGame.Launched();
 		CacheManager cache = ISingleton<CacheManager>.Instance;
 		string bundle = FileUtility.GetUIPath("MainUI"), path = "Version/AtlasFile.txt";
 		LoadData loaded = null, text = null;
 		cache.LoadAsset(bundle, LoadType.WWW_LOCAL, AssetType.ASSET_BUNDLE, CacheType.UNLOAD_ON_UI_CHANGE, d => loaded = d);
 		cache.LoadAsset(path, LoadType.WWW_LOCAL, AssetType.TXT, CacheType.UNLOAD_ON_UI_CHANGE, d => text = d);
 		Assert.Null(loaded);
-		Frames(5);
+		TestGame.Frames(5);
 		AssetRootObject root = (AssetRootObject)loaded.data;
 		Assert.Equal("MainUIPanel", root.mainItem.name);
 		Assert.Contains("<FileList>", (string)text.data);
@@ -55,13 +39,13 @@ public class DataTests
 		LuaState lua = new LuaState();
 		lua.DoString("function load(cache, path) cache:LuaLoadAsset(path, 2, 13, 3, function(d) got = d.data:GetBytes().Length end) end");
 		lua.GetFunction("load").Call(cache, path);
-		Frames(5);
+		TestGame.Frames(5);
 		Assert.Equal(new FileInfo(Application.streamingAssetsPath + "/" + path).Length, Convert.ToInt64(lua.DoString("return got")[0]));
 		Assert.Null(cache.GetLoadData(path, CacheType.UNLOAD_IMMIDIATLY));
 
 		LoadData missing = null;
 		cache.LoadAsset("Version/NoSuchFile.txt", LoadType.WWW_LOCAL, AssetType.TXT, CacheType.UNLOAD_ON_UI_CHANGE, d => missing = d);
-		Frames(5);
+		TestGame.Frames(5);
 		Assert.IsType<WWW>(missing.data);
 		Assert.Null(cache.GetLoadData("Version/NoSuchFile.txt", CacheType.UNLOAD_ON_UI_CHANGE));
 	}
@@ -70,7 +54,7 @@ public class DataTests
 	[Fact]
 	public void ConfigDatabaseReadsRowsTablesAndCells()
 	{
-		Launched();
+		TestGame.Launched();
 		ConfigManager config = ISingleton<ConfigManager>.Instance;
 		Assert.Equal("Loading", config.CReadItem<DBTables.help_des>("help_des", "id", 1).des);
 		Assert.Null(config.CReadItem<DBTables.help_des>("help_des", "id", 99));
@@ -104,8 +88,8 @@ public class DataTests
 	[Fact]
 	public void SkillSetsLoadWithTheirEventGraphs()
 	{
-		Launched();
-		Frames(5);
+		TestGame.Launched();
+		TestGame.Frames(5);
 		SkillModel model = Models.skillModel;
 		Assert.Equal("role_1", model.GetSkillSet(1101));
 		SkillData attack = model.GetSkillData(1001, true);
@@ -115,7 +99,7 @@ public class DataTests
 		Assert.Equal(2, attack.events.Count);
 
 		model.LoadSkillSet(ESpritType.player, 1);
-		Frames(5);
+		TestGame.Frames(5);
 		SkillData slash = model.GetSkillData(1101, true);
 		Assert.Equal(SkillType.Force, slash.skillType);
 		Assert.Equal(0.5f, slash.triggerRate);
@@ -171,7 +155,7 @@ public class DataTests
 	[Fact]
 	public void PrivateChatsSaveLoadAndRemove()
 	{
-		Launched();
+		TestGame.Launched();
 		const int server = 77;
 		if (Directory.Exists(FileUtility.GetPrivateChatPath()))
 			foreach (string file in Directory.GetFiles(FileUtility.GetPrivateChatPath(), "chat*_" + server + "_*"))
@@ -192,7 +176,7 @@ public class DataTests
 		chats.AddPrivateChat((LuaTable)msg.Call(9, 7, "back")[0], 1);
 
 		chats.GetAllPrivateChats(7, server, got);
-		Frames(10);
+		TestGame.Frames(10);
 		object[] players = ((LuaList)lua.DoString("return last")[0]).ToArray();
 		Assert.Equal(2, players.Length);
 		PrivateChatPlayer nine = (PrivateChatPlayer)players[0];
@@ -208,7 +192,7 @@ public class DataTests
 
 		chats.RemovePrivateChats(9);
 		chats.GetAllPrivateChats(7, server, got);
-		Frames(10);
+		TestGame.Frames(10);
 		players = ((LuaList)lua.DoString("return last")[0]).ToArray();
 		Assert.Equal(8, ((PrivateChatPlayer)Assert.Single(players)).toPlayerID);
 	}
@@ -217,8 +201,8 @@ public class DataTests
 	[Fact]
 	public void AtlasesCopiedAtStartAndKeptByReferenceCount()
 	{
-		Launched();
-		Frames(5);
+		TestGame.Launched();
+		TestGame.Frames(5);
 		Assert.True(File.Exists(FileUtility.LocalPathRoot + "/atlas/FaceAtlas" + FileUtility.GetFileVertion() + FileUtility.GetAssetBundleExtention()));
 		Assert.Equal(AtlasUpdateHelper.reslevel, UIUtility.GetPlayerProfabValue("reslevel"));
 
@@ -242,7 +226,7 @@ public class DataTests
 	[Fact]
 	public void HotUpdateOffGoesStraightToTheDataLoad()
 	{
-		Launched();
+		TestGame.Launched();
 		Assert.False(SceneRoot.Instance.EnableUpdate);
 		Assert.False(UpdateManager.Instance.m_bUpdating);
 		Assert.Equal(UpdateHelper.UpdateStep.None, UpdateManager.Instance.m_curUpdateHelper.CurUpdateStep);

@@ -19,19 +19,10 @@ public class NetworkServicesTests : IDisposable
 	private Dictionary<string, int> hits = new Dictionary<string, int>();
 	private List<byte[]> bodies = new List<byte[]>();
 
-	private static int FreePort()
-	{
-		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		int free = ((IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-		return free;
-	}
-
 	// /ok answers "pong"; /slow and /fail answer late or with 500 the first time, /slow2 and /fail2 every time; a post is echoed.
 	private void StartHttp()
 	{
-		url = "http://127.0.0.1:" + FreePort() + "/";
+		url = "http://127.0.0.1:" + TestGame.FreePort() + "/";
 		http = new HttpListener();
 		http.Prefixes.Add(url);
 		http.Start();
@@ -147,7 +138,7 @@ public class NetworkServicesTests : IDisposable
 		Assert.Equal(PBMessage.GMMessageCode.GM_GOLD, sent.type);
 		Assert.Equal("addmoney 100", ((PBMessage.gm_request)serializer.Deserialize(new MemoryStream(sent.content), null, typeof(PBMessage.gm_request))).gm_string);
 
-		GMTool.NetManager.Instance.SendMsg("127.0.0.1", FreePort(), PBMessage.GMMessageCode.GM_GOLD, request, callback, "second");
+		GMTool.NetManager.Instance.SendMsg("127.0.0.1", TestGame.FreePort(), PBMessage.GMMessageCode.GM_GOLD, request, callback, "second");
 		for (DateTime end = DateTime.Now.AddSeconds(5); answers.Count == 1 && DateTime.Now < end; Thread.Sleep(10))
 			GMTool.NetManager.Instance.Update();
 		Assert.Equal(false, answers[1][0]);
@@ -164,7 +155,7 @@ public class NetworkServicesTests : IDisposable
 		string root = Path.Combine(dir, "root");
 		Directory.CreateDirectory(Path.Combine(root, "pub"));
 		Process.Start("chmod", "777 \"" + Path.Combine(root, "pub") + "\"").WaitForExit();
-		int ftpPort = FreePort();
+		int ftpPort = TestGame.FreePort();
 		File.WriteAllText(Path.Combine(dir, "vsftpd.conf"), "listen=YES\nlisten_address=127.0.0.1\nlisten_port=" + ftpPort + "\nbackground=NO\nanonymous_enable=YES\nno_anon_password=YES\nanon_root=" + root
 			+ "\nwrite_enable=YES\nanon_upload_enable=YES\nanon_mkdir_write_enable=YES\nanon_other_write_enable=YES\nanon_umask=022\nlocal_enable=NO\nconnect_from_port_20=NO\npasv_address=127.0.0.1\nseccomp_sandbox=NO\n");
 		Process ftpd = Process.Start(new ProcessStartInfo("vsftpd", Path.Combine(dir, "vsftpd.conf")) { UseShellExecute = false });

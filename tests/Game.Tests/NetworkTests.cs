@@ -19,15 +19,6 @@ public class NetworkTests : IDisposable
 	private ProtocolManager protocol;
 	private LuaState lua;
 
-	private static int FreePort()
-	{
-		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		int free = ((IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-		return free;
-	}
-
 	private void StartServer()
 	{
 		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port);
@@ -103,7 +94,7 @@ public class NetworkTests : IDisposable
 	[Fact]
 	public void ScriptRequestReachesServerAndResponseReachesScriptCallback()
 	{
-		port = FreePort();
+		port = TestGame.FreePort();
 		StartServer();
 		LuaInit();
 		Until("connected == 1");
@@ -119,7 +110,7 @@ public class NetworkTests : IDisposable
 	[Fact]
 	public void ConnectionIsLostAndReEstablished()
 	{
-		port = FreePort();
+		port = TestGame.FreePort();
 		// Nothing listens yet: the script hears it through its not-logged-in handler.
 		LuaInit();
 		lua.DoString("nologin = 0 ProtocolManager:SetNoLogin(function() nologin = nologin + 1 end)");
@@ -157,7 +148,7 @@ public class NetworkTests : IDisposable
 	[Fact]
 	public void RequestsFromCodeAndScriptAreFramedForTheServer()
 	{
-		port = FreePort();
+		port = TestGame.FreePort();
 		StartServer();
 		LuaInit();
 		Until("connected == 1");
@@ -247,7 +238,7 @@ public class NetworkTests : IDisposable
 	[Fact]
 	public void ResponsesArriveWholeWhateverTheReadsCutThemInto()
 	{
-		port = FreePort();
+		port = TestGame.FreePort();
 		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 		listener.Start();
 		try
@@ -335,7 +326,7 @@ public class NetworkTests : IDisposable
 	[Fact]
 	public void LoginRoleFromTheServerCreatesTheMainRole()
 	{
-		port = FreePort();
+		port = TestGame.FreePort();
 		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 		listener.Start();
 		try
@@ -404,7 +395,7 @@ public class NetworkTests : IDisposable
 	[Fact]
 	public void GmCommandFromTheConsoleIsSentAndCounted()
 	{
-		port = FreePort();
+		port = TestGame.FreePort();
 		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 		listener.Start();
 		GameObject counterObject = new GameObject("CheckMessageHz");
@@ -451,7 +442,7 @@ public class NetworkTests : IDisposable
 	[Fact]
 	public void DpsMeterAndLogSwitches()
 	{
-		port = FreePort();
+		port = TestGame.FreePort();
 		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 		listener.Start();
 		try

@@ -1,3 +1,5 @@
+using System.Net;
+using System.Net.Sockets;
 using Root;
 using UnityEngine;
 using Xunit;
@@ -12,6 +14,15 @@ static class TestGame
 		for (int i = 0; i < 300 && AppRoot.GetInstance().uiRoot == null; i++)
 			Engine.Step();
 		Assert.NotNull(AppRoot.GetInstance().uiRoot);
+	}
+
+	public static int FreePort()
+	{
+		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		int free = ((IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		return free;
 	}
 
 	public static void Frames(int n)

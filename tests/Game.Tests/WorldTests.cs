@@ -348,4 +348,37 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		Receive(4115, del);
 		Assert.Empty(EntityManager.Instance.TeamList);
 	}
+
+	[Fact]
+	public void ClickingAnNpcWalksToItAndOpensIt()
+	{
+		Entity main = EnterScene(3, 4);
+		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
+		PBOtherRoleSimpInfo npc = new PBOtherRoleSimpInfo();
+		npc.guid = 508;
+		npc.type = 0;
+		npc.modelId = 9901;
+		npc.x = 600;
+		npc.y = 400;
+		npc.curr_hp = 100;
+		npc.max_hp = 100;
+		npc.level = 1;
+		enter.others.Add(npc);
+		Receive(1091, enter);
+		Until(() => EntityManager.Instance.GetEntity(508) != null);
+		Entity entity = EntityManager.Instance.GetEntity(508);
+		EntityData clicked = null;
+		int listener = CommandManager.Instance.AddListener("NPC_CLICK", cd => clicked = cd.GetDefaultData() as EntityData);
+		for (int i = 0; i < 5; i++)
+			Engine.Run(1);
+
+		Input.mousePosition = Camera.main.WorldToScreenPoint(entity.Position + new Vector3(0, 0.75f, 0));
+		Input.SetKey(KeyCode.Mouse0, true);
+		Engine.Run(1);
+		Input.SetKey(KeyCode.Mouse0, false);
+		Until(() => clicked != null);
+		CommandManager.Instance.RemoveListener(listener);
+		Assert.Equal(508, clicked.guid);
+		Assert.True(Vector3.Distance(main.Position, entity.Position) < 1f + entity.BodyRadius);
+	}
 }
