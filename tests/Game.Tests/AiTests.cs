@@ -33,7 +33,8 @@ public class AiTests : IClassFixture<SkillTests.Connected>
 		SkillTests.Launched();
 		Entity role = ISingleton<EntityManager>.Instance.mainRole;
 		ClearBuffs(role);
-		Monster monster = SkillTests.Spawn(role.Position.x + 2f, 2, role.Position.z);
+		role.SetPosition(new Vector3(3f, 0f, 8f), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
+		Monster monster = SkillTests.Spawn(5f, 8f, 2);
 		monster.BeAttacked(role);
 		Assert.Same(role, monster.hatredList.First);
 
@@ -51,9 +52,10 @@ public class AiTests : IClassFixture<SkillTests.Connected>
 	{
 		SkillTests.Launched();
 		Entity role = ISingleton<EntityManager>.Instance.mainRole;
-		Monster friend = SkillTests.Spawn(role.Position.x + 1f, 1, role.Position.z);
-		Monster enemy = SkillTests.Spawn(role.Position.x + 2f, 2, role.Position.z);
-		Monster farEnemy = SkillTests.Spawn(role.Position.x + 4f, 2, role.Position.z);
+		role.SetPosition(new Vector3(3f, 0f, 8f), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
+		Monster friend = SkillTests.Spawn(4f, 8f, 1);
+		Monster enemy = SkillTests.Spawn(5f, 8f, 2);
+		Monster farEnemy = SkillTests.Spawn(7f, 8f, 2);
 		SkillAutoSelectTarget auto = role.GetAI().AutoSelect;
 		role.GetSkillManager().cur_play_skillid = 0;
 		auto.OpenAutoFight();
@@ -72,8 +74,8 @@ public class AiTests : IClassFixture<SkillTests.Connected>
 	public void HatredListOrdersEnemiesByWeight()
 	{
 		SkillTests.Launched();
-		Monster monster = SkillTests.Spawn(30f, 2);
-		Monster a = SkillTests.Spawn(31f, 1), b = SkillTests.Spawn(32f, 1), c = SkillTests.Spawn(33f, 1), friend = SkillTests.Spawn(34f, 2);
+		Monster monster = SkillTests.Spawn(2f, 13f, 2);
+		Monster a = SkillTests.Spawn(4f, 13f, 1), b = SkillTests.Spawn(6f, 13f, 1), c = SkillTests.Spawn(8f, 13f, 1), friend = SkillTests.Spawn(10f, 13f, 2);
 		HartedList list = monster.hatredList;
 		list.AddHartedTarget(a, 1);
 		list.AddHartedTarget(b, 5);
@@ -96,8 +98,8 @@ public class AiTests : IClassFixture<SkillTests.Connected>
 	public void TargetConditionPicksByDistanceAndHp()
 	{
 		SkillTests.Launched();
-		Monster from = SkillTests.Spawn(40f, 1);
-		Monster near = SkillTests.Spawn(41f, 2), mid = SkillTests.Spawn(43f, 2), far = SkillTests.Spawn(46f, 2);
+		Monster from = SkillTests.Spawn(2f, 5f, 1);
+		Monster near = SkillTests.Spawn(3f, 5f, 2), mid = SkillTests.Spawn(5f, 5f, 2), far = SkillTests.Spawn(7f, 5f, 2);
 		near.GetItemVo().hp = 300;
 		mid.GetItemVo().hp = 900;
 		far.GetItemVo().hp = 600;

@@ -7,7 +7,6 @@ using System.Threading;
 using Core.Manager;
 using Fight.Core;
 using PBMessage;
-using Root;
 using UnityEngine;
 using Xunit;
 
@@ -40,19 +39,16 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		}
 	}
 
-	internal const int HitSkill = 990101, StunBuff = 9901, CdBuff = 9902;
+	internal const int HitSkill = 990101, StunBuff = 9901;
 	static long s_guid = 990000;
 
-	// The program as it starts (no server on port 1), with the monster skill set handed on as the loader does.
+	// The launched program ready to fight: overhead UI loaded, the monster skill set handed on as the loader does, a main
+	// role, and a scene.
 	internal static void Launched()
 	{
-		if (AppRoot.GetInstance() == null)
-			Host.Program.Launch("127.0.0.1:1");
-		for (int i = 0; i < 300 && AppRoot.GetInstance().uiRoot == null; i++)
-			Engine.Step();
+		TestGame.Launched();
 		for (int i = 0; i < 100 && LifebarMananger.lifeBarObj == null; i++)
 			Engine.Step();
-		Assert.NotNull(AppRoot.GetInstance().uiRoot);
 		if (Models.skillModel.GetSkillData(HitSkill) == null)
 			LoadMonsterSkills();
 		if (ISingleton<EntityManager>.Instance.mainRole == null)
@@ -62,7 +58,7 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		ISingleton<EntityManager>.Instance.mainRole.GetItemVo().camp = 1;
 	}
 
-	// The blank scene 10001 (a walkable grid), entered as the enter-scene reply does.
+	// The blank scene 10001 (a 16x16 grid, walled at x=8 below z=12), entered as the enter-scene reply does.
 	static void EnterScene()
 	{
 		int entered = 0;
@@ -131,8 +127,8 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		typeof(SkillModel).GetMethod("AddSkillData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Models.skillModel, new object[] { pack, "blankmonster" });
 	}
 
-	// A monster as the server shows it (1091): data from its message, created by the entity manager, model loaded.
-	internal static Monster Spawn(float x, int camp, float z = 0f)
+	// A monster as the server shows it (1091) on a walkable cell of the scene: data from its message, created by the entity manager, model loaded.
+	internal static Monster Spawn(float x, float z, int camp)
 	{
 		PBOtherRoleSimpInfo pb = new PBOtherRoleSimpInfo();
 		pb.type = 2;
@@ -148,6 +144,7 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		for (int i = 0; i < 50 && entity.model == null; i++)
 			Engine.Step();
 		Assert.NotNull(entity.model);
+		Assert.Equal(new Vector3(x, 0f, z), entity.Position);
 		return (Monster)entity;
 	}
 
@@ -164,9 +161,9 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 	public void CastRunsTheEventTimeline()
 	{
 		Launched();
-		Monster caster = Spawn(0f, 1);
-		Monster victim = Spawn(2f, 2);
-		Monster far = Spawn(9f, 2);
+		Monster caster = Spawn(2f, 2f, 1);
+		Monster victim = Spawn(4f, 2f, 2);
+		Monster far = Spawn(11f, 2f, 2);
 		Frames(2);
 		List<SkillData> done = new List<SkillData>();
 		Assert.Equal(1, caster.PlaySkill(HitSkill, victim, (e, d) => done.Add(d)));
@@ -180,8 +177,8 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		Assert.False(caster.GetSkillManager().HasSkillPlaying());
 		Assert.True(caster.GetIsInCDTime(HitSkill));
 
-		Monster caster2 = Spawn(12f, 1);
-		Monster victim2 = Spawn(10f, 2);
+		Monster caster2 = Spawn(2f, 12f, 1);
+		Monster victim2 = Spawn(4f, 12f, 2);
 		Frames(2);
 		Assert.Equal(1, caster2.PlaySkill(HitSkill, victim2));
 		Assert.Equal(RoleAnimationState.BeHit, victim2.GetState());
@@ -194,7 +191,7 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 	public void StunBuffBlocksCastingUntilRemoved()
 	{
 		Launched();
-		Monster monster = Spawn(20f, 2);
+		Monster monster = Spawn(6f, 7f, 2);
 		Frames(2);
 		monster.AddBuff(Models.buffModel.GetBuffData(StunBuff), 77, 1, monster);
 		Assert.True(monster.IsStun);

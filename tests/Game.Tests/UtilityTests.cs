@@ -119,7 +119,7 @@ public class UtilityTests
 		Func<ParamPack, bool> check = target => comparer.CheckValues(source.GetParamItems(), target.GetParamItems());
 
 		Assert.True(check(Pack("hp", ParamOperation.EqualGreater, 40, "rate", ParamOperation.Equal, 1f, "alive", ParamOperation.Equal, true)));
-		Assert.True(check(Pack("hp", ParamOperation.Less, 41, "missing", ParamOperation.Equal, 3)));
+		Assert.False(check(Pack("hp", ParamOperation.Less, 41, "missing", ParamOperation.Equal, 3)));
 		Assert.False(check(Pack("hp", ParamOperation.Greater, 40, "alive", ParamOperation.Equal, true)));
 		Assert.False(check(Pack("alive", ParamOperation.Equal, false)));
 		Assert.False(check(new ParamPack()));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Core.Manager;
 using Fight.Core;
 using PBMessage;
@@ -9,14 +10,14 @@ using Root;
 using UnityEngine;
 using Xunit;
 
-// The scene jobs through the launched program: a server message reaches SceneCommander as ProtocolManager.DoExecuteResponse
-// and the script layer hand it on (protocol data set under its code, then the code notified).
+// The scene jobs through the launched program: server messages are handed to ProtocolManager where the socket hands them.
 public class WorldTests : IClassFixture<WorldTests.Server>
 {
-	// A listener that takes the program's connection and holds it, so the session stays connected.
+	// A listener that takes the program's connection and holds it, so the session stays in the game scene.
 	public class Server : IDisposable
 	{
 		public TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		public TcpClient client;
 
 		public Server()
 		{
@@ -26,24 +27,22 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		public void Dispose()
 		{
 			ProtocolManager.Instance.Disconnect(true);
+			if (client != null)
+				client.Close();
 			listener.Stop();
 		}
 	}
 
-	private static Server server;
-
-	public WorldTests(Server fixture)
+	public WorldTests(Server server)
 	{
-		if (server == null)
+		TestGame.Launched();
+		if (server.client == null)
 		{
-			server = fixture;
-			Host.Program.Launch("127.0.0.1:" + ((IPEndPoint)fixture.listener.LocalEndpoint).Port);
+			Thread.Sleep(200);
+			ProtocolManager.Instance.SetIpAddress("127.0.0.1", ((IPEndPoint)server.listener.LocalEndpoint).Port);
+			ProtocolManager.Instance.Connect((Action)null);
+			server.client = server.listener.AcceptTcpClient();
 		}
-	}
-
-	private static void Launch()
-	{
-		Until(() => AppRoot.GetInstance() != null && AppRoot.GetInstance().uiRoot != null);
 	}
 
 	private static void Until(Func<bool> done)
@@ -59,16 +58,13 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		protocol.code = code;
 		protocol.content = content;
 		protocol.resultParams = new List<string>();
-		CommandManager.Instance.SetProtocolData(code.ToString(), protocol);
-		CommandManager.Instance.Notify(code.ToString(), false);
-		CommandManager.Instance.SetProtocolData(code.ToString(), null);
-		Engine.Run(1);
+		ProtocolManager.Instance.OnRecieve(protocol);
+		Engine.Run(2);
 	}
 
 	// Login (101, 103), then the enter-scene handshake: 1102 loads the scene, 1101 places the main role at (x, z).
 	private static Entity EnterScene(int x, int z)
 	{
-		Launch();
 		if (EntityManager.Instance.mainRole == null)
 		{
 			Receive(101, new Login_response());
@@ -121,21 +117,11 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 	public void EnteringAndLeavingEyeshotShowsAndRemovesEntities()
 	{
 		EnterScene(3, 4);
-		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
-		PBOtherRoleSimpInfo monster = new PBOtherRoleSimpInfo();
-		monster.guid = 501;
-		monster.type = (int)ESpritType.monster;
-		monster.modelId = 9901;
-		monster.x = 500;
-		monster.y = 600;
-		monster.curr_hp = 80;
-		monster.max_hp = 100;
-		enter.others.Add(monster);
-		Receive(1091, enter);
-		Until(() => EntityManager.Instance.GetEntity(501) != null);
-		Entity entity = EntityManager.Instance.GetEntity(501);
+		Entity entity = Monster(501, 500, 600);
 		Assert.Equal(EntityType.MONSTER, entity.GetItemType());
 		Assert.Equal(new Vector3(5, 0, 6), entity.Position);
+		Assert.Same(entity, Monster(501, 700, 800));
+		Assert.Equal(new Vector3(7, 0, 8), entity.Position);
 
 		LeaveEyeshotMsg_response leave = new LeaveEyeshotMsg_response();
 		leave.guids.Add(501);
@@ -380,5 +366,36 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		CommandManager.Instance.RemoveListener(listener);
 		Assert.Equal(508, clicked.guid);
 		Assert.True(Vector3.Distance(main.Position, entity.Position) < 1f + entity.BodyRadius);
+	}
+
+	[Fact]
+	public void BuffsAndDungeonEndApplyToTheirEntities()
+	{
+		Entity main = EnterScene(3, 4);
+		Entity monster = Monster(509, 900, 600);
+		Add_Buff_response add = new Add_Buff_response();
+		add.id = 509;
+		add.attackId = main.GID;
+		add.addBuffs.Add(new PBBuff { buffId = 9901, guid = 41, level = 1, overTime = 10000 });
+		Receive(1086, add);
+		Assert.False(monster.CanMove);
+		Remove_Buff_response remove = new Remove_Buff_response();
+		remove.id = 509;
+		remove.remBuffs.Add(41);
+		Receive(1087, remove);
+		Assert.True(monster.CanMove);
+
+		Duplicate_Having_Time_response time = new Duplicate_Having_Time_response();
+		time.countDown = 10;
+		Receive(6604, time);
+		Assert.True(main.VictoryState);
+		Duplicate_Result_response result = new Duplicate_Result_response();
+		result.type = 1;
+		Receive(110, result);
+		Assert.False(Models.playerModel.IsCanClick);
+		Assert.True(main.VictoryState);
+		EnterScene(3, 4);
+		Assert.False(main.VictoryState);
+		Assert.True(Models.playerModel.IsCanClick);
 	}
 }
