@@ -21,18 +21,16 @@ public class ClientMonsterAiController : CharacterAiController
 		this.m_states[AI_STATE.MONSTER_BATTLE] = new MonsterBattleState(this.m_owner);
 		EventManager.Instance.Trigger<Event_GetMonsterHate>(new Event_GetMonsterHate(this.m_owner), -1L);
 		this.m_listenerIdList.Add(ISingleton<CommandManager>.Instance.AddListener(1081, new Action<CommandData>(this.OnMoveMessage)));
-		// Listeners registered just above are removed again straight away, so OnMoveMessage stays
-		// unsubscribed once construction ends.
-		for (int i = 0; i < this.m_listenerIdList.Count; i++)
-		{
-			ISingleton<CommandManager>.Instance.RemoveListener(this.m_listenerIdList[i]);
-		}
-		this.m_listenerIdList.Clear();
 	}
 
 	public override void Dispose()
 	{
 		base.Dispose();
+		for (int i = 0; i < this.m_listenerIdList.Count; i++)
+		{
+			ISingleton<CommandManager>.Instance.RemoveListener(this.m_listenerIdList[i]);
+		}
+		this.m_listenerIdList.Clear();
 		EventManager.Instance.Trigger<Event_LostMonsterHate>(new Event_LostMonsterHate(this.m_owner), -1L);
 	}
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.IO;
 using System.Collections.Generic;
-using UnityEngine.Rendering;
 
 /// <summary>
 /// Type registry and value codec for format "008". Ids come from registration order, so int is 1,

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine.Rendering;
 
 /// <summary>
 /// Converts between registered types and their ids, and encodes values to bytes and back for one

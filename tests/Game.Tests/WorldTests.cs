@@ -38,6 +38,9 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		TestGame.Launched();
 		if (server.client == null)
 		{
+			// A session left by other tests is ended as the program does on going back to login.
+			if (EntityManager.Instance.mainRole != null)
+				((SceneLoader)SceneManager.Instance.GetSceneLoader()).ClearSceneOnRelogin();
 			Thread.Sleep(200);
 			ProtocolManager.Instance.SetIpAddress("127.0.0.1", ((IPEndPoint)server.listener.LocalEndpoint).Port);
 			ProtocolManager.Instance.Connect((Action)null);
@@ -65,9 +68,9 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 	// Login (101, 103), then the enter-scene handshake: 1102 loads the scene, 1101 places the main role at (x, z).
 	private static Entity EnterScene(int x, int z)
 	{
+		Receive(101, new Login_response());
 		if (EntityManager.Instance.mainRole == null)
 		{
-			Receive(101, new Login_response());
 			login_Role_response login = new login_Role_response();
 			login.role = new PBRoleSimpInfo();
 			login.role.guid = 7;
