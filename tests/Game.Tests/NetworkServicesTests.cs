@@ -32,7 +32,7 @@ public class NetworkServicesTests : IDisposable
 			{
 				HttpListenerContext context;
 				try { context = http.GetContext(); } catch (Exception) { return; }
-				ThreadPool.QueueUserWorkItem(_ => Answer(context));
+				new Thread(() => Answer(context)) { IsBackground = true }.Start();
 			}
 		}) { IsBackground = true }.Start();
 	}

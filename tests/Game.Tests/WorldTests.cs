@@ -6,7 +6,6 @@ using System.Threading;
 using Core.Manager;
 using Fight.Core;
 using PBMessage;
-using Root;
 using UnityEngine;
 using Xunit;
 

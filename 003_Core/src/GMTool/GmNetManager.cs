@@ -66,13 +66,17 @@ namespace GMTool
         protected virtual void Commit(WebProxy objName = null)
         {
             MessageNode message = null;
-            if (m_messages.Count > 0)
+            // Update may start several Commits at once: one of them takes the message.
+            lock (m_messages)
             {
-                message = m_messages.Dequeue();
-            }
-            else
-            {
-                return;
+                if (m_messages.Count > 0)
+                {
+                    message = m_messages.Dequeue();
+                }
+                else
+                {
+                    return;
+                }
             }
            
             try

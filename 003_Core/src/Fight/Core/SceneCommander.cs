@@ -2217,6 +2217,7 @@ namespace Fight.Core
             {
                 HideTime = 0.4f;
             }
+            TimerManager.Instance.Add(HideTime, 1, TriggerStroy);
 
             if (IsInCopyScene)
             {
