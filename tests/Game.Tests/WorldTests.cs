@@ -280,6 +280,12 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		Move(1081, 999, 100, 100);
 		Assert.Equal(12f, monster.Position.x, 2);
 
+		// A monster under client AI follows the server's moves too.
+		monster.SetAI(AI_DEFINE.CLIENT_MONSTER);
+		Assert.False(monster.IsMoving);
+		Move(1081, 504, 1200, 1300);
+		Assert.True(monster.IsMoving);
+
 		// Another player is walked to a near position and put at once on a far one.
 		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
 		PBOtherRoleSimpInfo role = new PBOtherRoleSimpInfo();
