@@ -74,7 +74,7 @@ public class StaticItemManager : ISingleton<StaticItemManager>
         data.m_nItemId = itemId;
         data.m_nItemCount = count;
         data.m_OwnerGuid = (int)ownerGuid;
-        data.assetName = model.model_name;
+        data.assetName = ModelBase.C_MODEL + model.model_name;
         data.StartPos = owner.Position;
         Vector2 offset = Random.insideUnitCircle * dropRadius;
         data.EndPos = data.StartPos + new Vector3(offset.x, 0f, offset.y);

@@ -288,6 +288,13 @@ INSERT INTO monster_des (id, name) VALUES (9901, 'monster');
 INSERT INTO role (id, name, des, feature, nature, show_skill, pro, race, sex, pre_model_id, creat_id, head_icon, head_icon2, buff_id, type, attack_id, heal_skill, dash_skill, auto_range, speed, grow, job_icon, skillSet) VALUES (9901, 'role', '', '', '', '', 1, 1, 1, 9901, 0, '', '', '9902', 1, '990101', 0, 0, 500, 300, '', '', 'blankmonster');
 INSERT INTO Monster_AI (id, max_lv, vision, field, atk_range, ai_id) VALUES (9901, 1, 1000, 2000, 300, '990101');
 INSERT INTO Monster_AI_chain (id, order_id, symbol, times, cool_down, target, condition, range_min, range_max, change, action) VALUES (990101, 1, 0, -1, 0, 3, '', 0, 0, 10000, '2,1');
+-- A robot of job 9901 and a summoned/PvP spirit 9901 of the same body, casting 990101 through the same chain (robot, summon and PvP-spirit AI).
+INSERT INTO RobotSkillInfo (id, attack_ids, skill_ids, skill_ais, call_sprit_ais, possession_sprit_ais) VALUES (9901, '', '990101', '990101', '', '');
+INSERT INTO elemental VALUES (9901, 0, 'spirit', 0, 1, 1, 9901, 100, '', '', '', '990101', 0, 0, 0, '', '9902', '', 0, 0, '', 'blankmonster', '');
+INSERT INTO item1 VALUES (9901, 'stone', '', '', 1, 0, 1, 1, 0, 0, '', '', 99, 0, '', '', 0, 0, 9902, '');
+INSERT INTO pre_model (id, model_name, pic_id, weapon_id, weapon_pic, offset, radius, height, center, animation, mode) VALUES (9902, 'dropstone', 1, 1, 1, '', 50, 50, '0,25,0', '', '');
+INSERT INTO Elemental_AIPvp (id, max_lv, vision, field, atk_range, ai_id) VALUES (9901, 1, 1000, 2000, 300, '990101');
+INSERT INTO Ele_AI_Pvp_chain (id, order_id, symbol, times, cool_down, target, condition, range_min, range_max, change, action) VALUES (990101, 1, 0, -1, 0, 3, '', 0, 0, 10000, '2,1');
 INSERT INTO skill (id, name, type, sort, move_stop, range, adjust, dash, des, atlasPath, icon, trigger, probability, probability_grow, show_id, cooldown, cooldown_grow, damage_type, damage_ratio, damage_ratio_grow, trigger_skill, trigger_buff) VALUES (990101, 'hit', 1, 1, 0, 300, 0, 0, '', '', '', 0, 0, 0, 0, 3000, 1000, '1', '10000', '0', '', '');
 INSERT INTO buff (id, type, sort, family, basic_target, range, target, target_num, target_condition, icon, trigger, trigger_value, probability, cooldown, use_effect, effect_par1, par1_grow, effect_par2, effect_par3, time, time_grow, check_time, num, num_grow, start_fx, start_fx_hangpoint, start_fx_offset, circle_fx, circle_fx_hangpoint, circle_fx_offset, end_fx, end_fx_hangpoint, end_fx_offset, skillSet) VALUES
  (9901, 0, 1, 1, 0, 0, 1, 5, 0, 0, 0, '', 100, 0, '16', '0', '0', '0', '', 1000, 0, 0, 0, 0, 0, 0, '', 0, 0, '', 0, 0, '', ''),
@@ -305,6 +312,8 @@ INSERT INTO fashion VALUES (9901, 1, 1, 'blank', '', '', 9901, '', '', 0, 0);
 INSERT INTO storyTrigger VALUES (11, '1001', 19901, 1, 0, '10060001', '0', 0, 0);
 INSERT INTO storyTrigger VALUES (12, '1002', 19901, 3, 0, '0', '0', 0, 0);
 INSERT INTO storyTrigger VALUES (13, '1003', 19901, 0, 19901, '0', '0', 0, 0);
+-- The tutorial scene itself: map 19901 on the blank scene and monster set of map_10001.
+INSERT INTO map VALUES (19901, 2, 'map', 'map_10001', 0, '', 10001, 0, 0, '', 1, 1, 0, 0, '', 0, 0, 0, '', 0, 0, 0, '');
 INSERT INTO storyGuide VALUES (1002, 5);
 INSERT INTO moveArea VALUES (19901, 19901, 1, '0,0', '', 500, '', '0', '');
 -- A guide area of map 10001 (path arrows) and the arena maps that show PvP scores on life bars.

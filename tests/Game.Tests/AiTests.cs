@@ -8,7 +8,7 @@ using Xunit;
 public class AiTests : IClassFixture<SkillTests.Connected>
 {
 	// Frames at the engine's pace until the condition holds (the AI throttles itself by real time).
-	static bool Until(System.Func<bool> condition, float seconds)
+	internal static bool Until(System.Func<bool> condition, float seconds)
 	{
 		float end = Time.realtimeSinceStartup + seconds;
 		while (!condition() && Time.realtimeSinceStartup < end)

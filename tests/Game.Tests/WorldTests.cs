@@ -47,14 +47,14 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		}
 	}
 
-	private static void Until(Func<bool> done)
+	internal static void Until(Func<bool> done)
 	{
 		for (int i = 0; i < 400 && !done(); i++)
 			Engine.Run(1);
 		Assert.True(done());
 	}
 
-	private static void Receive(int code, object content)
+	internal static void Receive(int code, object content)
 	{
 		PBProtocol protocol = new PBProtocol();
 		protocol.code = code;
@@ -65,7 +65,7 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 	}
 
 	// Login (101, 103), then the enter-scene handshake: 1102 loads the scene, 1101 places the main role at (x, z).
-	private static Entity EnterScene(int x, int z)
+	internal static Entity EnterScene(int x, int z)
 	{
 		Receive(101, new Login_response());
 		if (EntityManager.Instance.mainRole == null)
@@ -131,7 +131,7 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		Assert.Null(EntityManager.Instance.GetEntity(501));
 	}
 
-	private static Entity Monster(long guid, int x, int y)
+	internal static Entity Monster(long guid, int x, int y)
 	{
 		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
 		PBOtherRoleSimpInfo monster = new PBOtherRoleSimpInfo();
@@ -374,6 +374,21 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		CommandManager.Instance.RemoveListener(listener);
 		Assert.Equal(508, clicked.guid);
 		Assert.True(Vector3.Distance(main.Position, entity.Position) < 1f + entity.BodyRadius);
+	}
+
+	[Fact]
+	public void HoldingTheMouseOnTheGroundWalksTheMainRoleThere()
+	{
+		Entity main = EnterScene(3, 4);
+		for (int i = 0; i < 5; i++)
+			Engine.Run(1);
+		Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(7, 0, 3));
+		Input.SetKey(KeyCode.Mouse0, true);
+		Until(() => main.IsMoving);
+		Input.SetKey(KeyCode.Mouse0, false);
+		Until(() => !main.IsMoving);
+		Assert.Equal(7f, main.Position.x, 1);
+		Assert.Equal(3f, main.Position.z, 1);
 	}
 
 	[Fact]

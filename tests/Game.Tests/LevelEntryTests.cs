@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using Core.Manager;
+using Fight.Core;
+using PBMessage;
+using Xunit;
+
+// The tutorial level through the enter-scene handshake: 1102 loads scene 19901, 1101 places the main role and starts its triggers.
+public class LevelEntryTests
+{
+	[Fact]
+	public void EnteringTheTutorialScenePlaysItsFirstStoryAfterLoading()
+	{
+		StoryTests.LoggedIn();
+		List<int> stories = new List<int>();
+		Action<int, int> onSelect = (id, index) => { if (index == 0) stories.Add(id); };
+		Singleton<StoryManager>.instance.onSelectEvent += onSelect;
+		OnEnterScene_response enter = new OnEnterScene_response();
+		enter.scene = 19901;
+		WorldTests.Receive(1102, enter);
+		WorldTests.Until(() => ProtocolManager.Instance.active);
+		EnterSceneOK_response ok = new EnterSceneOK_response();
+		ok.scene = 19901;
+		ok.x = 300;
+		ok.y = 400;
+		WorldTests.Receive(1101, ok);
+		WorldTests.Until(() => !SceneRoot.Instance.UILoading.activeInHierarchy);
+		Assert.Empty(stories);
+		WorldTests.Until(() => stories.Count > 0);
+		Singleton<StoryManager>.instance.onSelectEvent -= onSelect;
+		Assert.Equal(new[] { 1001 }, stories);
+	}
+}
