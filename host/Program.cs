@@ -24,7 +24,7 @@ namespace Host
             return 0;
         }
 
-        // Config database, packed scripts, server setting, then the scene: its objects wake as they are made, AppRoot.Start runs on the first frame.
+        // Config database, packed scripts, server and pay settings, then the scene: its objects wake as they are made, AppRoot.Start runs on the first frame.
         // The engine's paths are the stand-in's own: data/ beside Game.sln (GAME_DATA) and a temp folder (GAME_PERSISTENT).
         public static void Launch(string server)
         {
@@ -39,6 +39,8 @@ namespace Host
             PlayerPrefs.SetString("ServerIp", address[0]);
             PlayerPrefs.SetInt("ServerPort", address.Length > 1 ? int.Parse(address[1]) : DefaultPort);
             Log("server setting " + PlayerPrefs.GetString("ServerIp") + ":" + PlayerPrefs.GetInt("ServerPort"));
+            PlayerPrefs.SetString("PayUrl", Environment.GetEnvironmentVariable("GAME_PAY") ?? "http://127.0.0.1:6666/pay/2");
+            Log("pay setting " + PlayerPrefs.GetString("PayUrl"));
 
             CreateScene();
         }
@@ -105,7 +107,14 @@ namespace Host
             sceneRoot.OpacityBoxTip = tip;
 
             Child(null, "Main Camera", typeof(Camera), typeof(SceneCamera)).tag = "MainCamera";
-            Log("scene created: UI Root/Camera/AppRoot (AppRoot, UILoading, OpacityBoxTip), SceneRoot, Main Camera");
+
+            // The platform and debug behaviours, each on a root object of its own name (the native side's messages go to it by name).
+            Child(null, "SDKManager", typeof(SDKManager));
+            Child(null, "PlatFormHelper", typeof(PlatFormHelper));
+            Child(null, "TalkingDataManager", typeof(TalkingDataManager));
+            Child(null, "CheckMessageHz", typeof(CheckMessageHz));
+            Child(null, "DpsMgr", typeof(DpsMgr));
+            Log("scene created: UI Root/Camera/AppRoot (AppRoot, UILoading, OpacityBoxTip), SceneRoot, Main Camera, SDKManager, PlatFormHelper, TalkingDataManager, CheckMessageHz, DpsMgr");
         }
 
         // Runs the frame loop (paced by the engine to the target frame rate) and prints each launch step as it is reached.

@@ -66,7 +66,7 @@ public class IOSIAP : MonoBehaviour
         form.AddField("receipt", param);
         form.AddField("RoleID", (int)Models.playerModel.RoleID);
         form.AddField("RoleServerID", Models.playerModel.RoleServerID);
-        ISingleton<HttpAccessor>.Instance.StartRequestPost("http://203.0.113.10:6666/pay/2", form,
+        ISingleton<HttpAccessor>.Instance.StartRequestPost(PlayerPrefs.GetString("PayUrl", "http://203.0.113.10:6666/pay/2"), form,
             AppstoreBuycallback);
     }
     public void AppstoreBuycallback(string param)

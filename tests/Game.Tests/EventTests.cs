@@ -121,15 +121,11 @@ public class EventTests
 		Assert.Equal(2L, Convert.ToInt64(lua.DoString("return n")[0]));
 	}
 
-	// Platform bridges as the scene holds them: the native side answers by message, the script hears it on the bus.
+	// Platform bridges as the launched scene holds them: the native side answers by message, the script hears it on the bus.
 	[Fact]
 	public void PlatformCallbacksReachTheScript()
 	{
-		GameObject bridge = new GameObject("jui_sdk");
-		SDKManager sdk = bridge.AddComponent<SDKManager>();
-		PlatFormHelper platform = bridge.AddComponent<PlatFormHelper>();
-		bridge.AddComponent<TalkingDataManager>();
-		Engine.Step();
+		TestGame.Launched();
 		LuaState lua = new LuaState();
 		lua.DoString(@"
 			keys = {}
@@ -143,14 +139,13 @@ public class EventTests
 				return commands:AddListener('SdkUserKey', function(data) table.insert(keys, data:GetDefaultData()) end)
 			end");
 		int id = Convert.ToInt32(lua.GetFunction("init").Call(SDKManager.GetInstance(), ISingleton<CommandManager>.Instance, TalkingDataManager.GetInstance())[0]);
-		bridge.SendMessage("OnLoginCallBack", "token");
+		GameObject.Find("SDKManager").SendMessage("OnLoginCallBack", "token");
 		Assert.Equal("token", lua.DoString("return login")[0]);
-		platform.GetUserKey("user-1");
+		GameObject.Find("PlatFormHelper").SendMessage("GetUserKey", "user-1");
 		IOSIAP.Instance.YuWanIOSLoginCallBack("user-2");
-		platform.GetUserKey("");
+		PlatFormHelper.Instance().GetUserKey("");
 		Assert.Equal(2L, Convert.ToInt64(lua.DoString("return #keys")[0]));
 		Assert.Equal("user-2", lua.DoString("return keys[2]")[0]);
 		ISingleton<CommandManager>.Instance.RemoveListener(id);
-		UnityEngine.Object.Destroy(bridge);
 	}
 }

@@ -118,6 +118,20 @@ public class NetworkServicesTests : IDisposable
 		Assert.Equal("role=7", answer);
 	}
 
+	// The iOS purchase's receipt goes to the pay address setting, pointed at 127.0.0.1 as every run points it.
+	[Fact]
+	public void PurchaseIsPostedToThePaySetting()
+	{
+		TestGame.Launched();
+		StartHttp();
+		PlayerPrefs.SetString("PayUrl", url + "pay/2");
+		ISingleton<HttpAccessor>.Instance.Reset();
+		IOSIAP.Instance.AppstoreBuy("receipt-1");
+		Until(() => { lock (hits) return hits.ContainsKey("/pay/2"); });
+		lock (hits)
+			Assert.StartsWith("receipt=receipt-1&RoleID=", Encoding.UTF8.GetString(bodies[0]));
+	}
+
 	// The GM tool's post (GMTool.NetManager.SendMsg, then Update on the caller's thread) and its answer; a refused post reports its failure.
 	[Fact]
 	public void GmToolPostsTheMessageAndHandsBackTheAnswer()

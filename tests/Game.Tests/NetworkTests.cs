@@ -391,20 +391,18 @@ public class NetworkTests : IDisposable
 		return (List<MessageDataHz>)typeof(CheckMessageHz).GetField(list, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(counter);
 	}
 
-	// A GM line typed into the debug console goes out as request 99; the message counter counts what goes out and comes in.
+	// A GM line typed into the debug console goes out as request 99; the launched message counter counts what goes out and comes in.
 	[Fact]
 	public void GmCommandFromTheConsoleIsSentAndCounted()
 	{
 		port = TestGame.FreePort();
 		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 		listener.Start();
-		GameObject counterObject = new GameObject("CheckMessageHz");
 		try
 		{
 			using (TcpClient peer = LaunchAndLogIn(listener))
 			{
-				CheckMessageHz counter = counterObject.AddComponent<CheckMessageHz>();
-				Engine.Step();
+				CheckMessageHz counter = GameObject.Find("CheckMessageHz").GetComponent<CheckMessageHz>();
 				Input.inputString = "gm addmoney 100\n";
 				Engine.Step();
 				Input.inputString = "";
@@ -412,28 +410,28 @@ public class NetworkTests : IDisposable
 				PBMessage.gm_request gm = (PBMessage.gm_request)ReadRequest(peer, 99, typeof(PBMessage.gm_request), () => { });
 				Assert.Equal("addmoney 100", gm.gm_string);
 
+				MessageDataHz before = Counted(counter, "receiveMessageDatas").Find(d => d.messageCode == -102);
+				int count = before == null ? 0 : before.messageJs, size = before == null ? 0 : before.messageSize;
 				PBMessage.keepalive_response alive = new PBMessage.keepalive_response();
 				alive.nowTime = 1;
 				byte[] frame = Frame(102, 0, alive);
 				peer.GetStream().Write(frame, 0, frame.Length);
 				peer.GetStream().Write(frame, 0, frame.Length);
-				for (DateTime end = DateTime.Now.AddSeconds(5); Counted(counter, "receiveMessageDatas").Count == 0 || Counted(counter, "receiveMessageDatas")[0].messageJs < 2; Thread.Sleep(10))
+				MessageDataHz received = null;
+				for (DateTime end = DateTime.Now.AddSeconds(5); received == null || received.messageJs < count + 2; Thread.Sleep(10))
 				{
 					Assert.True(DateTime.Now < end);
 					Engine.Step();
+					received = Counted(counter, "receiveMessageDatas").Find(d => d.messageCode == -102);
 				}
 				MessageDataHz sent = Counted(counter, "sendMessageDatas").Find(d => d.messageCode == 99);
 				Assert.Equal(1, sent.messageJs);
 				Assert.Equal(Frame(99, 0, gm).Length, sent.messageSize);
-				MessageDataHz received = Counted(counter, "receiveMessageDatas")[0];
-				Assert.Equal(-102, received.messageCode);
-				Assert.Equal(2 * (frame.Length - 4), received.messageSize);
+				Assert.Equal(size + 2 * (frame.Length - 4), received.messageSize);
 			}
 		}
 		finally
 		{
-			UnityEngine.Object.Destroy(counterObject);
-			Engine.Step();
 			listener.Stop();
 		}
 	}
@@ -454,31 +452,22 @@ public class NetworkTests : IDisposable
 			listener.Stop();
 		}
 		Fight.Core.Entity main = EntityManager.Instance.mainRole;
-		GameObject meterObject = new GameObject("DpsMgr");
-		DpsMgr meter = meterObject.AddComponent<DpsMgr>();
-		try
-		{
-			Engine.Step(0.1f);
-			Assert.Same(meter, DpsMgr.getinstance());
-			Assert.True(meter.stime > 0);
-			meter.AddEntity(main, 300);
-			meter.AddEntity(main, 200);
-			meter.AddEntity(main, -50);
-			DpsData data = meter.getData()[main.GID];
-			Assert.Equal(500f, data.allhurt);
-			Assert.Equal(500f / meter.stime, data.shurt);
-			Assert.Equal(50f, data.allcure);
-			Assert.Equal(50f / meter.stime, data.scure);
-			meter.StartJs(false);
-			Engine.Step(0.1f);
-			Assert.Empty(meter.getData());
-			Assert.Equal(0f, meter.stime);
-		}
-		finally
-		{
-			UnityEngine.Object.Destroy(meterObject);
-			Engine.Step();
-		}
+		DpsMgr meter = DpsMgr.getinstance();
+		Engine.Step(0.1f);
+		Assert.True(meter.stime > 0);
+		meter.AddEntity(main, 300);
+		meter.AddEntity(main, 200);
+		meter.AddEntity(main, -50);
+		DpsData data = meter.getData()[main.GID];
+		Assert.Equal(500f, data.allhurt);
+		Assert.Equal(500f / meter.stime, data.shurt);
+		Assert.Equal(50f, data.allcure);
+		Assert.Equal(50f / meter.stime, data.scure);
+		meter.StartJs(false);
+		Engine.Step(0.1f);
+		Assert.Empty(meter.getData());
+		Assert.Equal(0f, meter.stime);
+		meter.StartJs(true);
 
 		TextWriter output = Console.Out, errors = Console.Error;
 		StringWriter written = new StringWriter();

@@ -134,7 +134,7 @@ public class UiTests
 		AutoTaskManager.GetInstance().SetAutoTaskState((int)AutoTaskState.None);
 	}
 
-	// Summon cooldowns: a called slot becomes callable again once ele_call_CD seconds have passed.
+	// Summon cooldowns: calling a slot starts its cooldown; it becomes callable again once ele_call_CD seconds have passed.
 	[Fact]
 	public void SummonSlotCoolsDown()
 	{
@@ -144,7 +144,7 @@ public class UiTests
 		Assert.Equal(30f, sprites.ele_call_CD);
 		Assert.True(sprites.m_cancd[2]);
 		Engine.Step(0.25f);
-		sprites.m_cancd[2] = false;
+		sprites.CallSprite(2);
 		for (int i = 0; i < 100; i++)
 			sprites.FixedUpdate();
 		Assert.False(sprites.m_cancd[2]);

@@ -52,6 +52,8 @@ namespace Core.Manager
                 return;
             }
             bool canCall = m_cancd[index];
+            if (canCall)
+                m_cancd[index] = false;
         }
 
 
