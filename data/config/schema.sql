@@ -322,3 +322,5 @@ INSERT INTO config_key_value (name, value) VALUES ('Pvpking_map', '10001');
 -- An NPC on the blank model (clicking an NPC walks the main role to it).
 INSERT INTO NPC VALUES (9901, 9901, '', 0, 0, 100, '', '', 0, 0, 200, 300, 1, 1, 0, 0, 0, 0, 0, 0, 0, '', '', 0, 0, '');
 INSERT INTO npc_des VALUES (9901, 'npc', '', '', '');
+-- The role_1 skill with a full timeline (skill/role_1, listed in skill/SkillConfig): a target check, then damage, the stun buff 9901, the hit effect and a move.
+INSERT INTO skill (id, name, type, sort, move_stop, range, adjust, dash, des, atlasPath, icon, trigger, probability, probability_grow, show_id, cooldown, cooldown_grow, damage_type, damage_ratio, damage_ratio_grow, trigger_skill, trigger_buff) VALUES (1102, 'strike', 1, 1, 0, 300, 0, 0, '', '', '', 0, 0, 0, 0, 1000, 0, '1', '10000', '0', '', '');

@@ -88,8 +88,8 @@ public class AiControllerTests : IClassFixture<SkillTests.Connected>
 		ClearBuffs(role);
 	}
 
-	// The main role's summoned spirit (1091) runs summon AI: it comes back to its owner when left 10 or more away,
-	// and fights what its owner hates.
+	// The main role's summoned spirit (1091) shows on its model with its appearing effect and runs summon AI: it comes
+	// back to its owner when left 10 or more away, and fights what its owner hates with its set's skill.
 	[Fact]
 	public void SummonFollowsAndFightsForItsOwner()
 	{
@@ -98,6 +98,7 @@ public class AiControllerTests : IClassFixture<SkillTests.Connected>
 		role.SetPosition(new Vector3(3f, 0f, 14f), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
 		Entity spirit = Shown(Info(3, 3f, 3f, 1, role.GID));
 		Assert.IsType<CalledSpriteAiController>(spirit.GetAI());
+		Assert.True(AiTests.Until(() => spirit.GetComponentInChildren<EffectComponent>() != null, 4f));
 		Assert.True(AiTests.Until(() => spirit.GetAI().CurState.StateId == AI_STATE.CALL_SPRIT_IDLE, 4f));
 		Assert.True(Vector3DistExt.DistanceXZ(spirit.Position, role.Position) < 8f);
 
@@ -134,8 +135,10 @@ public class AiControllerTests : IClassFixture<SkillTests.Connected>
 		ClearBuffs(role);
 	}
 
+	// The hit's knock-back runs out, then the buffs the casts left are taken off.
 	static void ClearBuffs(Entity entity)
 	{
+		SkillTests.Frames(3);
 		foreach (Buff buff in entity.GetAllBuffs().ToArray())
 			entity.RemoveBuff(buff.guid);
 	}

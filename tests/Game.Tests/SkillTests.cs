@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using Core.Manager;
 using Fight.Core;
@@ -39,18 +38,16 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		}
 	}
 
-	internal const int HitSkill = 990101, StunBuff = 9901;
+	internal const int HitSkill = 990101, RoleSkill = 1102, StunBuff = 9901;
 	static long s_guid = 990000;
 
-	// The launched program ready to fight: overhead UI loaded, the monster skill set handed on as the loader does, a main
-	// role, and a scene.
+	// The launched program ready to fight: overhead UI loaded, a main role, and a scene. Skill sets load from the shipped
+	// data as the entities that use them are shown.
 	internal static void Launched()
 	{
 		TestGame.Launched();
 		for (int i = 0; i < 100 && LifebarMananger.lifeBarObj == null; i++)
 			Engine.Step();
-		if (Models.skillModel.GetSkillData(HitSkill) == null)
-			LoadMonsterSkills();
 		if (ISingleton<EntityManager>.Instance.mainRole == null)
 			CreateMainRole();
 		if (SceneRoot.Instance.getGridData() == null)
@@ -87,46 +84,6 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 			Engine.Step(0.05f);
 	}
 
-	// Skill set "blankmonster" (the monster row's set) as the editor writes it and the loader hands it to SkillModel:
-	// the root starts a target check in a circle of 5 around the caster; once it is done, the enemies found are hit and stunned.
-	static void LoadMonsterSkills()
-	{
-		RootEvent root = (RootEvent)SkillEventFactory.CreateItem(SkillEventTypeDefine.RootEvent);
-		root.eventName = "root";
-		root.DefineProperty("StartEvent", typeof(string), "check");
-		TargetCheckEvent check = (TargetCheckEvent)SkillEventFactory.CreateItem(SkillEventTypeDefine.TargetCheckEvent);
-		check.eventName = "check";
-		AreaCheckVo area = new AreaCheckVo();
-		area.sectorRadius = 5f;
-		area.sectorAngle = 360f;
-		area.sectorHeight = 3f;
-		check.DefineProperty("CheckArea", typeof(AreaCheckVo), area);
-		TargetVo target = new TargetVo();
-		target.type = TargetType.Enemy;
-		target.num = 5;
-		check.DefineProperty("Target", typeof(TargetVo), target);
-		DamageEvent damage = (DamageEvent)SkillEventFactory.CreateItem(SkillEventTypeDefine.DamageEvent);
-		damage.eventName = "damage";
-		damage.DefineProperty("DamageType", typeof(DamageType), DamageType.BeHit);
-		BuffEvent buff = (BuffEvent)SkillEventFactory.CreateItem(SkillEventTypeDefine.BuffEvent);
-		buff.eventName = "buff";
-		buff.DefineProperty("BuffId", typeof(int), StunBuff);
-		root.AddEvent(new ParamPack(), check);
-		ParamPack checkDone = new ParamPack();
-		checkDone.SetParamItem(ParamType.Self, "CheckDone", ParamOperation.Equal, typeof(bool), true);
-		check.AddEvent(checkDone, damage);
-		check.AddEvent(checkDone, buff);
-		byte[] bytes = SkillDataTranslator.Getinstance().GetBytes(root, new List<BaseEvent> { check, damage, buff });
-
-		SkillPackData pack = new SkillPackData();
-		pack.idList = new List<int> { HitSkill };
-		pack.sortList = new List<int> { 0 };
-		pack.connnetIdList = new List<int> { 0 };
-		pack.lenList = new List<int> { bytes.Length };
-		pack.dataList = new List<byte>(bytes);
-		typeof(SkillModel).GetMethod("AddSkillData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Models.skillModel, new object[] { pack, "blankmonster" });
-	}
-
 	// A monster as the server shows it (1091) on a walkable cell of the scene: data from its message, created by the entity manager, model loaded.
 	internal static Monster Spawn(float x, float z, int camp)
 	{
@@ -155,8 +112,8 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 	}
 
 	// A monster casts its skill: the graph's target check finds the other camp's monster within 5, the hit plays its
-	// reaction and the stun buff lands; the skill ends, calls back and starts its cooldown. The pooled skill is then
-	// cast again by another monster and hits its new target the same way.
+	// reaction, the stun buff lands and the hit moves it 0.5 on; the skill ends, calls back and starts its cooldown. The
+	// pooled skill is then cast again by another monster and hits its new target the same way.
 	[Fact]
 	public void CastRunsTheEventTimeline()
 	{
@@ -173,6 +130,7 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		Assert.Equal(new[] { HitSkill }, done.ConvertAll(d => d.id));
 		Assert.Contains(victim.GetAllBuffs(), b => b.GetBuffData().modelId == StunBuff);
 		Assert.True(victim.IsStun);
+		Assert.True(Vector3.Distance(new Vector3(4f, 0f, 2.5f), victim.Position) < 0.01f);
 		Assert.Empty(far.GetAllBuffs());
 		Assert.False(caster.GetSkillManager().HasSkillPlaying());
 		Assert.True(caster.GetIsInCDTime(HitSkill));
@@ -184,6 +142,37 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		Assert.Equal(RoleAnimationState.BeHit, victim2.GetState());
 		Assert.Contains(victim2.GetAllBuffs(), b => b.GetBuffData().modelId == StunBuff);
 		Remove(caster, victim, far, caster2, victim2);
+	}
+
+	// The server has the main role cast its job's skill 1102 (1088), whose set role_1 loads through the skill-set map: the
+	// target check finds the monster, the damage notice for the server names it, the stun lands, the hit effect plays on it
+	// and the role moves 1 forward.
+	[Fact]
+	public void RoleSkillDamagesBuffsAndPlaysItsEffectOnAMonster()
+	{
+		Launched();
+		Entity role = ISingleton<EntityManager>.Instance.mainRole;
+		role.SetPosition(new Vector3(2f, 0f, 9f), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
+		role.SetRotation(0f);
+		Monster monster = Spawn(4f, 9f, 2);
+		List<long> damaged = new List<long>();
+		int listener = ISingleton<CommandManager>.Instance.AddListener("AI_ReduceHp", d => damaged.AddRange(((Role_useSkill_fighting_request)d.GetDefaultData()).targets));
+		Add_skills_response cast = new Add_skills_response();
+		cast.id = role.GID;
+		cast.skillId = RoleSkill;
+		WorldTests.Receive(1088, cast);
+		Predicate<EffectComponent> onMonster = fx => fx.name == "fx_skill_hit" && Vector3DistExt.DistanceXZ(fx.transform.position, monster.Position) < 0.5f;
+		Func<bool> effectShown = () => Array.Exists(UnityEngine.Object.FindObjectsOfType<EffectComponent>(), onMonster);
+		for (int i = 0; i < 40 && !effectShown(); i++)
+			Engine.Step(0.01f);
+		ISingleton<CommandManager>.Instance.RemoveListener(listener);
+
+		Assert.True(effectShown());
+		Assert.Equal(new[] { monster.GID }, damaged);
+		Assert.Contains(monster.GetAllBuffs(), b => b.GetBuffData().modelId == StunBuff);
+		Frames(4);
+		Assert.True(Vector3.Distance(new Vector3(2f, 0f, 10f), role.Position) < 0.01f);
+		Remove(monster);
 	}
 
 	// A buff from the server (or a skill) stuns: the entity can neither move nor cast until the buff is removed.
