@@ -216,13 +216,13 @@ public class Buff
                     // Rates are stored in ten-thousandths. For example, 2500 gives 0.25.
                     float cdRate = data.param1/10000f;
                     int skillID = (int)data.param2;
-                    m_owner.BuffCom.AddBuffSkillCDModifier(skillID, m_buffData.modelId, 0, cdRate);
+                    m_owner.BuffCom.AddBuffSkillCDModifier(skillID, m_buffData.modelId, cdRate, 0);
                 }
                 else if (data.effectType == 12)
                 {
                     float fAbsCD = data.param1/10000f;
                     int skillID = (int)data.param2;
-                    m_owner.BuffCom.AddBuffSkillCDModifier(skillID, m_buffData.modelId, fAbsCD, 0);
+                    m_owner.BuffCom.AddBuffSkillCDModifier(skillID, m_buffData.modelId, 0, fAbsCD);
                 }
                 else if (data.effectType == 15)
                 {

@@ -1149,7 +1149,7 @@ public class EntityFactory
                 TitleInfo(mTitleSheet.type, mTitleSheet.titleName, mTitleSheet.title_effect, item);
             }
         }
-        else
+        else if (item.lifeBar != null)
         {
             // For units that are not roles, any title effect is hidden by switching off the first
             // grandchild of the title node.

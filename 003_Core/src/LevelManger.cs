@@ -121,12 +121,18 @@ public class LevelManger: ISingleton<LevelManger> {
 	}
 
 	private int LastStoryID;
-	/// <summary>
-	/// The lookup tables are filled without being cleared, so a second call throws on duplicate
-	/// keys from Dictionary.Add.
-	/// </summary>
 	void Start () {
 		
+		m_AreaTriggers.Clear();
+		m_KillMonsterTriggers.Clear();
+		m_SceneStartTriggers.Clear();
+		m_StoryTriggers.Clear();
+		m_HPTriggers.Clear();
+		m_AllTriggers.Clear();
+		m_StoryID.Clear();
+		m_storyTrigerGuide.Clear();
+		m_montirgger.Clear();
+		m_hptirgger.Clear();
 		//初始化数据
 		DBTables.storyTrigger[] allTriggers = ISingleton<Core.Manager.ConfigManager>.Instance.CReadTable<DBTables.storyTrigger>("storyTrigger");
 		LastStoryID = 0;

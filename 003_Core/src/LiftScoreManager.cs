@@ -19,7 +19,7 @@ public class LiftScoreManager
 	}
     public void SetLifeScore(Entity item)
     {
-        if(item==null)
+        if(item==null||item.lifeBar==null)
         {
             return;
         }

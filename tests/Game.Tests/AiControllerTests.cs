@@ -134,6 +134,16 @@ public class AiControllerTests : IClassFixture<SkillTests.Connected>
 		ClearBuffs(role);
 	}
 
+	// A robot of the main role's camp gets no enemy's life bar; it and the next unit of its model are both created.
+	[Fact]
+	public void FriendlyRobotAndTheNextUnitOfItsModelAreCreated()
+	{
+		SkillTests.Launched();
+		Entity robot = Shown(Info(4, 5f, 3f, 1, 0));
+		Entity next = Shown(Info(4, 7f, 3f, 2, 0));
+		SkillTests.Remove(robot, next);
+	}
+
 	static void ClearBuffs(Entity entity)
 	{
 		foreach (Buff buff in entity.GetAllBuffs().ToArray())

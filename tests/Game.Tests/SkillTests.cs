@@ -206,4 +206,21 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		Assert.Equal(1, monster.PlaySkill(HitSkill));
 		Remove(monster);
 	}
+
+	// Skill-cooldown buffs as their effect types say: type 11 adds a rate of the 2 s cooldown, type 12 adds a time.
+	[Fact]
+	public void CooldownBuffsChangeTheSkillCooldown()
+	{
+		Launched();
+		Monster rated = Spawn(6f, 3f, 2);
+		Monster timed = Spawn(6f, 5f, 2);
+		Frames(2);
+		rated.AddBuff(Models.buffModel.GetBuffData(9903), 78, 1, rated);
+		timed.AddBuff(Models.buffModel.GetBuffData(9902), 79, 1, timed);
+		Assert.Equal(1, rated.PlaySkill(HitSkill));
+		Assert.Equal(1, timed.PlaySkill(HitSkill));
+		Assert.Equal(3f, rated.GetSkillCD(HitSkill).cdTime, 3);
+		Assert.Equal(2.5f, timed.GetSkillCD(HitSkill).cdTime, 3);
+		Remove(rated, timed);
+	}
 }

@@ -2217,7 +2217,7 @@ namespace Fight.Core
             {
                 HideTime = 0.4f;
             }
-            TimerManager.Instance.Add(HideTime, 1, TriggerStroy);
+            TimerManager.Instance.Add(HideTime, 1, TriggerStroy, sceneId);
 
             if (IsInCopyScene)
             {
@@ -2779,9 +2779,9 @@ namespace Fight.Core
         //剧情第二条
         private void TriggerStroy(object str)
         {
-            if (sceneId == 19901)
+            if ((int)str == 19901)
             {
-                LevelManger.Instance.Init(sceneId);
+                LevelManger.Instance.Init((int)str);
                 Singleton<NewHandTaskManager>.instance.Init();
                 Singleton<StoryManager>.instance.AddStoryAxis(1001);
             }
