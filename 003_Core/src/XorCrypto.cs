@@ -21,15 +21,14 @@ public class XorCrypto
         }
     }
 
-    /// <summary>
-    /// Both bodies are empty, so the buffer comes back unchanged.
-    /// </summary>
     public static void XorEncrypt(byte[] Buf, uint nSize)
     {
+        _Xor(Buf, nSize);
     }
 
     public static void XorDecrypt(byte[] Buf, uint nSize)
     {
+        _Xor(Buf, nSize);
     }
 
 }

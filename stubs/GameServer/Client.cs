@@ -40,7 +40,7 @@ namespace GameServer
                     // 4-byte length, most significant byte first, counting the message only.
                     int len = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
                     byte[] body = ReadFull(len);
-                    // The client's XorCrypto step leaves the bytes as they are, so there is nothing to undo here.
+                    XorCrypto.XorDecrypt(body, (uint)body.Length);
                     PBMessage.PBMessage message = (PBMessage.PBMessage)Program.Deserialize(body, typeof(PBMessage.PBMessage));
                     Type type;
                     object request = null;
@@ -82,6 +82,7 @@ namespace GameServer
             message.code = code;
             message.content = Program.Serialize(content);
             byte[] body = Program.Serialize(message);
+            XorCrypto.XorEncrypt(body, (uint)body.Length);
             byte[] frame = new byte[body.Length + 4];
             frame[0] = (byte)(body.Length >> 24);
             frame[1] = (byte)(body.Length >> 16);

@@ -91,17 +91,54 @@ public class NetworkTests : IDisposable
 		StopServer();
 	}
 
+	// Copies what comes in on one side to the other, keeping a copy of it when asked.
+	private static void Relay(Stream from, Stream to, MemoryStream copy)
+	{
+		byte[] buffer = new byte[4096];
+		try
+		{
+			for (int n; (n = from.Read(buffer, 0, buffer.Length)) > 0; )
+			{
+				if (copy != null)
+					copy.Write(buffer, 0, n);
+				to.Write(buffer, 0, n);
+			}
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	// The request goes to the stand-in through a relay here, which keeps the bytes the client sent.
 	[Fact]
 	public void ScriptRequestReachesServerAndResponseReachesScriptCallback()
 	{
 		port = TestGame.FreePort();
 		StartServer();
+		TcpListener relay = new TcpListener(IPAddress.Loopback, 0);
+		relay.Start();
+		TcpClient toServer = new TcpClient("127.0.0.1", port);
+		port = ((IPEndPoint)relay.LocalEndpoint).Port;
 		LuaInit();
+		TcpClient fromClient = relay.AcceptTcpClient();
+		relay.Stop();
+		MemoryStream sent = new MemoryStream();
+		new Thread(() => Relay(fromClient.GetStream(), toServer.GetStream(), sent)) { IsBackground = true }.Start();
+		new Thread(() => Relay(toServer.GetStream(), fromClient.GetStream(), null)) { IsBackground = true }.Start();
 		Until("connected == 1");
 
 		lua.DoString(string.Format(SendPk, 3));
 		Until("Response ~= nil and Response.code == 1026");
 		Assert.True(ServerLogged("recv 1026 Change_PkModel_request { pk=3 }"));
+		PBMessage.Change_PkModel_request request = new PBMessage.Change_PkModel_request();
+		request.pk = 3;
+		byte[] plain = Envelope(1026, 0, request);
+		byte[] wire = new byte[plain.Length];
+		Assert.Equal(4 + plain.Length, sent.Length);
+		Array.Copy(sent.ToArray(), 4, wire, 0, wire.Length);
+		Assert.NotEqual(plain, wire);
+		XorCrypto.XorDecrypt(wire, (uint)wire.Length);
+		Assert.Equal(plain, wire);
 		Assert.Equal(0L, Convert.ToInt64(Lua("Response.result")));
 		Assert.Equal(3L, Convert.ToInt64(Lua("Response.content.pk")));
 		Assert.Equal(0L, Convert.ToInt64(Lua("#Response.paramList")));
@@ -209,7 +246,8 @@ public class NetworkTests : IDisposable
 		}
 	}
 
-	private static byte[] Frame(int code, int result, object content, params string[] resultParams)
+	// The serialized envelope, before the XOR step.
+	private static byte[] Envelope(int code, int result, object content, params string[] resultParams)
 	{
 		PBMessage.PBMessage message = new PBMessage.PBMessage();
 		message.code = code;
@@ -221,9 +259,16 @@ public class NetworkTests : IDisposable
 		message.content = body.ToArray();
 		body = new MemoryStream();
 		serializer.Serialize(body, message);
+		return body.ToArray();
+	}
+
+	private static byte[] Frame(int code, int result, object content, params string[] resultParams)
+	{
+		byte[] body = Envelope(code, result, content, resultParams);
+		XorCrypto.XorEncrypt(body, (uint)body.Length);
 		byte[] frame = new byte[body.Length + 4];
-		ProtocolSocket.GetBytes((int)body.Length, true).CopyTo(frame, 0);
-		body.ToArray().CopyTo(frame, 4);
+		ProtocolSocket.GetBytes(body.Length, true).CopyTo(frame, 0);
+		body.CopyTo(frame, 4);
 		return frame;
 	}
 
@@ -376,7 +421,9 @@ public class NetworkTests : IDisposable
 			while (bytes.Count >= 4 && bytes.Count >= 4 + ProtocolSocket.GetInt32(bytes.GetRange(0, 4).ToArray(), false))
 			{
 				int length = ProtocolSocket.GetInt32(bytes.GetRange(0, 4).ToArray(), false);
-				PBMessage.PBMessage message = (PBMessage.PBMessage)serializer.Deserialize(new MemoryStream(bytes.GetRange(4, length).ToArray()), null, typeof(PBMessage.PBMessage));
+				byte[] body = bytes.GetRange(4, length).ToArray();
+				XorCrypto.XorDecrypt(body, (uint)length);
+				PBMessage.PBMessage message = (PBMessage.PBMessage)serializer.Deserialize(new MemoryStream(body), null, typeof(PBMessage.PBMessage));
 				bytes.RemoveRange(0, 4 + length);
 				if (message.code == code)
 					return serializer.Deserialize(new MemoryStream(message.content), null, type);
