@@ -108,20 +108,23 @@ namespace Host
             Log("scene created: UI Root/Camera/AppRoot (AppRoot, UILoading, OpacityBoxTip), SceneRoot, Main Camera");
         }
 
-        // Runs the frame loop (paced by the engine to the target frame rate) and prints each launch step as it is reached.
+        // Runs the frame loop (paced by the engine to the target frame rate) and prints each launch step as it is reached,
+        // then each step of a session the server drives (as stubs/GameServer/session.txt does) with what the client made of it.
         public static void Run(int frames)
         {
-            List<KeyValuePair<string, Func<bool>>> steps = new List<KeyValuePair<string, Func<bool>>>();
+            List<Func<string>> steps = new List<Func<string>>();
             steps.Add(Step("AppRoot.Start -> RootInit: SceneRoot.Init, AppRoot.Init, SceneRoot.UILoadingReady", () => UpdateManager.Instance != null));
             steps.Add(Step("ResourceLoadManager.LoadData -> ConfigManager.CInitDB: config database open, help_des read", () => UpdateLoading.Instance.helpdes.Count > 0));
             steps.Add(Step("AtlasUpdateHelper: atlas files in place", () => UIUtility.GetPlayerProfabValue("reslevel") == AtlasUpdateHelper.reslevel));
             steps.Add(Step("AppRoot.initLua: UI root loaded, LuaRootObject unpacked the scripts and called LuaInit", () => AppRoot.GetInstance().uiRoot != null));
+            SessionSteps(steps);
             for (int frame = 1; (frames <= 0 || frame <= frames) && !Engine.quitRequested; frame++)
             {
                 Engine.Run(1);
-                while (steps.Count > 0 && steps[0].Value())
+                string reached;
+                while (steps.Count > 0 && (reached = steps[0]()) != null)
                 {
-                    Log("frame " + frame + ": " + steps[0].Key);
+                    Log("frame " + frame + ": " + reached);
                     steps.RemoveAt(0);
                 }
                 if (frame % 200 == 0)
@@ -129,9 +132,51 @@ namespace Host
             }
         }
 
-        static KeyValuePair<string, Func<bool>> Step(string name, Func<bool> reached)
+        static Func<string> Step(string name, Func<bool> reached)
         {
-            return new KeyValuePair<string, Func<bool>>(name, reached);
+            return () => reached() ? name : null;
+        }
+
+        static void SessionSteps(List<Func<string>> steps)
+        {
+            Entity main = null, buffed = null;
+            int scene = 0, story = 0;
+            List<Entity> seen = new List<Entity>();
+            List<float> hp = new List<float>();
+            List<int> buffs = new List<int>();
+            Singleton<StoryManager>.instance.onSelectEvent += (id, index) => { if (index == 0) story = id; };
+            Func<string> entered = () =>
+            {
+                if (!main.visible || SceneManager.Instance.IsTeleporting || SceneRoot.Instance.UILoading.activeInHierarchy || Models.playerModel.GetCurSceneId() == scene)
+                    return null;
+                scene = Models.playerModel.GetCurSceneId();
+                story = 0;
+                return "SceneCommander.OnEnterScene, EnterSceneOK (1102, 1101): scene " + scene + " entered, main role at " + main.Position;
+            };
+            steps.Add(() => (main = EntityManager.Instance.mainRole) == null ? null : "SceneCommander.LoginRole (103): main role " + main.GID + " " + main.GetItemVo().roleName + " created");
+            steps.Add(() => !LifebarMananger.Instance.IsGetRoleInfo ? null : "SceneCommander.GetRoleInfo (104): main role HP " + main.GetItemVo().hp + "/" + main.GetItemVo().maxHp);
+            steps.Add(entered);
+            steps.Add(() =>
+            {
+                seen = EntityManager.Instance.GetAllEntities().FindAll(e => e != main);
+                hp = seen.ConvertAll(e => e.HP);
+                buffs = seen.ConvertAll(e => e.GetAllBuffs().Count);
+                return seen.Count == 0 ? null : "SceneCommander.OnEnter (1091): in view " + string.Join(", ", seen.ConvertAll(e => e.GID + " " + e.GetItemType() + " at " + e.Position).ToArray());
+            });
+            steps.Add(() =>
+            {
+                int i = seen.FindIndex(e => e.HP != hp[seen.IndexOf(e)]);
+                return i < 0 ? null : "SceneCommander.ReduceHp (1085): " + seen[i].GID + " HP " + hp[i] + " -> " + seen[i].HP;
+            });
+            steps.Add(() => (buffed = seen.Find(e => e.GetAllBuffs().Count > buffs[seen.IndexOf(e)])) == null ? null : "SceneCommander.AddBuff (1086): buff on " + buffed.GID + ", can move: " + buffed.CanMove);
+            steps.Add(() => buffed.GetAllBuffs().Count > buffs[seen.IndexOf(buffed)] ? null : "SceneCommander.RemoveBuff (1087): buff off " + buffed.GID + ", can move: " + buffed.CanMove);
+            steps.Add(() =>
+            {
+                Entity gone = seen.Find(e => EntityManager.Instance.GetEntity(e.GID) == null);
+                return gone == null ? null : "SceneCommander.OnLeaveEyeshot (1092): " + gone.GID + " left the view, " + (EntityManager.Instance.GetAllEntities().Count - 1) + " others stay";
+            });
+            steps.Add(entered);
+            steps.Add(() => story == 0 ? null : "LevelManger, StoryManager: story " + story + " of scene " + scene + " plays");
         }
 
         static void Log(string text)

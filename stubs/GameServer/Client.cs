@@ -17,6 +17,7 @@ namespace GameServer
         object sendLock = new object();
         BlockingCollection<int> received = new BlockingCollection<int>();
         bool open = true;
+        volatile int line;
 
         public Client(TcpClient tcp, List<PushLine> script, float keepalive)
         {
@@ -47,7 +48,9 @@ namespace GameServer
                     if (Program.requestTypes.TryGetValue(message.code, out type))
                         request = Program.Deserialize(message.content, type);
                     Program.Log("recv " + message.code + " " + Program.Describe(request));
-                    object response = Program.BuildResponse(message.code, request);
+                    // A script line waiting for this request with the request's own code is its answer.
+                    PushLine next = line < script.Count ? script[line] : null;
+                    object response = next != null && next.afterCode == message.code && next.code == message.code ? null : Program.BuildResponse(message.code, request);
                     if (response != null)
                         Send(message.code, response);
                     received.Add(message.code);
@@ -99,7 +102,6 @@ namespace GameServer
         // Keepalive every few seconds, and the script's lines in order, each after its request code or its delay.
         void Push()
         {
-            int line = 0;
             DateTime nextKeepalive = DateTime.Now.AddSeconds(keepalive);
             DateTime lineStart = DateTime.Now;
             try
@@ -120,7 +122,17 @@ namespace GameServer
                         bool due = p.afterCode >= 0 ? received.TryTake(out code, 50) && code == p.afterCode : DateTime.Now >= lineStart.AddSeconds(p.delay);
                         if (due)
                         {
-                            Send(p.code, p.Build());
+                            object content = null;
+                            try
+                            {
+                                content = p.Build();
+                            }
+                            catch (Exception e)
+                            {
+                                Program.Log("push " + p.code + " skipped: " + (e.InnerException ?? e).Message);
+                            }
+                            if (content != null)
+                                Send(p.code, content);
                             line++;
                             lineStart = DateTime.Now;
                         }

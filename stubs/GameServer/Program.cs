@@ -131,8 +131,12 @@ namespace GameServer
                 {
                     List<string> items = new List<string>();
                     foreach (object item in (IList)v)
-                        items.Add(Convert.ToString(item));
+                        items.Add(item is global::ProtoBuf.IExtensible ? Describe(item) : Convert.ToString(item));
                     v = "[" + string.Join(",", items.ToArray()) + "]";
+                }
+                else if (v is global::ProtoBuf.IExtensible)
+                {
+                    v = Describe(v);
                 }
                 sb.Append(' ').Append(p.Name).Append('=').Append(v);
             }

@@ -44,20 +44,48 @@ namespace GameServer
         {
             object message = Activator.CreateInstance(Program.responseTypes[code]);
             foreach (KeyValuePair<string, string> kv in values)
-            {
-                PropertyInfo p = message.GetType().GetProperty(kv.Key);
-                if (p.PropertyType.IsGenericType && typeof(IList).IsAssignableFrom(p.PropertyType))
-                {
-                    IList list = (IList)p.GetValue(message, null);
-                    foreach (string item in kv.Value.Split(','))
-                        list.Add(Convert(item, p.PropertyType.GetGenericArguments()[0]));
-                }
-                else
-                {
-                    p.SetValue(message, Convert(kv.Value, p.PropertyType), null);
-                }
-            }
+                Set(message, kv.Key.Split('.'), 0, kv.Value);
             return message;
+        }
+
+        // A name reaches into sub-messages with '.', and into a list's items by their index: "role.guid", "others.0.guid".
+        static void Set(object target, string[] path, int at, string text)
+        {
+            PropertyInfo p = target.GetType().GetProperty(path[at]);
+            if (p == null)
+                throw new ArgumentException(target.GetType().Name + " has no " + path[at]);
+            object value = p.GetValue(target, null);
+            if (p.PropertyType.IsGenericType && typeof(IList).IsAssignableFrom(p.PropertyType))
+            {
+                IList list = (IList)value;
+                Type item = p.PropertyType.GetGenericArguments()[0];
+                if (at + 1 == path.Length)
+                {
+                    foreach (string one in text.Split(','))
+                        list.Add(Convert(one, item));
+                    return;
+                }
+                int index = int.Parse(path[at + 1]);
+                while (list.Count <= index)
+                    list.Add(Activator.CreateInstance(item));
+                if (at + 2 == path.Length)
+                    list[index] = Convert(text, item);
+                else
+                    Set(list[index], path, at + 2, text);
+            }
+            else if (at + 1 == path.Length)
+            {
+                p.SetValue(target, Convert(text, p.PropertyType), null);
+            }
+            else
+            {
+                if (value == null)
+                {
+                    value = Activator.CreateInstance(p.PropertyType);
+                    p.SetValue(target, value, null);
+                }
+                Set(value, path, at + 1, text);
+            }
         }
 
         static object Convert(string text, Type type)

@@ -19,9 +19,12 @@ public class NetworkTests : IDisposable
 	private ProtocolManager protocol;
 	private LuaState lua;
 
-	private void StartServer()
+	// The stand-in, with a push script of the lines given.
+	private void StartServer(params string[] script)
 	{
-		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port);
+		string path = Path.GetTempFileName();
+		File.WriteAllLines(path, script);
+		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port + " \"" + path + "\"");
 		info.UseShellExecute = false;
 		info.RedirectStandardOutput = true;
 		info.WorkingDirectory = Path.GetDirectoryName(Application.dataPath);
@@ -41,12 +44,16 @@ public class NetworkTests : IDisposable
 		server = null;
 	}
 
-	private bool ServerLogged(string text)
+	private bool ServerLogged(string text, Action frame = null)
 	{
 		for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end; Thread.Sleep(10))
+		{
+			if (frame != null)
+				frame();
 			lock (serverLog)
 				if (serverLog.Exists(l => l.Contains(text)))
 					return true;
+		}
 		return false;
 	}
 
@@ -330,9 +337,8 @@ public class NetworkTests : IDisposable
 		}
 	}
 
-	// The launched program (launched once for the test run) connects to a listener here; unless a main role exists, the listener's 103 logs in
-	// (with the role the other test classes log in with).
-	private TcpClient LaunchAndLogIn(TcpListener listener)
+	// The launched program (launched once for the test run) connects to the port here.
+	private void Connect()
 	{
 		if (Root.AppRoot.GetInstance() == null)
 			Host.Program.Launch("127.0.0.1:" + port);
@@ -343,6 +349,13 @@ public class NetworkTests : IDisposable
 			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
 			ProtocolManager.Instance.Connect((Action)null);
 		}
+	}
+
+	// The launched program connects to a listener here; unless a main role exists, the listener's 103 logs in
+	// (with the role the other test classes log in with).
+	private TcpClient LaunchAndLogIn(TcpListener listener)
+	{
+		Connect();
 		for (DateTime end = DateTime.Now.AddSeconds(10); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
 			Engine.Step();
 		TcpClient peer = listener.AcceptTcpClient();
@@ -366,45 +379,35 @@ public class NetworkTests : IDisposable
 		return peer;
 	}
 
-	// The server's 103 reaches the script, which hands it to SceneCommander.LoginRole: player model and main role; a 103 with the
+	// The stand-in's 103 reaches the script, which hands it to SceneCommander.LoginRole: player model and main role; a 103 with the
 	// main role in place (after a reconnect) asks to enter the role's scene instead.
 	[Fact]
 	public void LoginRoleFromTheServerCreatesTheMainRole()
 	{
 		port = TestGame.FreePort();
-		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-		listener.Start();
-		try
+		// Another test class may have logged the shared program in already.
+		bool first = Root.AppRoot.GetInstance() == null || EntityManager.Instance.mainRole == null;
+		StartServer("wait 0 103 role.guid=7 role.jobId=1 role.camp=1 role.name=hero role.fashion_pos_1=9901 role.fashion_pos_2=9901 role.sceneId=10001 role.sceneOnlyId=5",
+			"after 1026 103 role.guid=7 role.sceneId=1002 role.sceneOnlyId=6");
+		Connect();
+		for (DateTime end = DateTime.Now.AddSeconds(10); EntityManager.Instance.mainRole == null && DateTime.Now < end; Thread.Sleep(10))
+			Engine.Step();
+		if (first)
 		{
-			// Another test class may have logged the shared program in already.
-			bool first = Root.AppRoot.GetInstance() == null || EntityManager.Instance.mainRole == null;
-			using (TcpClient peer = LaunchAndLogIn(listener))
-			{
-				if (first)
-				{
-					Assert.Equal(7L, Fight.Core.Models.playerModel.RoleID);
-					Assert.Equal(10001, Fight.Core.Models.playerModel.GetCurSceneId());
-					Assert.Equal(5, Fight.Core.Models.playerModel.GetCurSceneOnlyId());
-					Assert.Equal("hero", Fight.Core.Models.playerModel.GetMainRoleVo().roleName);
-				}
-				Assert.Equal(Fight.Core.Models.playerModel.RoleID, EntityManager.Instance.mainRole.GID);
+			Assert.Equal(7L, Fight.Core.Models.playerModel.RoleID);
+			Assert.Equal(10001, Fight.Core.Models.playerModel.GetCurSceneId());
+			Assert.Equal(5, Fight.Core.Models.playerModel.GetCurSceneOnlyId());
+			Assert.Equal("hero", Fight.Core.Models.playerModel.GetMainRoleVo().roleName);
+		}
+		Assert.Equal(Fight.Core.Models.playerModel.RoleID, EntityManager.Instance.mainRole.GID);
 
-				PBMessage.login_Role_response again = new PBMessage.login_Role_response();
-				again.role = new PBMessage.PBRoleSimpInfo();
-				again.role.guid = 7;
-				again.role.sceneId = 1002;
-				again.role.sceneOnlyId = 6;
-				byte[] frame = Frame(103, 0, again);
-				peer.GetStream().Write(frame, 0, frame.Length);
-				PBMessage.OnEnterScene_request enter = (PBMessage.OnEnterScene_request)ReadRequest(peer, 1102, typeof(PBMessage.OnEnterScene_request), Engine.Step);
-				Assert.Equal(1002, enter.scene);
-				Assert.Equal(6, enter.sceneOnlyId);
-			}
-		}
-		finally
-		{
-			listener.Stop();
-		}
+		PBMessage.Change_PkModel_request pk = new PBMessage.Change_PkModel_request();
+		ProtocolManager.Instance.SendRequest(1026, pk);
+		Assert.True(ServerLogged("recv 1102 OnEnterScene_request { scene=1002 sceneOnlyId=6 }", Engine.Step));
+		// The stand-in's answer starts the change, which holds messages back.
+		for (DateTime end = DateTime.Now.AddSeconds(5); ProtocolManager.Instance.active && DateTime.Now < end; Thread.Sleep(10))
+			Engine.Step();
+		Assert.False(ProtocolManager.Instance.active);
 	}
 
 	// The content of the next request of the code the client sends to the peer, running frames meanwhile.

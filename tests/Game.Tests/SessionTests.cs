@@ -1,0 +1,62 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Core.Manager;
+using Fight.Core;
+using UnityEngine;
+using Xunit;
+
+// The push script shipped beside the server's stand-in plays a first session against the launched program.
+public class SessionTests : IDisposable
+{
+	private Process server;
+
+	public void Dispose()
+	{
+		server.Kill();
+		server.WaitForExit();
+	}
+
+	[Fact]
+	public void TheShippedSessionLogsInShowsTheEntitiesInViewAndHitsTheMonster()
+	{
+		int port = TestGame.FreePort();
+		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port + " stubs/GameServer/session.txt");
+		info.UseShellExecute = false;
+		info.RedirectStandardOutput = true;
+		info.WorkingDirectory = Path.GetDirectoryName(Application.dataPath);
+		server = Process.Start(info);
+		Assert.Contains("listening", server.StandardOutput.ReadLine());
+		Process running = server;
+		new Thread(() => running.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+		if (Root.AppRoot.GetInstance() == null)
+			Host.Program.Launch("127.0.0.1:" + port);
+		else
+		{
+			// A session left by other tests is ended as the program does on going back to login.
+			if (EntityManager.Instance.mainRole != null)
+				((SceneLoader)SceneManager.Instance.GetSceneLoader()).ClearSceneOnRelogin();
+			ProtocolManager.Instance.SetActive(true);
+			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
+			ProtocolManager.Instance.Connect((Action)null);
+		}
+
+		Entity monster = null;
+		for (DateTime end = DateTime.Now.AddSeconds(20); (monster == null || monster.HP != 30) && DateTime.Now < end; Thread.Sleep(10))
+		{
+			Engine.Step();
+			monster = EntityManager.Instance.GetEntity(11);
+		}
+		Entity main = EntityManager.Instance.mainRole;
+		Assert.Equal(7001, main.GID);
+		Assert.Equal("Ayla", main.GetItemVo().roleName);
+		Assert.Equal(1000f, main.GetItemVo().maxHp);
+		Assert.Equal(10001, Models.playerModel.GetCurSceneId());
+		Assert.Equal(new Vector3(3, 0, 4), main.Position);
+		Assert.Equal(EntityType.MONSTER, monster.GetItemType());
+		Assert.Equal(EntityType.NPC, EntityManager.Instance.GetEntity(12).GetItemType());
+		Assert.Equal(EntityType.SERVER_ROLE, EntityManager.Instance.GetEntity(13).GetItemType());
+		Assert.Equal(30f, monster.HP);
+	}
+}
