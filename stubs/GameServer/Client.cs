@@ -17,6 +17,7 @@ namespace GameServer
         object sendLock = new object();
         BlockingCollection<int> received = new BlockingCollection<int>();
         bool open = true;
+        volatile int line;
 
         public Client(TcpClient tcp, List<PushLine> script, float keepalive)
         {
@@ -40,14 +41,16 @@ namespace GameServer
                     // 4-byte length, most significant byte first, counting the message only.
                     int len = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
                     byte[] body = ReadFull(len);
-                    // The client's XorCrypto step leaves the bytes as they are, so there is nothing to undo here.
+                    XorCrypto.XorDecrypt(body, (uint)body.Length);
                     PBMessage.PBMessage message = (PBMessage.PBMessage)Program.Deserialize(body, typeof(PBMessage.PBMessage));
                     Type type;
                     object request = null;
                     if (Program.requestTypes.TryGetValue(message.code, out type))
                         request = Program.Deserialize(message.content, type);
                     Program.Log("recv " + message.code + " " + Program.Describe(request));
-                    object response = Program.BuildResponse(message.code, request);
+                    // A script line waiting for this request with the request's own code is its answer.
+                    PushLine next = line < script.Count ? script[line] : null;
+                    object response = next != null && next.afterCode == message.code && next.code == message.code ? null : Program.BuildResponse(message.code, request);
                     if (response != null)
                         Send(message.code, response);
                     received.Add(message.code);
@@ -82,6 +85,7 @@ namespace GameServer
             message.code = code;
             message.content = Program.Serialize(content);
             byte[] body = Program.Serialize(message);
+            XorCrypto.XorEncrypt(body, (uint)body.Length);
             byte[] frame = new byte[body.Length + 4];
             frame[0] = (byte)(body.Length >> 24);
             frame[1] = (byte)(body.Length >> 16);
@@ -98,7 +102,6 @@ namespace GameServer
         // Keepalive every few seconds, and the script's lines in order, each after its request code or its delay.
         void Push()
         {
-            int line = 0;
             DateTime nextKeepalive = DateTime.Now.AddSeconds(keepalive);
             DateTime lineStart = DateTime.Now;
             try
@@ -119,7 +122,17 @@ namespace GameServer
                         bool due = p.afterCode >= 0 ? received.TryTake(out code, 50) && code == p.afterCode : DateTime.Now >= lineStart.AddSeconds(p.delay);
                         if (due)
                         {
-                            Send(p.code, p.Build());
+                            object content = null;
+                            try
+                            {
+                                content = p.Build();
+                            }
+                            catch (Exception e)
+                            {
+                                Program.Log("push " + p.code + " skipped: " + (e.InnerException ?? e).Message);
+                            }
+                            if (content != null)
+                                Send(p.code, content);
                             line++;
                             lineStart = DateTime.Now;
                         }

@@ -19,9 +19,12 @@ public class NetworkTests : IDisposable
 	private ProtocolManager protocol;
 	private LuaState lua;
 
-	private void StartServer()
+	// The stand-in, with a push script of the lines given.
+	private void StartServer(params string[] script)
 	{
-		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port);
+		string path = Path.GetTempFileName();
+		File.WriteAllLines(path, script);
+		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port + " \"" + path + "\"");
 		info.UseShellExecute = false;
 		info.RedirectStandardOutput = true;
 		info.WorkingDirectory = Path.GetDirectoryName(Application.dataPath);
@@ -41,12 +44,16 @@ public class NetworkTests : IDisposable
 		server = null;
 	}
 
-	private bool ServerLogged(string text)
+	private bool ServerLogged(string text, Action frame = null)
 	{
 		for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end; Thread.Sleep(10))
+		{
+			if (frame != null)
+				frame();
 			lock (serverLog)
 				if (serverLog.Exists(l => l.Contains(text)))
 					return true;
+		}
 		return false;
 	}
 
@@ -91,17 +98,54 @@ public class NetworkTests : IDisposable
 		StopServer();
 	}
 
+	// Copies what comes in on one side to the other, keeping a copy of it when asked.
+	private static void Relay(Stream from, Stream to, MemoryStream copy)
+	{
+		byte[] buffer = new byte[4096];
+		try
+		{
+			for (int n; (n = from.Read(buffer, 0, buffer.Length)) > 0; )
+			{
+				if (copy != null)
+					copy.Write(buffer, 0, n);
+				to.Write(buffer, 0, n);
+			}
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	// The request goes to the stand-in through a relay here, which keeps the bytes the client sent.
 	[Fact]
 	public void ScriptRequestReachesServerAndResponseReachesScriptCallback()
 	{
 		port = TestGame.FreePort();
 		StartServer();
+		TcpListener relay = new TcpListener(IPAddress.Loopback, 0);
+		relay.Start();
+		TcpClient toServer = new TcpClient("127.0.0.1", port);
+		port = ((IPEndPoint)relay.LocalEndpoint).Port;
 		LuaInit();
+		TcpClient fromClient = relay.AcceptTcpClient();
+		relay.Stop();
+		MemoryStream sent = new MemoryStream();
+		new Thread(() => Relay(fromClient.GetStream(), toServer.GetStream(), sent)) { IsBackground = true }.Start();
+		new Thread(() => Relay(toServer.GetStream(), fromClient.GetStream(), null)) { IsBackground = true }.Start();
 		Until("connected == 1");
 
 		lua.DoString(string.Format(SendPk, 3));
 		Until("Response ~= nil and Response.code == 1026");
 		Assert.True(ServerLogged("recv 1026 Change_PkModel_request { pk=3 }"));
+		PBMessage.Change_PkModel_request request = new PBMessage.Change_PkModel_request();
+		request.pk = 3;
+		byte[] plain = Envelope(1026, 0, request);
+		byte[] wire = new byte[plain.Length];
+		Assert.Equal(4 + plain.Length, sent.Length);
+		Array.Copy(sent.ToArray(), 4, wire, 0, wire.Length);
+		Assert.NotEqual(plain, wire);
+		XorCrypto.XorDecrypt(wire, (uint)wire.Length);
+		Assert.Equal(plain, wire);
 		Assert.Equal(0L, Convert.ToInt64(Lua("Response.result")));
 		Assert.Equal(3L, Convert.ToInt64(Lua("Response.content.pk")));
 		Assert.Equal(0L, Convert.ToInt64(Lua("#Response.paramList")));
@@ -209,7 +253,8 @@ public class NetworkTests : IDisposable
 		}
 	}
 
-	private static byte[] Frame(int code, int result, object content, params string[] resultParams)
+	// The serialized envelope, before the XOR step.
+	private static byte[] Envelope(int code, int result, object content, params string[] resultParams)
 	{
 		PBMessage.PBMessage message = new PBMessage.PBMessage();
 		message.code = code;
@@ -221,9 +266,16 @@ public class NetworkTests : IDisposable
 		message.content = body.ToArray();
 		body = new MemoryStream();
 		serializer.Serialize(body, message);
+		return body.ToArray();
+	}
+
+	private static byte[] Frame(int code, int result, object content, params string[] resultParams)
+	{
+		byte[] body = Envelope(code, result, content, resultParams);
+		XorCrypto.XorEncrypt(body, (uint)body.Length);
 		byte[] frame = new byte[body.Length + 4];
-		ProtocolSocket.GetBytes((int)body.Length, true).CopyTo(frame, 0);
-		body.ToArray().CopyTo(frame, 4);
+		ProtocolSocket.GetBytes(body.Length, true).CopyTo(frame, 0);
+		body.CopyTo(frame, 4);
 		return frame;
 	}
 
@@ -285,9 +337,8 @@ public class NetworkTests : IDisposable
 		}
 	}
 
-	// The launched program (launched once for the test run) connects to a listener here; unless a main role exists, the listener's 103 logs in
-	// (with the role the other test classes log in with).
-	private TcpClient LaunchAndLogIn(TcpListener listener)
+	// The launched program (launched once for the test run) connects to the port here.
+	private void Connect()
 	{
 		if (Root.AppRoot.GetInstance() == null)
 			Host.Program.Launch("127.0.0.1:" + port);
@@ -298,6 +349,13 @@ public class NetworkTests : IDisposable
 			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
 			ProtocolManager.Instance.Connect((Action)null);
 		}
+	}
+
+	// The launched program connects to a listener here; unless a main role exists, the listener's 103 logs in
+	// (with the role the other test classes log in with).
+	private TcpClient LaunchAndLogIn(TcpListener listener)
+	{
+		Connect();
 		for (DateTime end = DateTime.Now.AddSeconds(10); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
 			Engine.Step();
 		TcpClient peer = listener.AcceptTcpClient();
@@ -321,45 +379,35 @@ public class NetworkTests : IDisposable
 		return peer;
 	}
 
-	// The server's 103 reaches the script, which hands it to SceneCommander.LoginRole: player model and main role; a 103 with the
+	// The stand-in's 103 reaches the script, which hands it to SceneCommander.LoginRole: player model and main role; a 103 with the
 	// main role in place (after a reconnect) asks to enter the role's scene instead.
 	[Fact]
 	public void LoginRoleFromTheServerCreatesTheMainRole()
 	{
 		port = TestGame.FreePort();
-		TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-		listener.Start();
-		try
+		// Another test class may have logged the shared program in already.
+		bool first = Root.AppRoot.GetInstance() == null || EntityManager.Instance.mainRole == null;
+		StartServer("wait 0 103 role.guid=7 role.jobId=1 role.camp=1 role.name=hero role.fashion_pos_1=9901 role.fashion_pos_2=9901 role.sceneId=10001 role.sceneOnlyId=5",
+			"after 1026 103 role.guid=7 role.sceneId=1002 role.sceneOnlyId=6");
+		Connect();
+		for (DateTime end = DateTime.Now.AddSeconds(10); EntityManager.Instance.mainRole == null && DateTime.Now < end; Thread.Sleep(10))
+			Engine.Step();
+		if (first)
 		{
-			// Another test class may have logged the shared program in already.
-			bool first = Root.AppRoot.GetInstance() == null || EntityManager.Instance.mainRole == null;
-			using (TcpClient peer = LaunchAndLogIn(listener))
-			{
-				if (first)
-				{
-					Assert.Equal(7L, Fight.Core.Models.playerModel.RoleID);
-					Assert.Equal(10001, Fight.Core.Models.playerModel.GetCurSceneId());
-					Assert.Equal(5, Fight.Core.Models.playerModel.GetCurSceneOnlyId());
-					Assert.Equal("hero", Fight.Core.Models.playerModel.GetMainRoleVo().roleName);
-				}
-				Assert.Equal(Fight.Core.Models.playerModel.RoleID, EntityManager.Instance.mainRole.GID);
+			Assert.Equal(7L, Fight.Core.Models.playerModel.RoleID);
+			Assert.Equal(10001, Fight.Core.Models.playerModel.GetCurSceneId());
+			Assert.Equal(5, Fight.Core.Models.playerModel.GetCurSceneOnlyId());
+			Assert.Equal("hero", Fight.Core.Models.playerModel.GetMainRoleVo().roleName);
+		}
+		Assert.Equal(Fight.Core.Models.playerModel.RoleID, EntityManager.Instance.mainRole.GID);
 
-				PBMessage.login_Role_response again = new PBMessage.login_Role_response();
-				again.role = new PBMessage.PBRoleSimpInfo();
-				again.role.guid = 7;
-				again.role.sceneId = 1002;
-				again.role.sceneOnlyId = 6;
-				byte[] frame = Frame(103, 0, again);
-				peer.GetStream().Write(frame, 0, frame.Length);
-				PBMessage.OnEnterScene_request enter = (PBMessage.OnEnterScene_request)ReadRequest(peer, 1102, typeof(PBMessage.OnEnterScene_request), Engine.Step);
-				Assert.Equal(1002, enter.scene);
-				Assert.Equal(6, enter.sceneOnlyId);
-			}
-		}
-		finally
-		{
-			listener.Stop();
-		}
+		PBMessage.Change_PkModel_request pk = new PBMessage.Change_PkModel_request();
+		ProtocolManager.Instance.SendRequest(1026, pk);
+		Assert.True(ServerLogged("recv 1102 OnEnterScene_request { scene=1002 sceneOnlyId=6 }", Engine.Step));
+		// The stand-in's answer starts the change, which holds messages back.
+		for (DateTime end = DateTime.Now.AddSeconds(5); ProtocolManager.Instance.active && DateTime.Now < end; Thread.Sleep(10))
+			Engine.Step();
+		Assert.False(ProtocolManager.Instance.active);
 	}
 
 	// The content of the next request of the code the client sends to the peer, running frames meanwhile.
@@ -376,7 +424,9 @@ public class NetworkTests : IDisposable
 			while (bytes.Count >= 4 && bytes.Count >= 4 + ProtocolSocket.GetInt32(bytes.GetRange(0, 4).ToArray(), false))
 			{
 				int length = ProtocolSocket.GetInt32(bytes.GetRange(0, 4).ToArray(), false);
-				PBMessage.PBMessage message = (PBMessage.PBMessage)serializer.Deserialize(new MemoryStream(bytes.GetRange(4, length).ToArray()), null, typeof(PBMessage.PBMessage));
+				byte[] body = bytes.GetRange(4, length).ToArray();
+				XorCrypto.XorDecrypt(body, (uint)length);
+				PBMessage.PBMessage message = (PBMessage.PBMessage)serializer.Deserialize(new MemoryStream(body), null, typeof(PBMessage.PBMessage));
 				bytes.RemoveRange(0, 4 + length);
 				if (message.code == code)
 					return serializer.Deserialize(new MemoryStream(message.content), null, type);
