@@ -270,10 +270,12 @@ CREATE TABLE Product_Id (id INTEGER, name TEXT, product_id TEXT);
 CREATE TABLE RobotSkillInfo (id INTEGER, attack_ids TEXT, skill_ids TEXT, skill_ais TEXT, call_sprit_ais TEXT, possession_sprit_ais TEXT);
 CREATE TABLE Suit_des (suit_id INTEGER, suit_name TEXT);
 CREATE TABLE Synthesis (type INTEGER, subtype INTEGER, subId INTEGER, hc_mb TEXT, hc_cl1 TEXT, hc_cl2 TEXT, hc_cl3 TEXT, hc_cl4 TEXT, hc_cl5 TEXT, hc_xhjb INTEGER);
-INSERT INTO help_des (id, des) VALUES (1, 'Loading');
+INSERT INTO help_des (id, des) VALUES (1, 'Loading'), (2, 'Loading');
 -- Prompts, reward lines, damage number prefixes, summon cooldowns and an auto quest (overhead UI and auto-quest jobs).
 INSERT INTO language (id, name) VALUES ('text_huode', '获得'), ('Damage_weimingzhong', '未命中'), ('Damage_mianyi', '免疫'), ('Damage_xishou', '吸收');
 INSERT INTO sysPrompt (id, name, type) VALUES (1, '背包已满', '1');
+-- The emoticon of chat text, a sprite of FaceAtlas.
+INSERT INTO face_smail (id, icon, type) VALUES (1, 'smile', 1);
 INSERT INTO config_key_value (name, value) VALUES ('ele_call_duration', '10'), ('ele_call_CD', '30');
 INSERT INTO mission VALUES (1001, 0, 0, 1, 1, '', '', 0, '', '1', 1, '', 0, '', '3001', 1, '', '', 0, '', '', 0, 0, 0, 0, '', 0);
 INSERT INTO mission_type VALUES (3001, 3, '1,2001', '', '', '', 0, '', '', '');
@@ -300,13 +302,21 @@ INSERT INTO buff (id, type, sort, family, basic_target, range, target, target_nu
  (9901, 0, 1, 1, 0, 0, 1, 5, 0, 0, 0, '', 100, 0, '16', '0', '0', '0', '', 1000, 0, 0, 0, 0, 0, 0, '', 0, 0, '', 0, 0, '', ''),
  (9902, 0, 1, 1, 0, 0, 0, 1, 0, 0, 0, '', 100, 0, '12', '5000', '0', '990101', '', 5000, 0, 0, 0, 0, 0, 0, '', 0, 0, '', 0, 0, '', '');
 INSERT INTO buffEffect (use_effect, effect_type, overlay_type, ShaderPriority, ShaderName, ShaderParams, ShaderRequiredScript, ShaderRequiredScriptParams, HideBones) VALUES (16, 16, 0, 0, '', '', '', '', ''), (12, 12, 0, 0, '', '', '', '', '');
+-- A shader-switch buff (looks): its shader and colour go on the model's renderers while it lasts.
+INSERT INTO buff (id, type, sort, family, basic_target, range, target, target_num, target_condition, icon, trigger, trigger_value, probability, cooldown, use_effect, effect_par1, par1_grow, effect_par2, effect_par3, time, time_grow, check_time, num, num_grow, start_fx, start_fx_hangpoint, start_fx_offset, circle_fx, circle_fx_hangpoint, circle_fx_offset, end_fx, end_fx_hangpoint, end_fx_offset, skillSet) VALUES
+ (9903, 0, 1, 1, 0, 0, 0, 1, 0, 0, 0, '', 100, 0, '54', '0', '0', '0', '', 5000, 0, 0, 0, 0, 0, 0, '', 0, 0, '', 0, 0, '', '');
+INSERT INTO buffEffect (use_effect, effect_type, overlay_type, ShaderPriority, ShaderName, ShaderParams, ShaderRequiredScript, ShaderRequiredScriptParams, HideBones) VALUES (54, 54, 0, 1, 'QQ/Frozen', '_Color=color(255,0,0,255)', '', '', '');
 -- Two skills, each a root event starting a 0.5 s delay (skill/public, skill/role_1), and the role whose set is role_1 (skill data).
 INSERT INTO skill (id, name, type, sort, move_stop, range, adjust, dash, des, atlasPath, icon, trigger, probability, probability_grow, show_id, cooldown, cooldown_grow, damage_type, damage_ratio, damage_ratio_grow, trigger_skill, trigger_buff) VALUES (1001, 'attack', 1, 1, 0, 300, 0, 0, '', '', '', 0, 10000, 0, 0, 1500, 0, '', '', '', '', ''), (1101, 'slash', 6, 1, 0, 500, 0, 0, '', '', '', 0, 5000, 0, 0, 3000, 0, '', '', '', '', '');
 INSERT INTO role (id, name, des, feature, nature, show_skill, pro, race, sex, pre_model_id, creat_id, head_icon, head_icon2, buff_id, type, attack_id, heal_skill, dash_skill, auto_range, speed, grow, job_icon, skillSet) VALUES (1, 'role', '', '', '', '', 1, 1, 1, 1, 1, '', '', '9902', 1, '1001', 0, 0, 0, 600, '', '', 'role_1');
 INSERT INTO DamageBoard VALUES (3, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (10, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 200, 0);
 INSERT INTO DamageBoard VALUES (0, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0);
--- A costume on the blank model (role costume ids of a logged-in role in the scene jobs).
+-- The other damage number types SceneCommander emits: critical, damage over time, absorbed, immune, miss, exp...
+INSERT INTO DamageBoard VALUES (1, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (2, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (4, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (5, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (6, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (7, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (8, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (9, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (11, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (12, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (20, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (21, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (22, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (23, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0), (24, 'zh_CN_Black', 0, 0, 0, 0, 0, 500, 0, 800, 400, 300, 1000, 200, 1500, 100, 1000, 0, 5, 0, 0);
+-- Two costumes on the blank model, its skins 1 and 2 (role costume ids of a logged-in role in the scene jobs; looks).
 INSERT INTO fashion VALUES (9901, 1, 1, 'blank', '', '', 9901, '', '', 0, 0);
+INSERT INTO fashion VALUES (9902, 1, 1, 'blank2', '', '', 9903, '', '', 0, 0);
+INSERT INTO pre_model (id, model_name, pic_id, weapon_id, weapon_pic, offset, radius, height, center, animation, mode) VALUES (9903, 'blankmonster', 2, 1, 1, '', 50, 150, '0,75,0', '', '');
 -- Level triggers of the tutorial scene 19901 (LevelManger.Init): a kill starts story 1001, its end the next story 1002
 -- and a guide, and then the area round the scene's origin story 1003.
 INSERT INTO storyTrigger VALUES (11, '1001', 19901, 1, 0, '10060001', '0', 0, 0);

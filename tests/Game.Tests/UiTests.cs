@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Core.Base;
 using Core.Manager;
 using LuaInterface;
 using Root;
@@ -8,6 +9,14 @@ using Xunit;
 
 public class UiTests
 {
+	// The launched program's own LuaState, as LuaRootObject keeps it.
+	internal static LuaState Lua()
+	{
+		TestGame.Launched();
+		LuaRootObject root = AppRoot.GetInstance().uiRoot.GetComponentInChildren<LuaRootObject>();
+		return (LuaState)typeof(LuaRootObject).GetField("luaState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(root);
+	}
+
 	// A screen script switches to its screen, then copies an item of it, as the Lua layer does.
 	[Fact]
 	public void LuaSwitchesScreenAndCreatesItems()
@@ -81,19 +90,18 @@ public class UiTests
 		Assert.Contains("Gem x2", root.GetChild(root.childCount - 1).FindChild("text").GetComponent<UILabel>().text);
 	}
 
-	// Chat text: plain runs, an emoticon from the face atlas and a link that calls the script back; recycled after.
+	// Chat text: plain runs, an emoticon of face_smail from the face atlas and a link that calls the script back; recycled after.
 	[Fact]
 	public void LabelWithImageLaysOutTextIconAndLink()
 	{
-		TestGame.Launched();
+		LuaState lua = Lua();
 		TestGame.Frames(5);
-		UIAtlas face = Singleton<AtlasManager>.instance.GetUIAtlas("FaceAtlas");
-		face.spriteList.Add(new UISpriteData { name = "smile", width = 24, height = 24 });
 		GameObject parent = new GameObject("jui_chat");
-		LuaState lua = new LuaState();
 		lua.DoString(@"
+			local fields = luanet.import_type('LuaList')() fields:Add('icon')
+			ConfigManager:ReadItems('face_smail', 'id', '1', fields, function(name, value) face = value end)
 			function show(m, parent)
-				return m:SetText('hi\u{300c}smile\u{300d}\u{300c}Sword\u{300d}!', { { type = 2, text = '\u{300c}Sword\u{300d}', color = 'ff0000ff' } },
+				return m:SetText('hi\u{300c}' .. face .. '\u{300d}\u{300c}Sword\u{300d}!', { { type = 2, text = '\u{300c}Sword\u{300d}', color = 'ff0000ff' } },
 					parent, 20, 300, 0, 0, 0, 0, function(t, link) clicked = link.text end)
 			end");
 		LabelWithImage lwi = lua.GetFunction("show").Call(ISingleton<LabelWithImageManager>.Instance, parent)[0] as LabelWithImage;
@@ -106,11 +114,11 @@ public class UiTests
 		UIEventListener.Get(link.gameObject).onClick(link.gameObject);
 		Assert.Equal("\u300cSword\u300d", lua.DoString("return clicked")[0]);
 		Assert.True(msg.GetChild(1).localPosition.x > 0);
+		Assert.Equal(msg.GetChild(1).localPosition.x + 24, link.transform.localPosition.x);
 
 		ISingleton<LabelWithImageManager>.Instance.RecyclingImgAndLab(msg.gameObject);
 		Assert.Equal(0, parent.transform.childCount);
 		Assert.Equal(0, msg.childCount);
-		face.spriteList.Clear();
 		UnityEngine.Object.Destroy(parent);
 	}
 
@@ -254,8 +262,7 @@ public class UiTests
 	[Fact]
 	public void CharacterCreationScene()
 	{
-		TestGame.Launched();
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString(@"
 			function enter(scene)
 				scene:Start_uiLoading(function() loading = true shown = true end, function() loading = false end)
@@ -269,6 +276,10 @@ public class UiTests
 		Assert.True(scene.chuangjue.activeSelf);
 		Assert.False(scene.Creat_role.activeSelf);
 		Assert.Equal(1000f, scene.chuangjue.transform.position.x);
+		CreatRoleColor tint = scene.chuangjue.GetComponentInChildren<CreatRoleColor>();
+		tint.alpha = 0.5f;
+		TestGame.Frames(1);
+		Assert.Equal(0.5f, tint.shader.GetColor("_TintColor").a);
 
 		scene.SetActiveAnimation("zhanshi");
 		Assert.False(scene.chuangjue.activeSelf);
@@ -314,17 +325,20 @@ public class UiTests
 		UnityEngine.Object.Destroy(drop);
 	}
 
-	// A damage number floats up with its type prefix and goes once its table time (1 s + the shrink time) is over.
+	// Damage numbers of a critical hit and a miss float up with their type prefix and go once their table time
+	// (1 s + the shrink time) is over.
 	[Fact]
 	public void DamageNumberShowsAndExpires()
 	{
 		TestGame.Launched();
 		EffectManager.InitJump();
 		Transform parent = GameObject.Find("JumpNumParent").transform;
-		EffectManager.JumpNum("3,120", Vector3.zero, Vector3.zero, Vector3.up, 0.5f, 0.25f);
+		EffectManager.JumpNum("8", Vector3.zero, Vector3.zero, Vector3.up, 0.5f, 0.25f);
+		Assert.Equal("[ffffff]\u672a\u547d\u4e2d1", parent.GetChild(parent.childCount - 1).FindChild("text").GetComponent<UILabel>().text);
+		EffectManager.JumpNum("1,120", Vector3.zero, Vector3.zero, Vector3.up, 0.5f, 0.25f);
 		Transform number = parent.GetChild(parent.childCount - 1);
 		Assert.True(number.gameObject.activeSelf);
-		Assert.Equal("[ffffff]+120", number.FindChild("text").GetComponent<UILabel>().text);
+		Assert.Equal("[ffffff]120", number.FindChild("text").GetComponent<UILabel>().text);
 		for (int i = 0; i < 23; i++)
 			Engine.Step(0.05f);
 		Assert.True(number.gameObject.activeSelf);
