@@ -77,11 +77,12 @@ public class DataTests
 		config.ReadTable("help_des", new LuaList(new object[] { "des", "id" }), cell);
 		config.ReadItems("role", "id", "1", new LuaList(new object[] { "skillSet", "attack_id" }), cell);
 		LuaTable cells = lua.GetTable("cells");
-		Assert.Equal(4, cells.Count);
+		Assert.Equal(6, cells.Count);
 		Assert.Equal("true:des=Loading", cells[1]);
 		Assert.Equal("false:id=1", cells[2]);
-		Assert.Equal("true:skillSet=role_1", cells[3]);
-		Assert.Equal("false:attack_id=1001", cells[4]);
+		Assert.Equal("false:id=2", cells[4]);
+		Assert.Equal("true:skillSet=role_1", cells[5]);
+		Assert.Equal("false:attack_id=1001", cells[6]);
 	}
 
 	// The skill-set map and the public set load at start; a role's set loads when asked for, its event graph read back.
@@ -220,6 +221,12 @@ public class DataTests
 		AtlasRef common = atlases.GetAtlasRef("CommonAtlas");
 		common.SubRef();
 		Assert.Same(common, atlases.GetAtlasRef("CommonAtlas"));
+
+		// On scene entry the common screens and atlases are preloaded from their files.
+		((SceneLoader)SceneManager.Instance.GetSceneLoader()).PreLoadResource(0);
+		TestGame.Frames(5);
+		Assert.NotNull(atlases.GetUIAtlas("SpiritIconAtlas"));
+		Assert.NotNull(CacheManager.Instance.GetLoadData(FileUtility.GetUIPath("NewbieGuidePanel"), CacheType.UNLOAD_ON_SCENE_CHANGE).data);
 	}
 
 	// With EnableUpdate off, no version check or download starts: the loading screen goes straight on to the data load.
@@ -231,6 +238,6 @@ public class DataTests
 		Assert.False(UpdateManager.Instance.m_bUpdating);
 		Assert.Equal(UpdateHelper.UpdateStep.None, UpdateManager.Instance.m_curUpdateHelper.CurUpdateStep);
 		Assert.False(SceneRoot.Instance.OpacityBoxTip.activeSelf);
-		Assert.NotNull(ISingleton<ConfigManager>.Instance.CReadItem<DBTables.help_des>("help_des", "id", 1));
+		Assert.Equal(new[] { "Loading", "Loading" }, SceneRoot.Instance.UILoading.GetComponent<UpdateLoading>().helpdes);
 	}
 }

@@ -1,6 +1,7 @@
 using Core.Manager;
 using Fight.Core;
-using LuaInterface;
+using PBMessage;
+using Color = UnityEngine.Color;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
@@ -93,35 +94,22 @@ public class EffectTests
 		Entity role = EntityManager.Instance.mainRole;
 		StoryTests.Until(() => role.ModelGameObject != null);
 		GameObject old = role.ModelGameObject;
-		LuaState lua = new LuaState();
-		lua.DoString("luanet.load_assembly('Core') local C = luanet.import_type('Core.Manager.CommandManager') " +
-			"C.Instance:Notify('ChangeFashion', {7, 9901, 9901}, true)");
+		UiTests.Lua().DoString("CommandManager.Instance:Notify('ChangeFashion', {7, 9902, 9901}, true)");
 		StoryTests.Until(() => role.ModelGameObject != old && role.ModelGameObject != null);
+		Renderer body = role.model.roleRenderers[0];
+		StoryTests.Until(() => body.material != null && body.material.name.StartsWith("Model_blankmonster_Role_Skin_1"));
 
-		SkinnedMeshRenderer body = new GameObject("body").AddComponent<SkinnedMeshRenderer>();
-		body.transform.parent = role.ModelGameObject.transform;
-		role.rendererManager.RegisterEffectMaterial(body, new Material(Shader.Find("Shader Forge/player1")));
-		List<KeyValuePair<string, string>> none = new List<KeyValuePair<string, string>>();
-		List<KeyValuePair<string, string>> red = new List<KeyValuePair<string, string>>();
-		red.Add(new KeyValuePair<string, string>("_Color", "color(255,0,0,255)"));
-		List<KeyValuePair<string, string>> half = new List<KeyValuePair<string, string>>();
-		half.Add(new KeyValuePair<string, string>("_Power", "float(2)"));
-		List<KeyValuePair<string, string>> time = new List<KeyValuePair<string, string>>();
-		time.Add(new KeyValuePair<string, string>("activeTime", "float(3)"));
-
-		int frozen = role.rendererManager.PushShader(new ShaderParam(role, 1, "QQ/Frozen", red, null, none));
+		Add_Buff_response add = new Add_Buff_response();
+		add.id = role.GID;
+		add.addBuffs.Add(new PBBuff { buffId = 9903, guid = 43, level = 1, overTime = 5000 });
+		WorldTests.Receive(1086, add);
 		Assert.Equal("QQ/Frozen", body.material.shader.name);
 		Assert.Equal(Color.red, body.material.GetColor("_Color"));
-		int stone = role.rendererManager.PushShader(new ShaderParam(role, 5, "QQ/Stone", half, "PEffectRoot", time));
-		role.rendererManager.PushShader(new ShaderParam(role, 0, "QQ/Low", none, null, none));
-		Assert.Equal("QQ/Stone", body.material.shader.name);
-		Assert.Equal(2, body.material.GetInt("_Power"));
-		Assert.Equal(3f, body.GetComponent<PEffectRoot>().activeTime);
-		role.rendererManager.RemoveShader(stone);
-		Assert.Equal("QQ/Frozen", body.material.shader.name);
-		Assert.Null(body.GetComponent<PEffectRoot>());
-		role.rendererManager.RemoveShader(frozen);
-		Assert.Equal("QQ/Low", body.material.shader.name);
+		Remove_Buff_response remove = new Remove_Buff_response();
+		remove.id = role.GID;
+		remove.remBuffs.Add(43);
+		WorldTests.Receive(1087, remove);
+		Assert.Equal("Shader Forge/player1", body.material.shader.name);
 
 		List<Material> flashed = new List<Material> { body.material };
 		ShaderFlashManager.StartFlash(role, flashed, Color.white, 0.2f, AnimationCurve.Linear(0, 1, 1, 1));

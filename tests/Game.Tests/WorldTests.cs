@@ -219,16 +219,21 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 	public void JoystickSteersAndPathfindingWalksAroundObstacles()
 	{
 		Entity main = EnterScene(3, 4);
-		GameObject stick = new GameObject("JoyStick");
-		stick.AddComponent<JoyStick>();
-		stick.SendMessage("OnDrag", new Vector2(0, 100));
+		UiTests.Lua().DoString("UIManager:ChangeShowingUI('MainUI', false, function(screen) mainScreen = screen end)");
+		TestGame.Frames(3);
+		GameObject screen = (GameObject)UiTests.Lua().DoString("return mainScreen")[0];
+		Input.mousePosition = UICamera.mainCamera.WorldToScreenPoint(screen.transform.FindChild("JoyStick").position);
+		Input.SetKey(KeyCode.Mouse0, true);
+		Engine.Run(1);
+		Input.mousePosition += new Vector3(0, 100, 0);
 		for (int i = 0; i < 10; i++)
 			Engine.Run(1);
 		Assert.True(main.IsMoving);
-		stick.SendMessage("OnPress", false);
+		Input.SetKey(KeyCode.Mouse0, false);
+		Engine.Run(1);
 		Assert.False(main.IsMoving);
 		Assert.NotEqual(new Vector3(3, 0, 4), main.Position);
-		UnityEngine.Object.Destroy(stick);
+		UnityEngine.Object.Destroy(screen);
 
 		main.SetPosition(new Vector3(3, 0, 4), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
 		MoveResult result = MoveResult.NONE;
