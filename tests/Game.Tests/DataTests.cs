@@ -36,7 +36,7 @@ public class DataTests
 		Assert.Null(cache.GetLoadData(bundle, CacheType.UNLOAD_ON_UI_CHANGE));
 		Assert.Null(cache.GetLoadData(path, CacheType.UNLOAD_ON_UI_CHANGE));
 
-		LuaState lua = new LuaState();
+		LuaState lua = UiTests.Lua();
 		lua.DoString("function load(cache, path) cache:LuaLoadAsset(path, 2, 13, 3, function(d) got = d.data:GetBytes().Length end) end");
 		lua.GetFunction("load").Call(cache, path);
 		TestGame.Frames(5);
@@ -71,17 +71,18 @@ public class DataTests
 			Assert.Equal(1L, reader.GetInt64(0));
 		}
 
-		LuaState lua = new LuaState();
+		LuaState lua = UiTests.Lua();
 		lua.DoString("cells = {} function cell(name, value, first) cells[#cells + 1] = tostring(first) .. ':' .. name .. '=' .. tostring(value) end");
 		LuaFunction cell = lua.GetFunction("cell");
 		config.ReadTable("help_des", new LuaList(new object[] { "des", "id" }), cell);
 		config.ReadItems("role", "id", "1", new LuaList(new object[] { "skillSet", "attack_id" }), cell);
 		LuaTable cells = lua.GetTable("cells");
-		Assert.Equal(4, cells.Count);
+		Assert.Equal(6, cells.Count);
 		Assert.Equal("true:des=Loading", cells[1]);
 		Assert.Equal("false:id=1", cells[2]);
-		Assert.Equal("true:skillSet=role_1", cells[3]);
-		Assert.Equal("false:attack_id=1001", cells[4]);
+		Assert.Equal("false:id=2", cells[4]);
+		Assert.Equal("true:skillSet=role_1", cells[5]);
+		Assert.Equal("false:attack_id=1001", cells[6]);
 	}
 
 	// The skill-set map and the public set load at start; a role's set loads when asked for, its event graph read back.
@@ -161,7 +162,7 @@ public class DataTests
 			foreach (string file in Directory.GetFiles(FileUtility.GetPrivateChatPath(), "chat*_" + server + "_*"))
 				File.Delete(file);
 		PrivateChatModel chats = ISingleton<PrivateChatModel>.Instance;
-		LuaState lua = new LuaState();
+		LuaState lua = UiTests.Lua();
 		lua.DoString(@"calls = 0
 			function got(list) calls = calls + 1 last = list end
 			function msg(from, to, txt) return { playerID = from, toID = to, channelType = 5, txt = txt, txtType = 1, playerName = 'p' .. from, playerLevel = 12, idList = { { modelID = 3, guid = 4 } } } end");
@@ -220,6 +221,12 @@ public class DataTests
 		AtlasRef common = atlases.GetAtlasRef("CommonAtlas");
 		common.SubRef();
 		Assert.Same(common, atlases.GetAtlasRef("CommonAtlas"));
+
+		// On scene entry the common screens and atlases are preloaded from their files.
+		((SceneLoader)SceneManager.Instance.GetSceneLoader()).PreLoadResource(0);
+		TestGame.Frames(5);
+		Assert.NotNull(atlases.GetUIAtlas("SpiritIconAtlas"));
+		Assert.NotNull(CacheManager.Instance.GetLoadData(FileUtility.GetUIPath("NewbieGuidePanel"), CacheType.UNLOAD_ON_SCENE_CHANGE).data);
 	}
 
 	// With EnableUpdate off, no version check or download starts: the loading screen goes straight on to the data load.
@@ -231,6 +238,6 @@ public class DataTests
 		Assert.False(UpdateManager.Instance.m_bUpdating);
 		Assert.Equal(UpdateHelper.UpdateStep.None, UpdateManager.Instance.m_curUpdateHelper.CurUpdateStep);
 		Assert.False(SceneRoot.Instance.OpacityBoxTip.activeSelf);
-		Assert.NotNull(ISingleton<ConfigManager>.Instance.CReadItem<DBTables.help_des>("help_des", "id", 1));
+		Assert.Equal(new[] { "Loading", "Loading" }, SceneRoot.Instance.UILoading.GetComponent<UpdateLoading>().helpdes);
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Core.Base;
 using Core.Manager;
 using LuaInterface;
 using Root;
@@ -8,12 +9,20 @@ using Xunit;
 
 public class UiTests
 {
+	// The launched program's own LuaState, as LuaRootObject keeps it.
+	internal static LuaState Lua()
+	{
+		TestGame.Launched();
+		LuaRootObject root = AppRoot.GetInstance().uiRoot.GetComponentInChildren<LuaRootObject>();
+		return (LuaState)typeof(LuaRootObject).GetField("luaState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(root);
+	}
+
 	// A screen script switches to its screen, then copies an item of it, as the Lua layer does.
 	[Fact]
 	public void LuaSwitchesScreenAndCreatesItems()
 	{
 		TestGame.Launched();
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString(@"
 			function show(ui)
 				ui:ChangeShowingUI('MainUI', false, function(screen)
@@ -65,7 +74,7 @@ public class UiTests
 		TestGame.Launched();
 		RewardPromptManager rewards = ISingleton<RewardPromptManager>.Instance;
 		TestGame.Frames(5);
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString("function reward(m) m:AddShowList({ { name = 'Gold', num = '5' }, { name = 'Gem', num = 2 } }) end");
 		lua.GetFunction("reward").Call(rewards);
 		Transform root = AppRoot.GetInstance().maxDepthRoot;
@@ -81,19 +90,18 @@ public class UiTests
 		Assert.Contains("Gem x2", root.GetChild(root.childCount - 1).FindChild("text").GetComponent<UILabel>().text);
 	}
 
-	// Chat text: plain runs, an emoticon from the face atlas and a link that calls the script back; recycled after.
+	// Chat text: plain runs, an emoticon of face_smail from the face atlas and a link that calls the script back; recycled after.
 	[Fact]
 	public void LabelWithImageLaysOutTextIconAndLink()
 	{
-		TestGame.Launched();
+		LuaState lua = Lua();
 		TestGame.Frames(5);
-		UIAtlas face = Singleton<AtlasManager>.instance.GetUIAtlas("FaceAtlas");
-		face.spriteList.Add(new UISpriteData { name = "smile", width = 24, height = 24 });
 		GameObject parent = new GameObject("jui_chat");
-		LuaState lua = new LuaState();
 		lua.DoString(@"
+			local fields = luanet.import_type('LuaList')() fields:Add('icon')
+			ConfigManager:ReadItems('face_smail', 'id', '1', fields, function(name, value) face = value end)
 			function show(m, parent)
-				return m:SetText('hi\u{300c}smile\u{300d}\u{300c}Sword\u{300d}!', { { type = 2, text = '\u{300c}Sword\u{300d}', color = 'ff0000ff' } },
+				return m:SetText('hi\u{300c}' .. face .. '\u{300d}\u{300c}Sword\u{300d}!', { { type = 2, text = '\u{300c}Sword\u{300d}', color = 'ff0000ff' } },
 					parent, 20, 300, 0, 0, 0, 0, function(t, link) clicked = link.text end)
 			end");
 		LabelWithImage lwi = lua.GetFunction("show").Call(ISingleton<LabelWithImageManager>.Instance, parent)[0] as LabelWithImage;
@@ -106,11 +114,11 @@ public class UiTests
 		UIEventListener.Get(link.gameObject).onClick(link.gameObject);
 		Assert.Equal("\u300cSword\u300d", lua.DoString("return clicked")[0]);
 		Assert.True(msg.GetChild(1).localPosition.x > 0);
+		Assert.Equal(msg.GetChild(1).localPosition.x + 24, link.transform.localPosition.x);
 
 		ISingleton<LabelWithImageManager>.Instance.RecyclingImgAndLab(msg.gameObject);
 		Assert.Equal(0, parent.transform.childCount);
 		Assert.Equal(0, msg.childCount);
-		face.spriteList.Clear();
 		UnityEngine.Object.Destroy(parent);
 	}
 
@@ -120,7 +128,7 @@ public class UiTests
 	{
 		TestGame.Launched();
 		MissionAutoManager missions = ISingleton<MissionAutoManager>.Instance;
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString(@"
 			function quest(m)
 				return m:IsClickCanAuto(1001), m:IsGetMissCanAuto(1001, 0), m:IsClickCanAuto(1001), m:IsNeedCompalteNpc(1001, 1),
@@ -162,7 +170,7 @@ public class UiTests
 		TestGame.Launched();
 		GameObject label = new GameObject("jui_num", typeof(UILabel));
 		PlayNumAnim anim = label.AddComponent<PlayNumAnim>();
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString("function play(anim, label) anim:ResetAnim(label, 2, 100, 40, function() done = true end) anim:PlayAnim() end");
 		lua.GetFunction("play").Call(anim, label);
 		Engine.Step(0.5f);
@@ -196,7 +204,7 @@ public class UiTests
 		ChatRepeatUse chat = host.AddComponent<ChatRepeatUse>();
 		chat.scrollView = view.GetComponent<UIScrollView>();
 		host.SetActive(true);
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString(@"
 			filled, released = {}, 0
 			function init(chat, parent, row)
@@ -230,7 +238,7 @@ public class UiTests
 		wrap.yNum = 2;
 		grid.SetActive(true);
 		GameObject row = new GameObject("row", typeof(UIWidget));
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString(@"
 			shown = {}
 			function init(wrap, row)
@@ -254,8 +262,7 @@ public class UiTests
 	[Fact]
 	public void CharacterCreationScene()
 	{
-		TestGame.Launched();
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString(@"
 			function enter(scene)
 				scene:Start_uiLoading(function() loading = true shown = true end, function() loading = false end)
@@ -269,6 +276,10 @@ public class UiTests
 		Assert.True(scene.chuangjue.activeSelf);
 		Assert.False(scene.Creat_role.activeSelf);
 		Assert.Equal(1000f, scene.chuangjue.transform.position.x);
+		CreatRoleColor tint = scene.chuangjue.GetComponentInChildren<CreatRoleColor>();
+		tint.alpha = 0.5f;
+		TestGame.Frames(1);
+		Assert.Equal(0.5f, tint.shader.GetColor("_TintColor").a);
 
 		scene.SetActiveAnimation("zhanshi");
 		Assert.False(scene.chuangjue.activeSelf);
@@ -303,7 +314,7 @@ public class UiTests
 		Assert.Equal(0.25f, bar.hpSlider.value);
 
 		bar.npcID = 7;
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString("function task(commands, scene) commands:Notify('c288', { npcID = 7, sceneID = scene, iconName = 'icon_task', isGray = false }, true) end");
 		lua.GetFunction("task").Call(ISingleton<CommandManager>.Instance, LifebarMananger.curSceneID);
 		GameObject icon = bar.transItem.transform.FindChild("roleIcon").gameObject;
@@ -314,17 +325,20 @@ public class UiTests
 		UnityEngine.Object.Destroy(drop);
 	}
 
-	// A damage number floats up with its type prefix and goes once its table time (1 s + the shrink time) is over.
+	// Damage numbers of a critical hit and a miss float up with their type prefix and go once their table time
+	// (1 s + the shrink time) is over.
 	[Fact]
 	public void DamageNumberShowsAndExpires()
 	{
 		TestGame.Launched();
 		EffectManager.InitJump();
 		Transform parent = GameObject.Find("JumpNumParent").transform;
-		EffectManager.JumpNum("3,120", Vector3.zero, Vector3.zero, Vector3.up, 0.5f, 0.25f);
+		EffectManager.JumpNum("8", Vector3.zero, Vector3.zero, Vector3.up, 0.5f, 0.25f);
+		Assert.Equal("[ffffff]\u672a\u547d\u4e2d1", parent.GetChild(parent.childCount - 1).FindChild("text").GetComponent<UILabel>().text);
+		EffectManager.JumpNum("1,120", Vector3.zero, Vector3.zero, Vector3.up, 0.5f, 0.25f);
 		Transform number = parent.GetChild(parent.childCount - 1);
 		Assert.True(number.gameObject.activeSelf);
-		Assert.Equal("[ffffff]+120", number.FindChild("text").GetComponent<UILabel>().text);
+		Assert.Equal("[ffffff]120", number.FindChild("text").GetComponent<UILabel>().text);
 		for (int i = 0; i < 23; i++)
 			Engine.Step(0.05f);
 		Assert.True(number.gameObject.activeSelf);
@@ -452,7 +466,7 @@ public class UiTests
 	public void PathArrowsAndArenaScore()
 	{
 		Fight.Core.Entity main = InScene();
-		LuaState lua = new LuaState();
+		LuaState lua = Lua();
 		lua.DoString("function guide(p) p:InitMoveEffect(19902) end");
 		lua.GetFunction("guide").Call(PathfindingEffectManager.Instance);
 		Transform arrows = GameObject.Find("PathfindingEffect").transform;
