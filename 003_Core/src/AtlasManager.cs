@@ -1,6 +1,7 @@
 using System; 
 using System.Collections.Generic; 
 using UnityEngine; 
+using Core; 
 using Core.Manager;
 /// <summary>
 /// Caches UI atlases by name. Atlases named in CommonAtlas are never released by RemoveAtlas, and
