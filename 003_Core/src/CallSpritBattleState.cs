@@ -3,7 +3,6 @@ using UnityEngine;
 using PBMessage;
 using Fight.Core;
 using Core.Manager;
-using static DBTables;
 
 public class CallSpritBattleState : BattleState
 {

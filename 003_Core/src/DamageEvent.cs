@@ -1,6 +1,5 @@
 using System;
 using Fight.Core;
-using Core.Manager;
 using PBMessage;
 using UnityEngine;
 using static GlobeDefine;

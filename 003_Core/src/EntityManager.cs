@@ -4,7 +4,6 @@ using Core.Manager;
 using System.Collections.Generic;
 using Fight.Core;
 using System;
-using static GlobeDefine;
 using static DBTables;
 using PBMessage;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Fight.Core;
 using Core.Manager;
-using static DBTables;
 
 public class NPC : global::Fight.Core.Entity
 {

@@ -5,7 +5,6 @@ using static Fight.Core.Models;
 using Fight.Core;
 using Core.Manager;
 using PBMessage;
-using static GlobeDefine;
 
 /// <summary>
 /// Local player controller: joystick input, position reports, taunt handling and following the team

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Fight.Core;
-using static GlobeDefine;
 using static DBTables;
 using Core.Manager;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 
-using static DBTables;
 using Core;
 using Core.Manager;
 using Fight.Core;    

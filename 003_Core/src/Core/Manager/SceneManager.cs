@@ -1,5 +1,4 @@
 using System;
-using static DBTables;
 using static GlobeDefine;
 using Fight.Core;
 using LuaInterface;

@@ -1,7 +1,6 @@
 using Fight;
 using Fight.Core;
 using UnityEngine;
-using static DBTables;
 using System;
 using System.Collections.Generic;
 using Core.Manager;
