@@ -30,14 +30,4 @@ public class BadWordsCheck
                 m_badWords.Add(rows[i].badwords);
         }
     }
-
-    public bool HasBadWords(string text)
-    {
-        for (int i = 0; i < m_badWords.Count; i++)
-        {
-            if (text.Contains(m_badWords[i]))
-                return true;
-        }
-        return false;
-    }
 }

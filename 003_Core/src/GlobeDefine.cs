@@ -48,7 +48,6 @@ public static class GlobeDefine
 
     public static class Pk_mode
     {
-        public const int Pk_Peace = 2;
         public const int Pk_Killer = 3;
     }
 

@@ -400,11 +400,6 @@ public class UIUtility
         isNetWorkLost = lost;
     }
 
-    public static bool IsNetWorkLost()
-    {
-        return isNetWorkLost;
-    }
-
     public static void SetCanEnterSceneOk(bool can)
     {
         canEnterSceneOk = can;
