@@ -141,16 +141,11 @@ public class UIUtility
             label.text = text;
     }
 
-    public static void SetUILabelFont(GameObject obj, UIFont font)
-    {
-        SetUILabelFont(obj, font, null);
-    }
-
     /// <summary>
     /// Sets the font on every label at or below obj. A label that already uses exceptFont keeps
     /// it.
     /// </summary>
-    public static void SetUILabelFont(GameObject obj, UIFont font, UIFont exceptFont)
+    public static void SetUILabelFont(GameObject obj, UIFont font, UIFont exceptFont = null)
     {
         if (obj == null || font == null)
             return;
