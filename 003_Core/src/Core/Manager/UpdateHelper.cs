@@ -152,8 +152,7 @@ namespace Core.Manager
             GlobeUtility.GenerateResFileList(ResPath + FILE_LIST, m_localFiles);
 
             CurUpdateStep = UpdateStep.CleanCache;
-            if (Directory.Exists(CachePath))
-                Directory.Delete(CachePath, true);
+            GlobeUtility.DeleteFolder(CachePath);
             Finish(UpdateResult.Success);
         }
 
