@@ -42,7 +42,7 @@ public class EventTriggerFLY : MonoBehaviour
             targetTrigger.m_roleInside = true;
         Vector3 dst = target.position;
         mainRole.BeginFly(new GameEvent(GameEventID.CREATURE_FLY, new float[] { dst.x, dst.y, dst.z, m_Speed, m_MaxHeight }, new long[] { m_State, m_ID }));
-        if (nSoundEffectID != 0 && SoundManager.instance != null)
+        if (nSoundEffectID != 0)
             SoundManager.instance.PlaySoundEffect(nSoundEffectID);
     }
 }
