@@ -168,7 +168,7 @@ public class UIUtility
     }
 
     /// <summary>
-    /// color is a hex string such as "ff0000", with or without a leading '#'.
+    /// color is a hex string "rrggbbaa", such as "FF0000FF".
     /// </summary>
     public static void SetColor(GameObject obj, string color)
     {
@@ -177,8 +177,7 @@ public class UIUtility
         UIWidget widget = obj.GetComponent<UIWidget>();
         if (widget == null)
             return;
-        int rgb = Convert.ToInt32(color.TrimStart('#').Substring(0, 6), 16);
-        widget.color = new Color(((rgb >> 16) & 0xff) / 255f, ((rgb >> 8) & 0xff) / 255f, (rgb & 0xff) / 255f, widget.color.a);
+        widget.color = NGUIMath.IntToColor(Convert.ToInt32(color, 16));
     }
 
     public static void SetAlpha(GameObject obj, float alpha)
