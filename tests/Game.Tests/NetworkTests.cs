@@ -24,14 +24,7 @@ public class NetworkTests : IDisposable
 	{
 		string path = Path.GetTempFileName();
 		File.WriteAllLines(path, script);
-		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port + " \"" + path + "\"");
-		info.UseShellExecute = false;
-		info.RedirectStandardOutput = true;
-		info.WorkingDirectory = Path.GetDirectoryName(Application.dataPath);
-		server = Process.Start(info);
-		Assert.Contains("listening", server.StandardOutput.ReadLine());
-		Process running = server;
-		new Thread(() => { string line; while ((line = running.StandardOutput.ReadLine()) != null) lock (serverLog) serverLog.Add(line); }) { IsBackground = true }.Start();
+		server = TestGame.GameServer(port, path, serverLog);
 	}
 
 	private void StopServer()

@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Threading;
 using Core.Manager;
 using Fight.Core;
@@ -22,14 +22,7 @@ public class SessionTests : IDisposable
 	public void TheShippedSessionLogsInShowsTheEntitiesInViewAndHitsTheMonster()
 	{
 		int port = TestGame.FreePort();
-		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port + " stubs/GameServer/session.txt");
-		info.UseShellExecute = false;
-		info.RedirectStandardOutput = true;
-		info.WorkingDirectory = Path.GetDirectoryName(Application.dataPath);
-		server = Process.Start(info);
-		Assert.Contains("listening", server.StandardOutput.ReadLine());
-		Process running = server;
-		new Thread(() => running.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+		server = TestGame.GameServer(port, "stubs/GameServer/session.txt", new List<string>());
 		if (Root.AppRoot.GetInstance() == null)
 			Host.Program.Launch("127.0.0.1:" + port);
 		else

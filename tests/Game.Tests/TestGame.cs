@@ -1,5 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Root;
 using UnityEngine;
 using Xunit;
@@ -14,6 +19,19 @@ static class TestGame
 		for (int i = 0; i < 300 && AppRoot.GetInstance().uiRoot == null; i++)
 			Engine.Step();
 		Assert.NotNull(AppRoot.GetInstance().uiRoot);
+	}
+
+	// The game server's stand-in on the port with the push script given; the lines it prints go to the log.
+	public static Process GameServer(int port, string script, List<string> log)
+	{
+		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port + " \"" + script + "\"");
+		info.UseShellExecute = false;
+		info.RedirectStandardOutput = true;
+		info.WorkingDirectory = Path.GetDirectoryName(Application.dataPath);
+		Process server = Process.Start(info);
+		Assert.Contains("listening", server.StandardOutput.ReadLine());
+		new Thread(() => { string line; while ((line = server.StandardOutput.ReadLine()) != null) lock (log) log.Add(line); }) { IsBackground = true }.Start();
+		return server;
 	}
 
 	public static int FreePort()
