@@ -36,7 +36,7 @@ public class DataTests
 		Assert.Null(cache.GetLoadData(bundle, CacheType.UNLOAD_ON_UI_CHANGE));
 		Assert.Null(cache.GetLoadData(path, CacheType.UNLOAD_ON_UI_CHANGE));
 
-		LuaState lua = UiTests.Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString("function load(cache, path) cache:LuaLoadAsset(path, 2, 13, 3, function(d) got = d.data:GetBytes().Length end) end");
 		lua.GetFunction("load").Call(cache, path);
 		TestGame.Frames(5);
@@ -71,7 +71,7 @@ public class DataTests
 			Assert.Equal(1L, reader.GetInt64(0));
 		}
 
-		LuaState lua = UiTests.Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString("cells = {} function cell(name, value, first) cells[#cells + 1] = tostring(first) .. ':' .. name .. '=' .. tostring(value) end");
 		LuaFunction cell = lua.GetFunction("cell");
 		config.ReadTable("help_des", new LuaList(new object[] { "des", "id" }), cell);
@@ -162,7 +162,7 @@ public class DataTests
 			foreach (string file in Directory.GetFiles(FileUtility.GetPrivateChatPath(), "chat*_" + server + "_*"))
 				File.Delete(file);
 		PrivateChatModel chats = ISingleton<PrivateChatModel>.Instance;
-		LuaState lua = UiTests.Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString(@"calls = 0
 			function got(list) calls = calls + 1 last = list end
 			function msg(from, to, txt) return { playerID = from, toID = to, channelType = 5, txt = txt, txtType = 1, playerName = 'p' .. from, playerLevel = 12, idList = { { modelID = 3, guid = 4 } } } end");

@@ -94,7 +94,7 @@ public class EffectTests
 		Entity role = EntityManager.Instance.mainRole;
 		StoryTests.Until(() => role.ModelGameObject != null);
 		GameObject old = role.ModelGameObject;
-		UiTests.Lua().DoString("CommandManager.Instance:Notify('ChangeFashion', {7, 9902, 9901}, true)");
+		TestGame.Lua().DoString("CommandManager.Instance:Notify('ChangeFashion', {7, 9902, 9901}, true)");
 		StoryTests.Until(() => role.ModelGameObject != old && role.ModelGameObject != null);
 		Renderer body = role.model.roleRenderers[0];
 		StoryTests.Until(() => body.material != null && body.material.name.StartsWith("Model_blankmonster_Role_Skin_1"));

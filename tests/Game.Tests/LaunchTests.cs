@@ -1,26 +1,18 @@
-using System.Reflection;
 using Core.Base;
 using Core.Manager;
 using Fight.Core;
 using LuaInterface;
-using Root;
 using UnityEngine;
 using Xunit;
 
 public class LaunchTests
 {
-	static LuaState Lua()
-	{
-		LuaRootObject root = AppRoot.GetInstance().uiRoot.GetComponentInChildren<LuaRootObject>();
-		return (LuaState)typeof(LuaRootObject).GetField("luaState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(root);
-	}
-
 	// Job 1: the start as the host joins it reaches initLua, and LuaInit keeps the managers it is handed.
 	[Fact]
 	public void LaunchReachesLuaInitWithTheManagers()
 	{
 		TestGame.Launched();
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		Assert.Same(ISingleton<ConfigManager>.Instance, lua.DoString("return ConfigManager")[0]);
 		Assert.Same(ISingleton<ProtocolManager>.Instance, lua.DoString("return ProtocolManager")[0]);
 		Assert.Same(ISingleton<CacheManager>.Instance, lua.DoString("return CacheManager")[0]);
@@ -31,7 +23,7 @@ public class LaunchTests
 	public void FramesRunLuaUpdateAndScreenTouched()
 	{
 		TestGame.Launched();
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		((LuaFunction)lua.DoString("return function(c) CommandManager = c end")[0]).Call(ISingleton<CommandManager>.Instance);
 		lua.DoString(@"ticks = 0 touched = 0
 			luanet.load_assembly('Core') SceneRoot = luanet.import_type('Fight.Core.SceneRoot')

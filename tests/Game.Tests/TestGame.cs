@@ -5,6 +5,8 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Core.Base;
+using LuaInterface;
 using Root;
 using UnityEngine;
 using Xunit;
@@ -32,6 +34,14 @@ static class TestGame
 		Assert.Contains("listening", server.StandardOutput.ReadLine());
 		new Thread(() => { string line; while ((line = server.StandardOutput.ReadLine()) != null) lock (log) log.Add(line); }) { IsBackground = true }.Start();
 		return server;
+	}
+
+	// The launched program's own LuaState, as LuaRootObject keeps it.
+	public static LuaState Lua()
+	{
+		Launched();
+		LuaRootObject root = AppRoot.GetInstance().uiRoot.GetComponentInChildren<LuaRootObject>();
+		return (LuaState)typeof(LuaRootObject).GetField("luaState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(root);
 	}
 
 	public static int FreePort()

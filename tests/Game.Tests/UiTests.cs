@@ -9,20 +9,12 @@ using Xunit;
 
 public class UiTests
 {
-	// The launched program's own LuaState, as LuaRootObject keeps it.
-	internal static LuaState Lua()
-	{
-		TestGame.Launched();
-		LuaRootObject root = AppRoot.GetInstance().uiRoot.GetComponentInChildren<LuaRootObject>();
-		return (LuaState)typeof(LuaRootObject).GetField("luaState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(root);
-	}
-
 	// A screen script switches to its screen, then copies an item of it, as the Lua layer does.
 	[Fact]
 	public void LuaSwitchesScreenAndCreatesItems()
 	{
 		TestGame.Launched();
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString(@"
 			function show(ui)
 				ui:ChangeShowingUI('MainUI', false, function(screen)
@@ -74,7 +66,7 @@ public class UiTests
 		TestGame.Launched();
 		RewardPromptManager rewards = ISingleton<RewardPromptManager>.Instance;
 		TestGame.Frames(5);
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString("function reward(m) m:AddShowList({ { name = 'Gold', num = '5' }, { name = 'Gem', num = 2 } }) end");
 		lua.GetFunction("reward").Call(rewards);
 		Transform root = AppRoot.GetInstance().maxDepthRoot;
@@ -94,7 +86,7 @@ public class UiTests
 	[Fact]
 	public void LabelWithImageLaysOutTextIconAndLink()
 	{
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		TestGame.Frames(5);
 		GameObject parent = new GameObject("jui_chat");
 		lua.DoString(@"
@@ -128,7 +120,7 @@ public class UiTests
 	{
 		TestGame.Launched();
 		MissionAutoManager missions = ISingleton<MissionAutoManager>.Instance;
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString(@"
 			function quest(m)
 				return m:IsClickCanAuto(1001), m:IsGetMissCanAuto(1001, 0), m:IsClickCanAuto(1001), m:IsNeedCompalteNpc(1001, 1),
@@ -170,7 +162,7 @@ public class UiTests
 		TestGame.Launched();
 		GameObject label = new GameObject("jui_num", typeof(UILabel));
 		PlayNumAnim anim = label.AddComponent<PlayNumAnim>();
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString("function play(anim, label) anim:ResetAnim(label, 2, 100, 40, function() done = true end) anim:PlayAnim() end");
 		lua.GetFunction("play").Call(anim, label);
 		Engine.Step(0.5f);
@@ -204,7 +196,7 @@ public class UiTests
 		ChatRepeatUse chat = host.AddComponent<ChatRepeatUse>();
 		chat.scrollView = view.GetComponent<UIScrollView>();
 		host.SetActive(true);
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString(@"
 			filled, released = {}, 0
 			function init(chat, parent, row)
@@ -238,7 +230,7 @@ public class UiTests
 		wrap.yNum = 2;
 		grid.SetActive(true);
 		GameObject row = new GameObject("row", typeof(UIWidget));
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString(@"
 			shown = {}
 			function init(wrap, row)
@@ -262,7 +254,7 @@ public class UiTests
 	[Fact]
 	public void CharacterCreationScene()
 	{
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString(@"
 			function enter(scene)
 				scene:Start_uiLoading(function() loading = true shown = true end, function() loading = false end)
@@ -314,7 +306,7 @@ public class UiTests
 		Assert.Equal(0.25f, bar.hpSlider.value);
 
 		bar.npcID = 7;
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString("function task(commands, scene) commands:Notify('c288', { npcID = 7, sceneID = scene, iconName = 'icon_task', isGray = false }, true) end");
 		lua.GetFunction("task").Call(ISingleton<CommandManager>.Instance, LifebarMananger.curSceneID);
 		GameObject icon = bar.transItem.transform.FindChild("roleIcon").gameObject;
@@ -466,7 +458,7 @@ public class UiTests
 	public void PathArrowsAndArenaScore()
 	{
 		Fight.Core.Entity main = InScene();
-		LuaState lua = Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString("function guide(p) p:InitMoveEffect(19902) end");
 		lua.GetFunction("guide").Call(PathfindingEffectManager.Instance);
 		Transform arrows = GameObject.Find("PathfindingEffect").transform;

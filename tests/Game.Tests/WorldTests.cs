@@ -219,9 +219,9 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 	public void JoystickSteersAndPathfindingWalksAroundObstacles()
 	{
 		Entity main = EnterScene(3, 4);
-		UiTests.Lua().DoString("UIManager:ChangeShowingUI('MainUI', false, function(screen) mainScreen = screen end)");
+		TestGame.Lua().DoString("UIManager:ChangeShowingUI('MainUI', false, function(screen) mainScreen = screen end)");
 		TestGame.Frames(3);
-		GameObject screen = (GameObject)UiTests.Lua().DoString("return mainScreen")[0];
+		GameObject screen = (GameObject)TestGame.Lua().DoString("return mainScreen")[0];
 		Input.mousePosition = UICamera.mainCamera.WorldToScreenPoint(screen.transform.FindChild("JoyStick").position);
 		Input.SetKey(KeyCode.Mouse0, true);
 		Engine.Run(1);
