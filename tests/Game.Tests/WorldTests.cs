@@ -133,21 +133,17 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 
 	internal static Entity Monster(long guid, int x, int y)
 	{
+		return Shown(new PBOtherRoleSimpInfo { guid = guid, type = (int)ESpritType.monster, modelId = 9901, x = x, y = y, curr_hp = 80, max_hp = 100, camp = 2, level = 1 });
+	}
+
+	// A unit the server shows (1091).
+	static Entity Shown(PBOtherRoleSimpInfo info)
+	{
 		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
-		PBOtherRoleSimpInfo monster = new PBOtherRoleSimpInfo();
-		monster.guid = guid;
-		monster.type = (int)ESpritType.monster;
-		monster.modelId = 9901;
-		monster.x = x;
-		monster.y = y;
-		monster.curr_hp = 80;
-		monster.max_hp = 100;
-		monster.camp = 2;
-		monster.level = 1;
-		enter.others.Add(monster);
+		enter.others.Add(info);
 		Receive(1091, enter);
-		Until(() => EntityManager.Instance.GetEntity(guid) != null);
-		return EntityManager.Instance.GetEntity(guid);
+		Until(() => EntityManager.Instance.GetEntity(info.guid) != null);
+		return EntityManager.Instance.GetEntity(info.guid);
 	}
 
 	[Fact]
@@ -292,23 +288,7 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		Assert.True(monster.IsMoving);
 
 		// Another player is walked to a near position and put at once on a far one.
-		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
-		PBOtherRoleSimpInfo role = new PBOtherRoleSimpInfo();
-		role.guid = 505;
-		role.type = (int)ESpritType.player;
-		role.jobId = 1;
-		role.modelId = 1;
-		role.fashion_pos_1 = 9901;
-		role.fashion_pos_2 = 9901;
-		role.move_speed = 600;
-		role.curr_hp = 100;
-		role.max_hp = 100;
-		role.x = 500;
-		role.y = 500;
-		enter.others.Add(role);
-		Receive(1091, enter);
-		Until(() => EntityManager.Instance.GetEntity(505) != null);
-		Entity player = EntityManager.Instance.GetEntity(505);
+		Entity player = Shown(new PBOtherRoleSimpInfo { guid = 505, type = (int)ESpritType.player, jobId = 1, modelId = 1, fashion_pos_1 = 9901, fashion_pos_2 = 9901, move_speed = 600, curr_hp = 100, max_hp = 100, x = 500, y = 500 });
 		Assert.Equal(AI_DEFINE.SERVER_ROLE, player.GetAI().AiType);
 		Move(1081, 505, 600, 500);
 		Assert.True(player.IsMoving);
@@ -352,20 +332,7 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 	public void ClickingAnNpcWalksToItAndOpensIt()
 	{
 		Entity main = EnterScene(3, 4);
-		EnterEyeshotMsg_response enter = new EnterEyeshotMsg_response();
-		PBOtherRoleSimpInfo npc = new PBOtherRoleSimpInfo();
-		npc.guid = 508;
-		npc.type = 0;
-		npc.modelId = 9901;
-		npc.x = 600;
-		npc.y = 400;
-		npc.curr_hp = 100;
-		npc.max_hp = 100;
-		npc.level = 1;
-		enter.others.Add(npc);
-		Receive(1091, enter);
-		Until(() => EntityManager.Instance.GetEntity(508) != null);
-		Entity entity = EntityManager.Instance.GetEntity(508);
+		Entity entity = Shown(new PBOtherRoleSimpInfo { guid = 508, type = 0, modelId = 9901, x = 600, y = 400, curr_hp = 100, max_hp = 100, level = 1 });
 		EntityData clicked = null;
 		int listener = CommandManager.Instance.AddListener("NPC_CLICK", cd => clicked = cd.GetDefaultData() as EntityData);
 		for (int i = 0; i < 5; i++)
