@@ -2,26 +2,11 @@ using System;
 using System.Collections.Generic;
 using Core.Manager;
 using Fight.Core;
-using PBMessage;
 using Xunit;
 
 // The tutorial level through the enter-scene handshake: 1102 loads scene 19901, 1101 places the main role and starts its triggers.
 public class LevelEntryTests
 {
-	static void Enter(int scene)
-	{
-		OnEnterScene_response enter = new OnEnterScene_response();
-		enter.scene = scene;
-		WorldTests.Receive(1102, enter);
-		WorldTests.Until(() => ProtocolManager.Instance.active);
-		EnterSceneOK_response ok = new EnterSceneOK_response();
-		ok.scene = scene;
-		ok.x = 300;
-		ok.y = 400;
-		WorldTests.Receive(1101, ok);
-		WorldTests.Until(() => !SceneRoot.Instance.UILoading.activeInHierarchy);
-	}
-
 	// Entered, its first story talked through, left for another scene and entered again, the level plays its first story each time.
 	[Fact]
 	public void EnteringTheTutorialScenePlaysItsFirstStoryAfterLoading()
@@ -30,13 +15,13 @@ public class LevelEntryTests
 		List<int> stories = new List<int>();
 		Action<int, int> onSelect = (id, index) => { if (index == 0) stories.Add(id); };
 		Singleton<StoryManager>.instance.onSelectEvent += onSelect;
-		Enter(19901);
+		WorldTests.Enter(19901, 3, 4);
 		Assert.Empty(stories);
 		WorldTests.Until(() => stories.Count > 0);
 		StoryActions.SetTalkDialogFinish();
 		WorldTests.Until(() => stories.Count > 1);
-		Enter(10001);
-		Enter(19901);
+		WorldTests.Enter(10001, 3, 4);
+		WorldTests.Enter(19901, 3, 4);
 		WorldTests.Until(() => stories.Count > 2);
 		Singleton<StoryManager>.instance.onSelectEvent -= onSelect;
 		Assert.Equal(new[] { 1001, 1002, 1001 }, stories);

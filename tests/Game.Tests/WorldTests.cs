@@ -82,17 +82,22 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 			Receive(103, login);
 			Until(() => EntityManager.Instance.mainRole != null);
 		}
+		Enter(10001, x, z);
+		return EntityManager.Instance.mainRole;
+	}
+
+	internal static void Enter(int scene, int x, int z)
+	{
 		OnEnterScene_response enter = new OnEnterScene_response();
-		enter.scene = 10001;
+		enter.scene = scene;
 		Receive(1102, enter);
 		Until(() => ProtocolManager.Instance.active);
 		EnterSceneOK_response ok = new EnterSceneOK_response();
-		ok.scene = 10001;
+		ok.scene = scene;
 		ok.x = x * 100;
 		ok.y = z * 100;
 		Receive(1101, ok);
 		Until(() => !SceneRoot.Instance.UILoading.activeInHierarchy);
-		return EntityManager.Instance.mainRole;
 	}
 
 	[Fact]
