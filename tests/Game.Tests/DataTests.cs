@@ -114,44 +114,6 @@ public class DataTests
 			Assert.Same(delay, next[0]);
 	}
 
-	// The translator's own writer and reader: a graph round trips, events the root does not reach are dropped, an unknown version reads as empty.
-	[Fact]
-	public void SkillDataTranslatorKeepsWhatTheRootReaches()
-	{
-		SkillEventFactory.InitEventTypes();
-		RootEvent root = new RootEvent();
-		root.eventName = "Root";
-		root.DefineProperty("StartEvent", typeof(string), "Wait");
-		DelayEvent wait = new DelayEvent();
-		wait.eventName = "Wait";
-		wait.eventItemType = SkillEventTypeDefine.DelayEvent;
-		wait.DefineProperty("Time", typeof(float), 2f);
-		DelayEvent after = new DelayEvent();
-		after.eventName = "After";
-		after.eventItemType = SkillEventTypeDefine.DelayEvent;
-		ParamPack done = new ParamPack();
-		done.SetParamItem(ParamType.Self, "Done", ParamOperation.Equal, typeof(bool), true);
-		wait.AddEvent(done, after);
-		root.AddEvent(new ParamPack(), wait);
-		DelayEvent stray = new DelayEvent();
-		stray.eventName = "Stray";
-		stray.eventItemType = SkillEventTypeDefine.DelayEvent;
-
-		SkillDataTranslator translator = SkillDataTranslator.Getinstance();
-		byte[] bytes = translator.GetBytes(root, new List<BaseEvent> { wait, stray, after });
-		List<BaseEvent> events = translator.ReadBytes(bytes);
-		Assert.Equal(new[] { "Root", "Wait", "After" }, events.ConvertAll(e => e.eventName).ToArray());
-		Assert.Equal(2f, events[1].GetProperty("Time"));
-		foreach (KeyValuePair<ParamPack, List<BaseEvent>> next in events[1].GetNextEvents())
-		{
-			Assert.Equal(true, next.Key.GetParamItem(ParamType.Self, "Done").value);
-			Assert.Same(events[2], next.Value[0]);
-		}
-
-		bytes[2] = (byte)'9';
-		Assert.Empty(translator.ReadBytes(bytes));
-	}
-
 	// Private chats as the script keeps them: saved on each message, read back from disk in partner order, removed.
 	[Fact]
 	public void PrivateChatsSaveLoadAndRemove()

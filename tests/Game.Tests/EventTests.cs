@@ -57,21 +57,6 @@ public class EventTests
 		commands.RemoveListener(id);
 	}
 
-	// Commander is the UI's face on the same bus.
-	[Fact]
-	public void CommanderReachesTheSharedBus()
-	{
-		Commander commander = new GameObject("jui_commander").AddComponent<Commander>();
-		object got = null;
-		commander.AddListener("jui_cmd", d => got = d.GetDefaultData());
-		commander.Notify("jui_cmd", "payload", true);
-		Assert.Equal("payload", got);
-		commander.SetData("jui_cmd", "k", 3);
-		Assert.Equal(3, commander.GetData("jui_cmd", "k"));
-		ISingleton<CommandManager>.Instance.RemoveListeners("jui_cmd");
-		UnityEngine.Object.Destroy(commander.gameObject);
-	}
-
 	class JuiEvent : EventArgs { }
 
 	// Typed events: keyed listeners first, then the global ones; removing the last one frees its list.

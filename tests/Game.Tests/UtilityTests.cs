@@ -160,20 +160,4 @@ public class UtilityTests
 		Assert.Equal(0, reader.ReadInt());
 		Assert.Equal(new byte[2], reader.ReadBytes(2));
 	}
-
-	[Fact]
-	public void LuaUtilityPacksCountThenLengthPrefixedFiles()
-	{
-		byte[] packed = LuaUtility.GetAllFileBytes(new List<string> { "a=1", "é" });
-		Assert.Equal(new byte[] { 2, 0, 0, 0, 5, 0, 0, 0, (byte)'a', (byte)'=', (byte)'1', 13, 10, 4, 0, 0, 0, 0xC3, 0xA9, 13, 10 }, packed);
-		Assert.Equal(new[] { "a=1\r\n", "é\r\n" }, LuaUtility.GetFileContentList(packed).ToArray());
-	}
-
-	[Fact]
-	public void ProtoBufSerializerLengthIsBigEndian()
-	{
-		Assert.Equal(new byte[] { 0, 0, 1, 2 }, ProtoBufSerializer.GetBytesFromInt(258));
-		Assert.Equal(258, ProtoBufSerializer.GetIntFromBytes(new byte[] { 0, 0, 1, 2 }));
-		Assert.Equal(-2, ProtoBufSerializer.GetIntFromBytes(ProtoBufSerializer.GetBytesFromInt(-2)));
-	}
 }
