@@ -330,25 +330,11 @@ public class NetworkTests : IDisposable
 		}
 	}
 
-	// The launched program (launched once for the test run) connects to the port here.
-	private void Connect()
-	{
-		if (Root.AppRoot.GetInstance() == null)
-			Host.Program.Launch("127.0.0.1:" + port);
-		else
-		{
-			// An earlier test's scene change may have left the messages held back.
-			ProtocolManager.Instance.SetActive(true);
-			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
-			ProtocolManager.Instance.Connect((Action)null);
-		}
-	}
-
 	// The launched program connects to a listener here; unless a main role exists, the listener's 103 logs in
 	// (with the role the other test classes log in with).
 	private TcpClient LaunchAndLogIn(TcpListener listener)
 	{
-		Connect();
+		TestGame.Connect(port);
 		for (DateTime end = DateTime.Now.AddSeconds(10); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
 			Engine.Step();
 		TcpClient peer = listener.AcceptTcpClient();
@@ -382,7 +368,7 @@ public class NetworkTests : IDisposable
 		bool first = Root.AppRoot.GetInstance() == null || EntityManager.Instance.mainRole == null;
 		StartServer("wait 0 103 role.guid=7 role.jobId=1 role.camp=1 role.name=hero role.fashion_pos_1=9901 role.fashion_pos_2=9901 role.sceneId=10001 role.sceneOnlyId=5",
 			"after 1026 103 role.guid=7 role.sceneId=1002 role.sceneOnlyId=6");
-		Connect();
+		TestGame.Connect(port);
 		for (DateTime end = DateTime.Now.AddSeconds(10); EntityManager.Instance.mainRole == null && DateTime.Now < end; Thread.Sleep(10))
 			Engine.Step();
 		if (first)

@@ -23,17 +23,10 @@ public class SessionTests : IDisposable
 	{
 		int port = TestGame.FreePort();
 		server = TestGame.GameServer(port, "stubs/GameServer/session.txt", new List<string>());
-		if (Root.AppRoot.GetInstance() == null)
-			Host.Program.Launch("127.0.0.1:" + port);
-		else
-		{
-			// A session left by other tests is ended as the program does on going back to login.
-			if (EntityManager.Instance.mainRole != null)
-				((SceneLoader)SceneManager.Instance.GetSceneLoader()).ClearSceneOnRelogin();
-			ProtocolManager.Instance.SetActive(true);
-			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
-			ProtocolManager.Instance.Connect((Action)null);
-		}
+		// A session left by other tests is ended as the program does on going back to login.
+		if (Root.AppRoot.GetInstance() != null && EntityManager.Instance.mainRole != null)
+			((SceneLoader)SceneManager.Instance.GetSceneLoader()).ClearSceneOnRelogin();
+		TestGame.Connect(port);
 
 		Entity monster = null;
 		for (DateTime end = DateTime.Now.AddSeconds(20); (monster == null || monster.HP != 30) && DateTime.Now < end; Thread.Sleep(10))

@@ -21,9 +21,7 @@ public class SkillTests : IClassFixture<SkillTests.Connected>
 		{
 			Launched();
 			listener.Start();
-			ProtocolManager.Instance.SetActive(true);
-			ProtocolManager.Instance.SetIpAddress("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-			ProtocolManager.Instance.Connect((Action)null);
+			TestGame.Connect(((IPEndPoint)listener.LocalEndpoint).Port);
 			for (DateTime end = DateTime.Now.AddSeconds(10); !listener.Pending() && DateTime.Now < end; Thread.Sleep(10))
 				Engine.Step();
 			peer = listener.AcceptTcpClient();

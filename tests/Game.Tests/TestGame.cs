@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Core.Base;
+using Core.Manager;
 using LuaInterface;
 using Root;
 using UnityEngine;
@@ -34,6 +35,20 @@ static class TestGame
 		Assert.Contains("listening", server.StandardOutput.ReadLine());
 		new Thread(() => { string line; while ((line = server.StandardOutput.ReadLine()) != null) lock (log) log.Add(line); }) { IsBackground = true }.Start();
 		return server;
+	}
+
+	// The launched program (launched once for the test run) connects to the port here.
+	public static void Connect(int port)
+	{
+		if (AppRoot.GetInstance() == null)
+			Host.Program.Launch("127.0.0.1:" + port);
+		else
+		{
+			// An earlier test's scene change may have left the messages held back.
+			ProtocolManager.Instance.SetActive(true);
+			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
+			ProtocolManager.Instance.Connect((Action)null);
+		}
 	}
 
 	// The launched program's own LuaState, as LuaRootObject keeps it.
