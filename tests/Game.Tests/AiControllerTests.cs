@@ -149,7 +149,6 @@ public class AiControllerTests : IClassFixture<SkillTests.Connected>
 	static void ClearBuffs(Entity entity)
 	{
 		SkillTests.Frames(3);
-		foreach (Buff buff in entity.GetAllBuffs().ToArray())
-			entity.RemoveBuff(buff.guid);
+		AiTests.ClearBuffs(entity);
 	}
 }

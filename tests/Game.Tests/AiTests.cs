@@ -19,7 +19,7 @@ public class AiTests : IClassFixture<SkillTests.Connected>
 		return condition();
 	}
 
-	static void ClearBuffs(Entity entity)
+	internal static void ClearBuffs(Entity entity)
 	{
 		foreach (Buff buff in entity.GetAllBuffs().ToArray())
 			entity.RemoveBuff(buff.guid);
