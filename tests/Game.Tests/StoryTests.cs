@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Core.Manager;
 using Fight.Core;
 using LuaInterface;
-using PBMessage;
 using UnityEngine;
 using Xunit;
 
@@ -17,21 +16,7 @@ public class StoryTests
 		if (EntityManager.Instance.mainRole == null)
 		{
 			TestGame.Frames(40);
-			login_Role_response login = new login_Role_response();
-			login.role = new PBRoleSimpInfo();
-			login.role.guid = 7;
-			login.role.sceneId = 10001;
-			login.role.jobId = 1;
-			login.role.fashion_pos_1 = 9901;
-			login.role.fashion_pos_2 = 9901;
-			PBProtocol protocol = new PBProtocol();
-			protocol.code = 103;
-			protocol.content = login;
-			protocol.resultParams = new List<string>();
-			CommandManager.Instance.SetProtocolData("103", protocol);
-			CommandManager.Instance.Notify("103", false);
-			CommandManager.Instance.SetProtocolData("103", null);
-			Until(() => EntityManager.Instance.mainRole != null);
+			WorldTests.LoggedIn();
 		}
 	}
 

@@ -64,8 +64,16 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		Engine.Run(2);
 	}
 
-	// Login (101, 103), then the enter-scene handshake: 1102 loads the scene, 1101 places the main role at (x, z).
+	// Login, then the enter-scene handshake: 1102 loads the scene, 1101 places the main role at (x, z).
 	internal static Entity EnterScene(int x, int z)
+	{
+		LoggedIn();
+		Enter(10001, x, z);
+		return EntityManager.Instance.mainRole;
+	}
+
+	// Login (101, 103) unless a main role exists.
+	internal static void LoggedIn()
 	{
 		Receive(101, new Login_response());
 		if (EntityManager.Instance.mainRole == null)
@@ -82,8 +90,6 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 			Receive(103, login);
 			Until(() => EntityManager.Instance.mainRole != null);
 		}
-		Enter(10001, x, z);
-		return EntityManager.Instance.mainRole;
 	}
 
 	internal static void Enter(int scene, int x, int z)
