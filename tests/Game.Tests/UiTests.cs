@@ -432,21 +432,7 @@ public class UiTests
 	static Fight.Core.Entity InScene()
 	{
 		TestGame.Launched();
-		if (EntityManager.Instance.mainRole == null)
-		{
-			PBMessage.login_Role_response login = new PBMessage.login_Role_response();
-			login.role = new PBMessage.PBRoleSimpInfo { guid = 7, sceneId = 10001, jobId = 1, camp = 1, fashion_pos_1 = 9901, fashion_pos_2 = 9901 };
-			Receive(101, new PBMessage.Login_response());
-			Receive(103, login);
-			for (int i = 0; i < 400 && EntityManager.Instance.mainRole == null; i++)
-				TestGame.Frames(1);
-		}
-		Receive(1102, new PBMessage.OnEnterScene_response { scene = 10001 });
-		for (int i = 0; i < 400 && !ProtocolManager.Instance.active; i++)
-			TestGame.Frames(1);
-		Receive(1101, new PBMessage.EnterSceneOK_response { scene = 10001, x = 300, y = 400 });
-		for (int i = 0; i < 400 && Fight.Core.SceneRoot.Instance.UILoading.activeInHierarchy; i++)
-			TestGame.Frames(1);
+		WorldTests.EnterScene(3, 4);
 		Receive(104, new PBMessage.Get_role_info_response());
 		TestGame.Frames(3);
 		Assert.NotNull(EntityManager.Instance.mainRole);
