@@ -41,8 +41,7 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 			if (EntityManager.Instance.mainRole != null)
 				((SceneLoader)SceneManager.Instance.GetSceneLoader()).ClearSceneOnRelogin();
 			Thread.Sleep(200);
-			ProtocolManager.Instance.SetIpAddress("127.0.0.1", ((IPEndPoint)server.listener.LocalEndpoint).Port);
-			ProtocolManager.Instance.Connect((Action)null);
+			TestGame.Connect(((IPEndPoint)server.listener.LocalEndpoint).Port);
 			server.client = server.listener.AcceptTcpClient();
 		}
 	}
