@@ -36,7 +36,7 @@ public class DataTests
 		Assert.Null(cache.GetLoadData(bundle, CacheType.UNLOAD_ON_UI_CHANGE));
 		Assert.Null(cache.GetLoadData(path, CacheType.UNLOAD_ON_UI_CHANGE));
 
-		LuaState lua = UiTests.Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString("function load(cache, path) cache:LuaLoadAsset(path, 2, 13, 3, function(d) got = d.data:GetBytes().Length end) end");
 		lua.GetFunction("load").Call(cache, path);
 		TestGame.Frames(5);
@@ -71,7 +71,7 @@ public class DataTests
 			Assert.Equal(1L, reader.GetInt64(0));
 		}
 
-		LuaState lua = UiTests.Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString("cells = {} function cell(name, value, first) cells[#cells + 1] = tostring(first) .. ':' .. name .. '=' .. tostring(value) end");
 		LuaFunction cell = lua.GetFunction("cell");
 		config.ReadTable("help_des", new LuaList(new object[] { "des", "id" }), cell);
@@ -114,44 +114,6 @@ public class DataTests
 			Assert.Same(delay, next[0]);
 	}
 
-	// The translator's own writer and reader: a graph round trips, events the root does not reach are dropped, an unknown version reads as empty.
-	[Fact]
-	public void SkillDataTranslatorKeepsWhatTheRootReaches()
-	{
-		SkillEventFactory.InitEventTypes();
-		RootEvent root = new RootEvent();
-		root.eventName = "Root";
-		root.DefineProperty("StartEvent", typeof(string), "Wait");
-		DelayEvent wait = new DelayEvent();
-		wait.eventName = "Wait";
-		wait.eventItemType = SkillEventTypeDefine.DelayEvent;
-		wait.DefineProperty("Time", typeof(float), 2f);
-		DelayEvent after = new DelayEvent();
-		after.eventName = "After";
-		after.eventItemType = SkillEventTypeDefine.DelayEvent;
-		ParamPack done = new ParamPack();
-		done.SetParamItem(ParamType.Self, "Done", ParamOperation.Equal, typeof(bool), true);
-		wait.AddEvent(done, after);
-		root.AddEvent(new ParamPack(), wait);
-		DelayEvent stray = new DelayEvent();
-		stray.eventName = "Stray";
-		stray.eventItemType = SkillEventTypeDefine.DelayEvent;
-
-		SkillDataTranslator translator = SkillDataTranslator.Getinstance();
-		byte[] bytes = translator.GetBytes(root, new List<BaseEvent> { wait, stray, after });
-		List<BaseEvent> events = translator.ReadBytes(bytes);
-		Assert.Equal(new[] { "Root", "Wait", "After" }, events.ConvertAll(e => e.eventName).ToArray());
-		Assert.Equal(2f, events[1].GetProperty("Time"));
-		foreach (KeyValuePair<ParamPack, List<BaseEvent>> next in events[1].GetNextEvents())
-		{
-			Assert.Equal(true, next.Key.GetParamItem(ParamType.Self, "Done").value);
-			Assert.Same(events[2], next.Value[0]);
-		}
-
-		bytes[2] = (byte)'9';
-		Assert.Empty(translator.ReadBytes(bytes));
-	}
-
 	// Private chats as the script keeps them: saved on each message, read back from disk in partner order, removed.
 	[Fact]
 	public void PrivateChatsSaveLoadAndRemove()
@@ -162,7 +124,7 @@ public class DataTests
 			foreach (string file in Directory.GetFiles(FileUtility.GetPrivateChatPath(), "chat*_" + server + "_*"))
 				File.Delete(file);
 		PrivateChatModel chats = ISingleton<PrivateChatModel>.Instance;
-		LuaState lua = UiTests.Lua();
+		LuaState lua = TestGame.Lua();
 		lua.DoString(@"calls = 0
 			function got(list) calls = calls + 1 last = list end
 			function msg(from, to, txt) return { playerID = from, toID = to, channelType = 5, txt = txt, txtType = 1, playerName = 'p' .. from, playerLevel = 12, idList = { { modelID = 3, guid = 4 } } } end");

@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Threading;
 using Core.Manager;
 using Fight.Core;
@@ -22,25 +22,11 @@ public class SessionTests : IDisposable
 	public void TheShippedSessionLogsInShowsTheEntitiesInViewAndHitsTheMonster()
 	{
 		int port = TestGame.FreePort();
-		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.exe") + "\" " + port + " stubs/GameServer/session.txt");
-		info.UseShellExecute = false;
-		info.RedirectStandardOutput = true;
-		info.WorkingDirectory = Path.GetDirectoryName(Application.dataPath);
-		server = Process.Start(info);
-		Assert.Contains("listening", server.StandardOutput.ReadLine());
-		Process running = server;
-		new Thread(() => running.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
-		if (Root.AppRoot.GetInstance() == null)
-			Host.Program.Launch("127.0.0.1:" + port);
-		else
-		{
-			// A session left by other tests is ended as the program does on going back to login.
-			if (EntityManager.Instance.mainRole != null)
-				((SceneLoader)SceneManager.Instance.GetSceneLoader()).ClearSceneOnRelogin();
-			ProtocolManager.Instance.SetActive(true);
-			ProtocolManager.Instance.SetIpAddress("127.0.0.1", port);
-			ProtocolManager.Instance.Connect((Action)null);
-		}
+		server = TestGame.GameServer(port, "stubs/GameServer/session.txt", new List<string>());
+		// A session left by other tests is ended as the program does on going back to login.
+		if (Root.AppRoot.GetInstance() != null && EntityManager.Instance.mainRole != null)
+			((SceneLoader)SceneManager.Instance.GetSceneLoader()).ClearSceneOnRelogin();
+		TestGame.Connect(port);
 
 		Entity monster = null;
 		for (DateTime end = DateTime.Now.AddSeconds(20); (monster == null || monster.HP != 30) && DateTime.Now < end; Thread.Sleep(10))
