@@ -9,19 +9,9 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        class InvokeEntry
-        {
-            public MonoBehaviour owner;
-            public string method;
-            public float next;
-            public float repeat;
-            public bool cancelled;
-        }
-
         static List<GameObject> s_Objects = new List<GameObject>();
         static List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
         static List<Coroutine> s_Coroutines = new List<Coroutine>();
-        static List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
         static Dictionary<Type, Dictionary<string, MethodInfo[]>> s_Methods = new Dictionary<Type, Dictionary<string, MethodInfo[]>>();
         static float s_LastRealtime = -1f;
@@ -45,7 +35,7 @@ namespace UnityEngine
         }
 
         // One frame of deltaTime seconds: pending Awake/OnEnable already ran; Start, FixedUpdate, Update,
-        // coroutines, Invoke timers, LateUpdate, end-of-frame coroutines, then the destroy queue.
+        // coroutines, LateUpdate, end-of-frame coroutines, then the destroy queue.
         public static void Step(float deltaTime)
         {
             Time.Advance(deltaTime);
@@ -62,7 +52,6 @@ namespace UnityEngine
             }
             CallAll("Update");
             RunCoroutines(1);
-            RunInvokes();
             CallAll("LateUpdate");
             RunCoroutines(2);
             RunDestroys();
@@ -98,7 +87,7 @@ namespace UnityEngine
                 if (mb.m_Started || !mb.m_OnEnableCalled || mb.m_Destroyed) continue;
                 mb.m_Started = true;
                 IEnumerator routine = Call(mb, "Start") as IEnumerator;
-                if (routine != null) StartCoroutine(mb, routine, "Start");
+                if (routine != null) StartCoroutine(mb, routine);
             }
         }
 
@@ -127,8 +116,7 @@ namespace UnityEngine
             Deactivate(mb);
             if (mb.m_Awoken) Call(mb, "OnDestroy");
             s_Behaviours.Remove(mb);
-            StopCoroutines(mb, null);
-            CancelInvoke(mb, null);
+            StopCoroutines(mb);
         }
 
         static void Activate(MonoBehaviour mb)
@@ -165,7 +153,7 @@ namespace UnityEngine
                 else
                 {
                     Deactivate(mb);
-                    StopCoroutines(mb, null);
+                    StopCoroutines(mb);
                 }
             }
             foreach (Transform child in go.transform.m_Children.ToArray())
@@ -221,41 +209,34 @@ namespace UnityEngine
             return null;
         }
 
+        // Calls the method of that name (without or with one argument) the way the engine sends messages.
         internal static bool CallByName(MonoBehaviour mb, string name, object value)
         {
-            object result;
-            return CallByName(mb, name, value, out result);
-        }
-
-        // Calls the method of that name (without or with one argument) the way the engine sends messages.
-        internal static bool CallByName(MonoBehaviour mb, string name, object value, out object result)
-        {
-            result = null;
             MethodInfo[] methods = Methods(mb.GetType(), name);
             foreach (MethodInfo m in methods)
             {
                 ParameterInfo[] ps = m.GetParameters();
                 if (ps.Length == 0 && value == null)
                 {
-                    result = Invoke(mb, m, null);
+                    Invoke(mb, m, null);
                     return true;
                 }
                 if (ps.Length == 1 && value != null && ps[0].ParameterType.IsInstanceOfType(value))
                 {
-                    result = Invoke(mb, m, new object[] { value });
+                    Invoke(mb, m, new object[] { value });
                     return true;
                 }
             }
             foreach (MethodInfo m in methods)
                 if (m.GetParameters().Length == (value == null ? 1 : 0))
                 {
-                    result = Invoke(mb, m, value == null ? new object[] { null } : null);
+                    Invoke(mb, m, value == null ? new object[] { null } : null);
                     return true;
                 }
             return false;
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
         {
             if (routine == null) return null;
             if (!mb.m_GameObject.activeInHierarchy)
@@ -263,17 +244,16 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + mb.name + "' is inactive!");
                 return null;
             }
-            Coroutine co = new Coroutine(mb, routine, methodName);
+            Coroutine co = new Coroutine(mb, routine);
             s_Coroutines.Add(co);
             co.Advance();
             return co;
         }
 
-        // key: null (all of them), an IEnumerator, a Coroutine or a method name.
-        internal static void StopCoroutines(MonoBehaviour mb, object key)
+        internal static void StopCoroutines(MonoBehaviour mb)
         {
             foreach (Coroutine co in s_Coroutines)
-                if (co.m_Owner == mb && (key == null || key == (object)co || key == co.m_Routine || (key is string && (string)key == co.m_MethodName)))
+                if (co.m_Owner == mb)
                     co.m_Done = true;
         }
 
@@ -282,41 +262,6 @@ namespace UnityEngine
             foreach (Coroutine co in s_Coroutines.ToArray())
                 if (!co.m_Done && !co.m_Owner.m_Destroyed && co.Ready(phase)) co.Advance();
             s_Coroutines.RemoveAll(co => co.m_Done || co.m_Owner.m_Destroyed);
-        }
-
-        internal static void AddInvoke(MonoBehaviour mb, string methodName, float time, float repeatRate)
-        {
-            InvokeEntry e = new InvokeEntry();
-            e.owner = mb;
-            e.method = methodName;
-            e.next = Time.time + time;
-            e.repeat = repeatRate;
-            s_Invokes.Add(e);
-        }
-
-        internal static void CancelInvoke(MonoBehaviour mb, string methodName)
-        {
-            foreach (InvokeEntry e in s_Invokes)
-                if (e.owner == mb && (methodName == null || e.method == methodName)) e.cancelled = true;
-        }
-
-        internal static bool IsInvoking(MonoBehaviour mb, string methodName)
-        {
-            foreach (InvokeEntry e in s_Invokes)
-                if (!e.cancelled && e.owner == mb && (methodName == null || e.method == methodName)) return true;
-            return false;
-        }
-
-        static void RunInvokes()
-        {
-            foreach (InvokeEntry e in s_Invokes.ToArray())
-            {
-                if (e.cancelled || e.owner.m_Destroyed || Time.time < e.next) continue;
-                if (e.repeat > 0f) e.next += e.repeat;
-                else e.cancelled = true;
-                CallByName(e.owner, e.method, null);
-            }
-            s_Invokes.RemoveAll(e => e.cancelled || e.owner.m_Destroyed);
         }
 
         internal static void QueueDestroy(Object obj, float delay)

@@ -9,22 +9,9 @@ namespace UnityEngine
         internal bool m_Started { get; set; }
         internal bool m_OnEnableCalled { get; set; }
 
-        public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
+        public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            object result;
-            Engine.CallByName(this, methodName, value, out result);
-            IEnumerator routine = result as IEnumerator;
-            return routine == null ? null : Engine.StartCoroutine(this, routine, methodName);
-        }
-
-        public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
-
-        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
+        public void StopAllCoroutines() { Engine.StopCoroutines(this); }
 
         public static void print(object message) { Debug.Log(message); }
     }
