@@ -24,8 +24,6 @@ namespace UnityEngine
         public int length { get { return m_Keys.Count; } }
         public Keyframe this[int index] { get { return m_Keys[index]; } }
 
-        public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
-
         public int AddKey(Keyframe key)
         {
             if (m_Keys.Exists(k => k.time == key.time)) return -1;

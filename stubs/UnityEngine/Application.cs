@@ -7,14 +7,11 @@ namespace UnityEngine
     public static class Application
     {
         static string s_DataPath;
-        static string s_StreamingAssetsPath;
         static string s_PersistentDataPath;
 
         public static int targetFrameRate = -1;
         public static ThreadPriority backgroundLoadingPriority = ThreadPriority.Normal;
         public static string unityVersion = "4.6.9f1";
-
-        public static bool isPlaying { get { return true; } }
 
         // GAME_DATA, else the `data` folder of the first folder above the program that holds `data` and Game.sln.
         public static string dataPath
@@ -39,14 +36,9 @@ namespace UnityEngine
                 }
                 return s_DataPath;
             }
-            set { s_DataPath = value; }
         }
 
-        public static string streamingAssetsPath
-        {
-            get { return s_StreamingAssetsPath ?? dataPath + "/StreamingAssets"; }
-            set { s_StreamingAssetsPath = value; }
-        }
+        public static string streamingAssetsPath { get { return dataPath + "/StreamingAssets"; } }
 
         // GAME_PERSISTENT, else <temp>/game-persistent; created on first use.
         public static string persistentDataPath
@@ -61,7 +53,6 @@ namespace UnityEngine
                 }
                 return s_PersistentDataPath;
             }
-            set { s_PersistentDataPath = value; }
         }
 
         public static void Quit() { Engine.s_QuitRequested = true; }

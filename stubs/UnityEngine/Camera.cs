@@ -6,13 +6,11 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         static List<Camera> s_Cameras = new List<Camera>();
-        float m_Aspect = -1f;
 
         public float fieldOfView = 60f;
         public float nearClipPlane = 0.3f;
         public bool orthographic;
         public float orthographicSize = 5f;
-        public float depth;
         public int cullingMask = -1;
         public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
         public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
@@ -20,8 +18,6 @@ namespace UnityEngine
         public RenderTexture targetTexture;
 
         public Camera() { s_Cameras.Add(this); }
-
-        public static Camera current { get { return main; } }
 
         public static Camera main
         {
@@ -37,17 +33,12 @@ namespace UnityEngine
         public Rect pixelRect
         {
             get { return new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height); }
-            set { rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
         }
 
         public float pixelWidth { get { return pixelRect.width; } }
         public float pixelHeight { get { return pixelRect.height; } }
 
-        public float aspect
-        {
-            get { return m_Aspect > 0f ? m_Aspect : pixelHeight > 0f ? pixelWidth / pixelHeight : 1f; }
-            set { m_Aspect = value; }
-        }
+        public float aspect { get { return pixelHeight > 0f ? pixelWidth / pixelHeight : 1f; } }
 
         // Half size of the view at distance z in camera space.
         Vector2 HalfExtents(float z)

@@ -26,7 +26,6 @@ namespace UnityEngine
         public static void LogError(object message) { Write("Error", message); }
         public static void LogError(object message, Object context) { Write("Error", message); }
         public static void LogException(Exception exception) { Write("Exception", exception); }
-        public static void LogException(Exception exception, Object context) { Write("Exception", exception); }
         public static void DrawLine(Vector3 start, Vector3 end) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }

@@ -53,8 +53,6 @@ namespace UnityEngine
             }
         }
 
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-
         public void SetActive(bool value)
         {
             if (m_ActiveSelf == value) return;
@@ -69,10 +67,6 @@ namespace UnityEngine
         }
 
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Animation animation { get { return GetComponent<Animation>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
         // A component type by name, from the loaded assemblies (else also those they reference).
         internal static Type FindType(string name)
@@ -131,13 +125,6 @@ namespace UnityEngine
             return null;
         }
 
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_Components)
-                if (c.GetType().Name == type || c.GetType().FullName == type) return c;
-            return null;
-        }
-
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 
         public Component[] GetComponents(Type type)
@@ -175,12 +162,6 @@ namespace UnityEngine
             return result.ToArray();
         }
 
-        public Component GetComponentInChildren(Type type)
-        {
-            Component[] all = GetComponentsInChildren(type, false);
-            return all.Length > 0 ? all[0] : null;
-        }
-
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 
         public T GetComponentInChildren<T>(bool includeInactive)
@@ -196,12 +177,6 @@ namespace UnityEngine
             return Array.ConvertAll(GetComponentsInChildren(typeof(T), includeInactive), c => (T)(object)c);
         }
 
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result)
-        {
-            result.Clear();
-            result.AddRange(GetComponentsInChildren<T>(includeInactive));
-        }
-
         public Component GetComponentInParent(Type type)
         {
             for (Transform t = transform; t != null; t = t.parent)
@@ -214,17 +189,7 @@ namespace UnityEngine
 
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
 
-        public T[] GetComponentsInParent<T>(bool includeInactive)
-        {
-            List<T> result = new List<T>();
-            for (Transform t = transform; t != null; t = t.parent)
-                if (includeInactive || t.gameObject.activeInHierarchy) result.AddRange(t.gameObject.GetComponents<T>());
-            return result.ToArray();
-        }
-
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {

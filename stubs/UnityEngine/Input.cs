@@ -8,7 +8,6 @@ namespace UnityEngine
         static HashSet<KeyCode> s_Held = new HashSet<KeyCode>();
         static Dictionary<KeyCode, int> s_Down = new Dictionary<KeyCode, int>();
         static Dictionary<KeyCode, int> s_Up = new Dictionary<KeyCode, int>();
-        static Dictionary<string, float> s_Axes = new Dictionary<string, float>();
 
         public static Vector3 mousePosition;
         public static Touch[] touches = new Touch[0];
@@ -26,19 +25,11 @@ namespace UnityEngine
             else { s_Held.Remove(key); s_Up[key] = Time.frameCount + 1; }
         }
 
-        public static void SetAxis(string axisName, float value) { s_Axes[axisName] = value; }
-
         public static bool GetKey(KeyCode key) { return s_Held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { int f; return s_Down.TryGetValue(key, out f) && f == Time.frameCount; }
         public static bool GetKeyUp(KeyCode key) { int f; return s_Up.TryGetValue(key, out f) && f == Time.frameCount; }
         public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
-
-        public static float GetAxis(string axisName)
-        {
-            float v;
-            return s_Axes.TryGetValue(axisName, out v) ? v : 0f;
-        }
     }
 }

@@ -15,9 +15,7 @@ namespace UnityEngine
             s_Names[5] = "UI";
         }
 
-        public int value { get { return m_Mask; } set { m_Mask = value; } }
-
-        public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
+        public int value { get { return m_Mask; } }
 
         public static implicit operator LayerMask(int intVal)
         {

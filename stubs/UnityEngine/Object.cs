@@ -74,13 +74,6 @@ namespace UnityEngine
             return Instantiate(original, t => { t.position = position; t.rotation = rotation; });
         }
 
-        public static Object Instantiate(Object original, Transform parent) { return Instantiate(original, parent, false); }
-
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
-        {
-            return Instantiate(original, t => { if (parent != null) t.SetParent(parent, instantiateInWorldSpace); });
-        }
-
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
@@ -100,8 +93,6 @@ namespace UnityEngine
         }
 
         public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
-
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
 
         internal virtual void DestroyNow() { m_Destroyed = true; }
 

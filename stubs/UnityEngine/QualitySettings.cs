@@ -4,8 +4,6 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static int vSyncCount;
-        public static int antiAliasing;
         public static string[] names = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
-        static int s_Level = 3;
     }
 }

@@ -26,7 +26,5 @@ namespace UnityEngine
                 return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r);
             }
         }
-
-        public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
     }
 }

@@ -6,10 +6,8 @@ namespace UnityEngine
         public RenderTexture(int width, int height, int depth) { m_Width = width; m_Height = height; this.depth = depth; }
 
         public int depth { get; set; }
-        public int antiAliasing { get; set; }
         public static RenderTexture active { get; set; }
 
-        public bool Create() { return true; }
         public void Release() { }
     }
 }

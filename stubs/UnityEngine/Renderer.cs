@@ -36,7 +36,6 @@ namespace UnityEngine
         public Material[] materials
         {
             get { Instance(); return sharedMaterials; }
-            set { sharedMaterials = value; m_Instanced = true; }
         }
 
         void Instance()

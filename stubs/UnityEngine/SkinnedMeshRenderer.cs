@@ -1,9 +1,7 @@
-// Stands in for the Unity engine: SkinnedMeshRenderer; keeps its mesh and bones.
+// Stands in for the Unity engine: SkinnedMeshRenderer, a Renderer of a skinned mesh.
 namespace UnityEngine
 {
     public class SkinnedMeshRenderer : Renderer
     {
-        public Transform[] bones { get; set; }
-        public Mesh sharedMesh { get; set; }
     }
 }

@@ -4,7 +4,6 @@ namespace UnityEngine
     public sealed class Terrain : Behaviour
     {
         public TerrainData terrainData;
-        public bool castShadows;
         public int lightmapIndex = -1;
 
         public float SampleHeight(Vector3 worldPosition)
@@ -13,7 +12,5 @@ namespace UnityEngine
             Vector3 local = worldPosition - transform.position;
             return terrainData.GetInterpolatedHeight(local.x / terrainData.size.x, local.z / terrainData.size.z);
         }
-
-        public void Flush() { }
     }
 }

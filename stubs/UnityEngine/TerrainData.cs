@@ -7,11 +7,7 @@ namespace UnityEngine
 
         public Vector3 size = new Vector3(100f, 100f, 100f);
 
-        public int heightmapResolution
-        {
-            get { return m_Heights.GetLength(0); }
-            set { m_Heights = new float[value, value]; }
-        }
+        public int heightmapResolution { get { return m_Heights.GetLength(0); } }
 
         public int heightmapWidth { get { return m_Heights.GetLength(0); } }
         public int heightmapHeight { get { return m_Heights.GetLength(1); } }

@@ -76,8 +76,6 @@ namespace UnityEngine
 
         public bool isDone { get { return m_Done; } }
         public float progress { get { return m_Done ? 1f : 0f; } }
-        public int bytesDownloaded { get { return m_Bytes != null ? m_Bytes.Length : 0; } }
-        public int size { get { return bytesDownloaded; } }
         public string error { get { return m_Done ? m_Error : null; } }
 
         public byte[] bytes { get { return m_Done && m_Bytes != null ? m_Bytes : new byte[0]; } }
@@ -100,13 +98,8 @@ namespace UnityEngine
             }
         }
 
-        public AudioClip audioClip { get { return new AudioClip(); } }
-        public AudioClip GetAudioClip(bool threeD) { return audioClip; }
-        public AudioClip GetAudioClip(bool threeD, bool stream) { return audioClip; }
-
         public void Dispose() { }
 
         public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? "").Replace("%20", "+"); }
-        public static string EscapeURL(string s, Encoding e) { return EscapeURL(s); }
     }
 }
