@@ -19,8 +19,6 @@ namespace UnityEngine
             m_Keywords = new List<string>(source.m_Keywords);
         }
 
-        public Material(string contents) { shader = Shader.Find("Diffuse"); }
-
         public Shader shader { get; set; }
         public int renderQueue { get; set; }
 

@@ -12,17 +12,11 @@ namespace UnityEngine
         float m_Height;
 
         public Rect(float x, float y, float width, float height) { m_XMin = x; m_YMin = y; m_Width = width; m_Height = height; }
-        public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
-        public Rect(Rect source) : this(source.x, source.y, source.width, source.height) { }
 
         public float x { get { return m_XMin; } }
         public float y { get { return m_YMin; } }
         public float width { get { return m_Width; } }
         public float height { get { return m_Height; } }
-        public float xMin { get { return m_XMin; } }
-        public float yMin { get { return m_YMin; } }
-        public float xMax { get { return m_Width + m_XMin; } }
-        public float yMax { get { return m_Height + m_YMin; } }
 
         public static bool operator ==(Rect lhs, Rect rhs) { return lhs.x == rhs.x && lhs.y == rhs.y && lhs.width == rhs.width && lhs.height == rhs.height; }
         public static bool operator !=(Rect lhs, Rect rhs) { return !(lhs == rhs); }

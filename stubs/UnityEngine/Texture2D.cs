@@ -11,8 +11,6 @@ namespace UnityEngine
             m_Height = height;
         }
 
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap, bool linear) : this(width, height, format, mipmap) { }
-
         public void Apply() { }
 
         public void ReadPixels(Rect source, int destX, int destY) { }
