@@ -10,7 +10,6 @@ namespace UnityEngine
         internal MonoBehaviour m_Owner;
         internal Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
         internal object m_Wait;
-        internal float m_WaitUntil;
         internal int m_YieldFrame;
         internal bool m_Done;
 
@@ -39,23 +38,18 @@ namespace UnityEngine
                 if (current is IEnumerator) { m_Stack.Push((IEnumerator)current); continue; }
                 m_Wait = current;
                 m_YieldFrame = Time.frameCount;
-                if (current is WaitForSeconds) m_WaitUntil = Time.time + ((WaitForSeconds)current).m_Seconds;
                 return;
             }
         }
 
-        // phase: 0 fixed update, 1 after Update, 2 end of frame
+        // phase: 0 fixed update, 1 after Update
         internal bool Ready(int phase)
         {
             object w = m_Wait;
-            if (w is WaitForEndOfFrame) return phase == 2;
             if (w is WaitForFixedUpdate) return phase == 0;
             if (phase != 1) return false;
-            if (w is Coroutine) return ((Coroutine)w).m_Done;
             if (Time.frameCount <= m_YieldFrame) return false;
             if (w is WWW) return ((WWW)w).isDone;
-            if (w is AsyncOperation) return ((AsyncOperation)w).isDone;
-            if (w is WaitForSeconds) return Time.time >= m_WaitUntil;
             return true;
         }
     }

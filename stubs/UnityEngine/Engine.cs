@@ -35,7 +35,7 @@ namespace UnityEngine
         }
 
         // One frame of deltaTime seconds: pending Awake/OnEnable already ran; Start, FixedUpdate, Update,
-        // coroutines, LateUpdate, end-of-frame coroutines, then the destroy queue.
+        // coroutines, LateUpdate, then the destroy queue.
         public static void Step(float deltaTime)
         {
             Time.Advance(deltaTime);
@@ -53,7 +53,6 @@ namespace UnityEngine
             CallAll("Update");
             RunCoroutines(1);
             CallAll("LateUpdate");
-            RunCoroutines(2);
             RunDestroys();
         }
 

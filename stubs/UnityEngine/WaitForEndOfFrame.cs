@@ -1,7 +1,0 @@
-// Stands in for the Unity engine: WaitForEndOfFrame.
-namespace UnityEngine
-{
-    public sealed class WaitForEndOfFrame : YieldInstruction
-    {
-    }
-}
