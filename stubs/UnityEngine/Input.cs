@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: Input, set by the host (SetKey, SetAxis, mousePosition, touches).
+// Stands in for the Unity engine: Input, set by the host (SetKey, mousePosition, touches).
 using System.Collections.Generic;
 
 namespace UnityEngine
