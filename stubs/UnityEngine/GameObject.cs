@@ -105,8 +105,7 @@ namespace UnityEngine
             if (componentType == null || componentType.IsAbstract || !typeof(Component).IsAssignableFrom(componentType)) return null;
             if (componentType == typeof(Transform)) return transform;
             foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type need in new Type[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (need != null && GetComponent(need) == null) AddComponent(need);
+                if (GetComponent(req.m_Type0) == null) AddComponent(req.m_Type0);
             Component c = (Component)Activator.CreateInstance(componentType, true);
             c.m_GameObject = this;
             m_Components.Add(c);
