@@ -1,4 +1,4 @@
-// Stands in for the Lua bridge's LuaTable: a Lua table that C# reads and writes through NLua.
+// Stands in for the Lua bridge's LuaTable: a Lua table that C# reads through NLua.
 using System;
 
 namespace LuaInterface
@@ -12,7 +12,6 @@ namespace LuaInterface
         public object this[object key]
         {
             get { return ToNet(((NLua.LuaTable)raw)[ToLua(key)], owner); }
-            set { ((NLua.LuaTable)raw)[ToLua(key)] = ToLua(value); }
         }
 
         /// <summary>
