@@ -1,14 +1,13 @@
-// Stands in for the Unity engine: Coroutine, an IEnumerator the frame loop steps (nested IEnumerators run inline).
+// Stands in for the Unity engine: Coroutine, an IEnumerator the frame loop steps.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour m_Owner;
-        internal Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
+        internal IEnumerator m_Routine;
         internal object m_Wait;
         internal int m_YieldFrame;
         internal bool m_Done;
@@ -16,30 +15,18 @@ namespace UnityEngine
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             m_Owner = owner;
-            m_Stack.Push(routine);
+            m_Routine = routine;
         }
 
-        // Runs until the next yield that waits (or the end).
+        // Runs until the next yield (or the end).
         internal void Advance()
         {
-            while (!m_Done)
-            {
-                IEnumerator top = m_Stack.Peek();
-                bool moved;
-                try { moved = top.MoveNext(); }
-                catch (Exception e) { Debug.LogException(e); m_Done = true; return; }
-                if (!moved)
-                {
-                    m_Stack.Pop();
-                    if (m_Stack.Count == 0) m_Done = true;
-                    continue;
-                }
-                object current = top.Current;
-                if (current is IEnumerator) { m_Stack.Push((IEnumerator)current); continue; }
-                m_Wait = current;
-                m_YieldFrame = Time.frameCount;
-                return;
-            }
+            bool moved;
+            try { moved = m_Routine.MoveNext(); }
+            catch (Exception e) { Debug.LogException(e); m_Done = true; return; }
+            if (!moved) { m_Done = true; return; }
+            m_Wait = m_Routine.Current;
+            m_YieldFrame = Time.frameCount;
         }
 
         // phase: 0 fixed update, 1 after Update
