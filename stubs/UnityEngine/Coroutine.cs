@@ -1,7 +1,6 @@
-// Stands in for the Unity engine: Coroutine, an IEnumerator the frame loop steps (nested IEnumerators run inline).
+// Stands in for the Unity engine: Coroutine, an IEnumerator the frame loop steps.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -9,57 +8,35 @@ namespace UnityEngine
     {
         internal MonoBehaviour m_Owner;
         internal IEnumerator m_Routine;
-        internal string m_MethodName;
-        internal Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
         internal object m_Wait;
-        internal float m_WaitUntil;
         internal int m_YieldFrame;
         internal bool m_Done;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             m_Owner = owner;
             m_Routine = routine;
-            m_MethodName = methodName;
-            m_Stack.Push(routine);
         }
 
-        // Runs until the next yield that waits (or the end).
+        // Runs until the next yield (or the end).
         internal void Advance()
         {
-            while (!m_Done)
-            {
-                IEnumerator top = m_Stack.Peek();
-                bool moved;
-                try { moved = top.MoveNext(); }
-                catch (Exception e) { Debug.LogException(e); m_Done = true; return; }
-                if (!moved)
-                {
-                    m_Stack.Pop();
-                    if (m_Stack.Count == 0) m_Done = true;
-                    continue;
-                }
-                object current = top.Current;
-                if (current is IEnumerator) { m_Stack.Push((IEnumerator)current); continue; }
-                m_Wait = current;
-                m_YieldFrame = Time.frameCount;
-                if (current is WaitForSeconds) m_WaitUntil = Time.time + ((WaitForSeconds)current).m_Seconds;
-                return;
-            }
+            bool moved;
+            try { moved = m_Routine.MoveNext(); }
+            catch (Exception e) { Debug.LogException(e); m_Done = true; return; }
+            if (!moved) { m_Done = true; return; }
+            m_Wait = m_Routine.Current;
+            m_YieldFrame = Time.frameCount;
         }
 
-        // phase: 0 fixed update, 1 after Update, 2 end of frame
+        // phase: 0 fixed update, 1 after Update
         internal bool Ready(int phase)
         {
             object w = m_Wait;
-            if (w is WaitForEndOfFrame) return phase == 2;
             if (w is WaitForFixedUpdate) return phase == 0;
             if (phase != 1) return false;
-            if (w is Coroutine) return ((Coroutine)w).m_Done;
             if (Time.frameCount <= m_YieldFrame) return false;
             if (w is WWW) return ((WWW)w).isDone;
-            if (w is AsyncOperation) return ((AsyncOperation)w).isDone;
-            if (w is WaitForSeconds) return Time.time >= m_WaitUntil;
             return true;
         }
     }

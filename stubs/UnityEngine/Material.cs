@@ -19,12 +19,9 @@ namespace UnityEngine
             m_Keywords = new List<string>(source.m_Keywords);
         }
 
-        public Material(string contents) { shader = Shader.Find("Diffuse"); }
-
         public Shader shader { get; set; }
         public int renderQueue { get; set; }
 
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
         public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
         public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }

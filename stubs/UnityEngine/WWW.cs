@@ -21,7 +21,6 @@ namespace UnityEngine
 
         public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form != null ? form.data : null, form != null ? form.headers : null) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
 
         public WWW(string url, byte[] postData, Hashtable headers)
         {
@@ -76,8 +75,6 @@ namespace UnityEngine
 
         public bool isDone { get { return m_Done; } }
         public float progress { get { return m_Done ? 1f : 0f; } }
-        public int bytesDownloaded { get { return m_Bytes != null ? m_Bytes.Length : 0; } }
-        public int size { get { return bytesDownloaded; } }
         public string error { get { return m_Done ? m_Error : null; } }
 
         public byte[] bytes { get { return m_Done && m_Bytes != null ? m_Bytes : new byte[0]; } }
@@ -100,13 +97,8 @@ namespace UnityEngine
             }
         }
 
-        public AudioClip audioClip { get { return new AudioClip(); } }
-        public AudioClip GetAudioClip(bool threeD) { return audioClip; }
-        public AudioClip GetAudioClip(bool threeD, bool stream) { return audioClip; }
-
         public void Dispose() { }
 
         public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? "").Replace("%20", "+"); }
-        public static string EscapeURL(string s, Encoding e) { return EscapeURL(s); }
     }
 }
