@@ -47,7 +47,7 @@ public class DebugCommands : MonoBehaviour {
                 ISingleton<CommandManager>.Instance.Notify("SendPlayerSkillCD", cd, false);
             }
         }
-        if (request.gm_string != string.Empty)
+        if (!string.IsNullOrEmpty(request.gm_string))
         {
             ISingleton<ProtocolManager>.Instance.SendRequest((int)NTMessageType.gm_request, request);
         }

@@ -63,8 +63,8 @@ public class ParamPack
     {
         if (sourcePack != null)
         {
-            sourcePack.fold = fold;
-            sourcePack.foldTriggerEvent = foldTriggerEvent;
+            fold = sourcePack.fold;
+            foldTriggerEvent = sourcePack.foldTriggerEvent;
             List<ParamItem> paramItems = sourcePack.GetParamItems();
             if (paramItems != null)
             {

@@ -106,6 +106,20 @@ public class EventTests
 		Assert.Equal(2L, Convert.ToInt64(lua.DoString("return n")[0]));
 	}
 
+	// A callback that removes another timer leaves the timers after it ticking in the same frame.
+	[Fact]
+	public void TimerRemovedByACallbackLeavesTheOthersTicking()
+	{
+		Engine.Step(0.0625f);
+		TimerManager timers = ISingleton<TimerManager>.Instance;
+		List<object> fired = new List<object>();
+		int other = timers.Add(1f, 1, p => fired.Add(p), "other");
+		timers.Add(0.0625f, 1, p => timers.Remove(other));
+		timers.Add(0.0625f, 2, p => fired.Add(p), "third");
+		timers.FixedUpdate();
+		Assert.Equal(new object[] { "third" }, fired);
+	}
+
 	// Platform bridges as the launched scene holds them: the native side answers by message, the script hears it on the bus.
 	[Fact]
 	public void PlatformCallbacksReachTheScript()

@@ -200,10 +200,14 @@ public class NetworkTests : IDisposable
 		Assert.True(ServerLogged("recv 5001 Add_TempFriend_request { ids=[11,12] }"));
 		lua.DoString("ProtocolManager:StartAddRequest(5001) ProtocolManager:AddRequestIntArrayItem('ids', 13) ProtocolManager:EndRequest('', false)");
 		Assert.True(ServerLogged("recv 5001 Add_TempFriend_request { ids=[13] }"));
+		// A code with no request sends nothing, not the last request's message.
+		lua.DoString("ProtocolManager:StartAddRequest(424242) ProtocolManager:AddRequestIntArrayItem('ids', 14) ProtocolManager:EndRequest('', false)");
 
 		// A request without content still goes out as its code.
 		protocol.SendRequest(1101, string.Empty);
 		Assert.True(ServerLogged("recv 1101"));
+		lock (serverLog)
+			Assert.DoesNotContain(serverLog, l => l.Contains("recv 424242"));
 
 		// While responses are held back (a scene change), requests wait too.
 		protocol.SetActive(false);
@@ -420,7 +424,7 @@ public class NetworkTests : IDisposable
 		return (List<MessageDataHz>)typeof(CheckMessageHz).GetField(list, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(counter);
 	}
 
-	// A GM line typed into the debug console goes out as request 99; the launched message counter counts what goes out and comes in.
+	// A GM line typed into the debug console goes out as request 99, a bare `gm` not at all; the launched message counter counts what goes out and comes in.
 	[Fact]
 	public void GmCommandFromTheConsoleIsSentAndCounted()
 	{
@@ -432,7 +436,7 @@ public class NetworkTests : IDisposable
 			using (TcpClient peer = LaunchAndLogIn(listener))
 			{
 				CheckMessageHz counter = GameObject.Find("CheckMessageHz").GetComponent<CheckMessageHz>();
-				Input.inputString = "gm addmoney 100\n";
+				Input.inputString = "gm\ngm addmoney 100\n";
 				Engine.Step();
 				Input.inputString = "";
 

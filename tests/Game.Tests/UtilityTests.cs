@@ -125,6 +125,18 @@ public class UtilityTests
 		Assert.False(check(new ParamPack()));
 	}
 
+	// A copy takes its source's items and fold flags and leaves the source as it was.
+	[Fact]
+	public void ParamPackCopyTakesTheSourceFlags()
+	{
+		ParamPack source = Pack("hp", ParamOperation.None, 50);
+		source.fold = false;
+		ParamPack copy = new ParamPack(source);
+		Assert.False(copy.fold);
+		Assert.False(source.fold);
+		Assert.Equal(50, copy.GetParamItem(ParamType.Self, "hp").value);
+	}
+
 	[Fact]
 	public void BytesWriterOutputReadsBackWithBytesReader()
 	{

@@ -493,6 +493,7 @@ namespace Core.Manager
         public void StartAddRequest(int code)
         {
             requestCode = code;
+            requestMessage = null;
 
             object message = null;
             if (requestDic.TryGetValue(code, out message))

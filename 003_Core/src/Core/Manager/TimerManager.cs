@@ -67,8 +67,8 @@ namespace Core.Manager
         }
 
         public override void FixedUpdate() {
-            for (int i = 0; i < m_timers.Count; i++) {
-                TimeNode timer = m_timers[i];
+            foreach (TimeNode timer in m_timers.ToArray()) {
+                if (!m_timers.Contains(timer)) continue;
                 timer.executedDuration += Time.deltaTime;
                 if (timer.executedDuration >= timer.duration * (timer.executedTimes + 1)) {
                     timer.executedTimes++;
@@ -86,7 +86,6 @@ namespace Core.Manager
 
                     if (timer.maxTimes > 0 && timer.executedTimes >= timer.maxTimes) {
                         m_timers.Remove(timer);
-                        i--;
                     }                
                 }
             }
