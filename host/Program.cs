@@ -175,7 +175,8 @@ namespace Host
             steps.Add(() =>
             {
                 int i = seen.FindIndex(e => e.HP != hp[seen.IndexOf(e)]);
-                return i < 0 ? null : "SceneCommander.ReduceHp (1085): " + seen[i].GID + " HP " + hp[i] + " -> " + seen[i].HP;
+                return i < 0 ? null : "SceneCommander.ReduceHp (1085): " + seen[i].GID + " HP " + hp[i] + " -> " + seen[i].HP
+                    + "; DpsMgr: " + string.Join(", ", new List<DpsData>(DpsMgr.getinstance().getData().Values).ConvertAll(d => d.id + " hurt " + d.allhurt).ToArray());
             });
             steps.Add(() => (buffed = seen.Find(e => e.GetAllBuffs().Count > buffs[seen.IndexOf(e)])) == null ? null : "SceneCommander.AddBuff (1086): buff on " + buffed.GID + ", can move: " + buffed.CanMove);
             steps.Add(() => buffed.GetAllBuffs().Count > buffs[seen.IndexOf(buffed)] ? null : "SceneCommander.RemoveBuff (1087): buff off " + buffed.GID + ", can move: " + buffed.CanMove);

@@ -145,6 +145,10 @@ public class DebugCommands : MonoBehaviour {
         long gid = args.Length >= 2 ? long.Parse(args[1]) : ISingleton<EntityManager>.Instance.mainRole.GID;
         float duration = args.Length >= 3 ? float.Parse(args[2]) : 10;
         Entity entity = ISingleton<EntityManager>.Instance.GetEntity(gid);
+        if (entity != null)
+        {
+            Object.Destroy(entity.gameObject.AddComponent<ShowDPSComponent>(), duration);
+        }
         return null;
     }
 }

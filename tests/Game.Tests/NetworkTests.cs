@@ -469,6 +469,29 @@ public class NetworkTests : IDisposable
 		}
 	}
 
+	// A hit the server tells of counts for its attacker on the launched DPS meter; `dps` at the console shows the meter on the main role for 10 s.
+	[Fact]
+	public void HitsFeedTheDpsMeterThatTheConsoleShows()
+	{
+		port = TestGame.FreePort();
+		StartServer("wait 0 103 role.guid=7 role.jobId=1 role.camp=1 role.name=hero role.fashion_pos_1=9901 role.fashion_pos_2=9901 role.sceneId=10001 role.sceneOnlyId=5",
+			"wait 0.5 104 guid=7 attrs.0.key=1 attrs.0.value=1000 attrs.1.key=101 attrs.1.value=900",
+			"wait 0.5 1085 target_event.0.id=7 target_event.0.attacker=7 target_event.0.curr_hp=850");
+		TestGame.Connect(port);
+		for (DateTime end = DateTime.Now.AddSeconds(10); !DpsMgr.getinstance().getData().ContainsKey(7) && DateTime.Now < end; Thread.Sleep(10))
+			Engine.Step();
+		Assert.Equal(50f, DpsMgr.getinstance().getData()[7].allhurt);
+
+		GameObject main = EntityManager.Instance.mainRole.gameObject;
+		Input.inputString = "dps\n";
+		Engine.Step();
+		Input.inputString = "";
+		Assert.NotNull(main.GetComponent<ShowDPSComponent>());
+		Engine.Step(10f);
+		Assert.Null(main.GetComponent<ShowDPSComponent>());
+		DpsMgr.getinstance().StartJs(true);
+	}
+
 	// The DPS meter sums damage and healing per fighter over the tracked time; the log switches pass a message when any of its categories is on.
 	[Fact]
 	public void DpsMeterAndLogSwitches()

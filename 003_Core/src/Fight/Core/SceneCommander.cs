@@ -1647,6 +1647,10 @@ namespace Fight.Core
                     {
                         int showDam = (int)(item.GetItemVo().hp - response.target_event[i].curr_hp);
                         item.UpdateItemHp(response.target_event[i].curr_hp,response .target_event[i].attacker);
+                        if (Attacktem != null && DpsMgr.getinstance() != null)
+                        {
+                            DpsMgr.getinstance().AddEntity(Attacktem, showDam);
+                        }
 
                         if (EntityManager.Instance.mainRole.GetItemVo().isJumpNum == false)
                         {
