@@ -147,6 +147,7 @@ public class AirWallArea
            // position may have changed since Init.
            pos=SceneRoot.Instance.GetPointOnGround(pos);
            AirWallGameObject.transform.localPosition = pos;
+           AirWallGameObject.SetActive(true);
         }
 
         foreach (Vector3 v in pointList)

@@ -219,6 +219,10 @@ public class WorldTests : IClassFixture<WorldTests.Server>
 		action.type = 2;
 		Receive(6606, action);
 		Assert.True(SceneRoot.Instance.CanEnter(4, 12));
+		action.type = 1;
+		Receive(6606, action);
+		Until(() => !SceneRoot.Instance.CanEnter(4, 12));
+		Assert.True(AirWallManager.Instance.AreaDic[1].AirWallGameObject.activeSelf);
 	}
 
 	[Fact]
