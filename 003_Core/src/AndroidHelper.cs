@@ -15,6 +15,7 @@ public class AndroidHelper : MonoBehaviour {
         if (null != m_instance)
         {
             Destroy(this.gameObject);
+            return;
         }
         m_instance = this;
         DontDestroyOnLoad(this.gameObject);
