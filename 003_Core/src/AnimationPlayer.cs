@@ -249,7 +249,7 @@ public class AnimationPlayer
                     ++m_curLoopTime;
                     // loopTimes counts full plays. For example, with 3 the clip rewinds twice and
                     // finishes on the third end.
-                    if (m_curLoopTime >= loopTimes)
+                    if (loopTimes >= 0 && m_curLoopTime >= loopTimes)
                     {
                         PlayFinish();
                         return;
