@@ -52,8 +52,8 @@ public class AreaCheckCube : AreaCheckBase
     {
         var offsetRotation = Quaternion.AngleAxis(m_offAngle, Vector3.up);
         var offPos = areaTarget.TransformPoint(m_offPosition);
-        var topPlane = new Plane(areaTarget.up, offPos + (offsetRotation * areaTarget.up).normalized * size.y);
-        var bottomPlane = new Plane(areaTarget.up * -1, offPos + (offsetRotation * (areaTarget.up * -1)).normalized * size.y);
+        var topPlane = new Plane(areaTarget.up, offPos + (offsetRotation * areaTarget.up).normalized * size.y * 0.5f);
+        var bottomPlane = new Plane(areaTarget.up * -1, offPos + (offsetRotation * (areaTarget.up * -1)).normalized * size.y * 0.5f);
         var leftPlane = new Plane(areaTarget.right * -1, offPos - (offsetRotation * areaTarget.right).normalized * size.x * 0.5f);
         var rightPlane = new Plane(areaTarget.right, offPos + (offsetRotation * areaTarget.right).normalized * size.x * 0.5f);
         var forwardPlane = new Plane(areaTarget.forward, offPos + (offsetRotation * areaTarget.forward).normalized * size.z * 0.5f);
