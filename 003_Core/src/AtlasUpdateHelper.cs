@@ -115,14 +115,25 @@ public class AtlasUpdateHelper : UnityEngine.MonoBehaviour
     IEnumerator LoadXml(string url) {
         UnityEngine.WWW www = new UnityEngine.WWW(url);
 		yield return www;
-		if (www != null)
+		if (string.IsNullOrEmpty(www.error))
 		{
 			string xml = www.text;
 			GlobeUtility.ReadVersionFileContentToDic(xml, m_xmlDic);
 			// Set the total before any load starts, so every completion is compared against the
 			// full list.
 			filecount = m_xmlDic.Count;
-			LoadAtlas();
+			if (filecount == 0)
+			{
+				CoypFinish();
+			}
+			else
+			{
+				LoadAtlas();
+			}
+		}
+		else
+		{
+			UnityEngine.Debug.Log("load atlas list error!" + www.error);
 		}
 	}
 
