@@ -31,5 +31,6 @@ public class AutoTaskManager {
 
         m.DoFile("TaskModel.lua");
         LuaTable tableListTask = m.GetLuaTable("taskList");
+        m.Destroy();
     }
 }

@@ -24,6 +24,11 @@ namespace LuaInterface
             return lua.DoFile(fileName);
         }
 
+        public void Destroy()
+        {
+            lua.Dispose();
+        }
+
         public LuaTable GetLuaTable(string tableName)
         {
             return lua.GetTable(tableName);

@@ -78,6 +78,11 @@ reg.lua_field = function(o, k, v) if accepts(o, k) & 1 == 1 then return wrap(v) 
             lua.LoadString(Glue, "glue").Call(Register("Wrap"), Register("Unwrap"), Register("Accepts"), Register("Invoke"));
         }
 
+        public void Dispose()
+        {
+            lua.Dispose();
+        }
+
         public object[] DoString(string chunk)
         {
             return LuaBase.ToNet(lua.DoString(chunk), this);
