@@ -113,8 +113,7 @@ public abstract class BaseEvent
     }
 
     /// <summary>
-    /// On a missing component this adds one but still returns the null from the first lookup, so
-    /// callers get the component only on a later call.
+    /// On a missing component this adds one and returns the added component.
     /// </summary>
     public T AddIfMissing<T>() where T : Component
     {
@@ -123,7 +122,7 @@ public abstract class BaseEvent
             T tobj = item.gameObject.GetComponent<T>();
             if (tobj == null)
             {
-                item.gameObject.AddComponent<T>();
+                tobj = item.gameObject.AddComponent<T>();
             }
 
             return tobj;
