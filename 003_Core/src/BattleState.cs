@@ -421,7 +421,7 @@ public class BattleState : IFSMState
                 {
                     Entity owner = allTages[i];
                     // Ties on HP keep the first entity found.
-                    if (owner == ur || owner.GID < 0) continue;
+                    if (owner == ur || owner.GID < 0 || owner.IsDead()) continue;
                     if (ur.getRelation(owner) != GlobeDefine.Role_Relation.ENEMY) continue;
                     if (owner.HP < minHp)
                     {
