@@ -39,6 +39,8 @@ public class BuffComponent : IEntityComponent
 
     public void SetOwner(Entity owner)
     {
+        EventManager.Instance.RemoveListener<Event_EntityDie>(OnOwnerDie, m_owner.GID);
+        m_owner = owner;
         EventManager.Instance.AddListener<Event_EntityDie>(OnOwnerDie, m_owner.GID);
     }
 
@@ -217,6 +219,10 @@ public class BuffComponent : IEntityComponent
                             top = propertyList[i];
                             top.isSelfActive = true;
                         }
+                        else
+                        {
+                            propertyList[i].isSelfActive = false;
+                        }
                     }
                 }
             }
@@ -389,8 +395,10 @@ public class BuffComponent : IEntityComponent
             {
                 // The owner's skill list is saved before the spirit's talent ids replace it, so
                 // the same list can be put back when the flag turns off.
-                orgOwnerSkillList.Clear();
-                orgOwnerSkillList.AddRange(m_owner.GetItemVo().skillList);
+                if (orgOwnerSkillList.Count == 0)
+                {
+                    orgOwnerSkillList.AddRange(m_owner.GetItemVo().skillList);
+                }
 
                 DBTables.elemental data = ISingleton<ConfigManager>.Instance.CReadItem<DBTables.elemental>("elemental", "id", Models.playerModel.PossessionSpritId);
                 if(data != null)
@@ -441,7 +449,10 @@ public class BuffComponent : IEntityComponent
 
                 m_owner.GetItemVo().skillList.Clear();
                 m_owner.GetItemVo().skillList.AddRange(orgOwnerSkillList);
-                orgOwnerSkillList.Clear();
+                if (!m_lastSwitchSkillToTarget)
+                {
+                    orgOwnerSkillList.Clear();
+                }
 
                 m_owner.StopAllSkills();
 
