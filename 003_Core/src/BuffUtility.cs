@@ -30,8 +30,8 @@ public class BuffUtility
         {
             if (item != null)
             {
-                // Each action is checked in turn, and the resistance roll returns straight away,
-                // so later actions are never checked once a control action is rolled.
+                // Each action is checked in turn; a failed resistance roll falls through to the
+                // resist list and the later actions.
                 for (int i = 0; i < data.actionData.Length; i++)
                 {
                     var action = data.actionData[i];
@@ -53,7 +53,7 @@ public class BuffUtility
                     {
                         // Rate is on a 0..100 scale; a rate of 30 blocks about 30 percent of
                         // control buffs, and one of 100 or more always blocks them.
-                        return !GetRandomBoolean(item.BuffCom.GetresistControlActionRateTypeBuffmodifier());
+                        if (GetRandomBoolean(item.BuffCom.GetresistControlActionRateTypeBuffmodifier())) return false;
                     }
 
                     if (item.buffProperties.resistActionIdList != null)
