@@ -38,7 +38,7 @@ public class CalledSpriteAiController : CharacterAiController
 			base.SwitchToState(AI_STATE.CALL_SPRIT_TELEPORT_TO_OWNER);
 			return;
 		}
-		if (this.tu.owner.IsAutoBattle && this.m_curState != null && this.m_curState.StateId != AI_STATE.CALL_SPRIT_AUTO_BATTLE)
+		if (this.tu.owner.IsAutoBattle && this.m_curState != null && this.m_curState.StateId != AI_STATE.CALL_SPRIT_AUTO_BATTLE && this.GetNextState() == AI_STATE.CALL_SPRIT_AUTO_BATTLE)
 		{
 			base.SwitchToState(AI_STATE.CALL_SPRIT_AUTO_BATTLE);
 			return;
