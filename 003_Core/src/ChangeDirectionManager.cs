@@ -12,7 +12,7 @@ public class ChangeDirectionManager
 {
     private BaseRotate rotate = null;
     /// <summary>
-    /// Both pools receive every recycled rotation regardless of its concrete type.
+    /// Each recycled rotation goes back to the pool of its concrete type.
     /// </summary>
     private static Pool pool = new Pool(typeof(DirectionChange), 1);
     private static Pool rotatePool = new Pool(typeof(DirectionRotate), 1);
@@ -66,8 +66,8 @@ public class ChangeDirectionManager
     {
         if (rotate != null)
         {
-            pool.Recycle(rotate);
-            rotatePool.Recycle(rotate);
+            if (rotate is DirectionChange) pool.Recycle(rotate);
+            else rotatePool.Recycle(rotate);
             rotate = null;
         }
     }
@@ -77,8 +77,8 @@ public class ChangeDirectionManager
         if (rotate != null)
         {
             rotate.SetDone();
-            pool.Recycle(rotate);
-            rotatePool.Recycle(rotate);
+            if (rotate is DirectionChange) pool.Recycle(rotate);
+            else rotatePool.Recycle(rotate);
             rotate = null;
         }
     }
@@ -96,7 +96,7 @@ public class ChangeDirectionManager
                 //没有在转身
                 if (rotate.IsFinish())
                 {
-                    Clear();
+                    Stop();
                 }
             }            
         }
@@ -231,10 +231,12 @@ public class DirectionChange : BaseRotate
     Action<object> doneHandler = null;
     object param = null;
     Vector3 startPosition;
+    Transform followTarget = null;
 
     public void StartChange(Transform target, RotateType rotateType,float speed, float duration, Transform followTarget, Action<object> doneHandler, object param)
     {
         StartChange(target,rotateType,speed,duration,followTarget.position,doneHandler,param);
+        this.followTarget = followTarget;
     }
 
     /// <summary>
@@ -261,6 +263,7 @@ public class DirectionChange : BaseRotate
 
         targetPos = pos;
         startPosition = pos;
+        this.followTarget = null;
 
         startRotation = target.rotation;
         startTime = 0;
@@ -302,6 +305,10 @@ public class DirectionChange : BaseRotate
     {
         if (started)
         {
+            if (rotateType == RotateType.FollowTarget && followTarget != null)
+            {
+                targetPos = followTarget.position;
+            }
             // A non-positive duration turns to the target at once and finishes. RotatingToTimeEnd
             // just finishes without turning.
             if (duration <= 0)
