@@ -35,9 +35,12 @@ public class CloseScreenStoryEvent : UncontinueStoryEvent
             {
                 //游戏相机需要静止    
                 SceneCamera.GetInstance().mainCamera.enabled = false;
-                // Without a closeScreenEvent listener, FinishEvent never fires and the next close
-                // is blocked.
+                // Without a closeScreenEvent listener, FinishEvent runs at once below.
                 StoryActions.closeScreenEvent((int)closeType, duration);
+            }
+            else
+            {
+                FinishEvent();
             }
         }else
         {
