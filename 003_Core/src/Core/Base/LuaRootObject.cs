@@ -16,7 +16,7 @@ namespace Core.Base
             luaBytes = LuaUtility.GetAllFileBytes(LuaUtility.GetFolderFilesContent(GetPath()));
         }
         /// <summary>
-        /// When "Assets/" is not found after the start, the first seven characters, the length of
+        /// When the path starts with "Assets/", the first seven characters, the length of
         /// "Assets/", are cut off before the path is joined to the data path.
         /// </summary>
         private string GetPath()
@@ -26,7 +26,7 @@ namespace Core.Base
             {
                 luaRootPath = string.Empty;
             }
-            if (path.IndexOf("Assets/") <= 0)
+            if (path.IndexOf("Assets/") == 0)
             {
                 path = path.Substring(7);
             }
