@@ -21,8 +21,8 @@ namespace Core.Manager
                     assetBundle.name = path;
                 }
 
-                // Throws when the bundle is null; the null check above only guards the rename.
-                GameObject goObj = assetBundle.mainAsset as GameObject;
+                // The main asset is read only when the bundle is not null.
+                GameObject goObj = assetBundle != null ? assetBundle.mainAsset as GameObject : null;
                 if (goObj != null)
                 {
                     mainAsset = goObj.GetComponent<AssetRootObject>();
