@@ -41,9 +41,9 @@ namespace Core.Manager
             {
                 if (atlas != null)
                 {
-                    // Called without allowDestroyingAssets, which Unity needs to destroy an asset
+                    // Called with allowDestroyingAssets, which Unity needs to destroy an asset
                     // object.
-                    GameObject.DestroyImmediate(atlas);
+                    GameObject.DestroyImmediate(atlas, true);
                 }
             }
         }
