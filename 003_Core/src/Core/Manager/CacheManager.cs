@@ -683,9 +683,8 @@ namespace Core.Manager
                     {
                         key.Value.Remove(data);
                         data.Dispose();
-                        // Removes dataDic by assetName, not by the full path, so a partial name
-                        // leaves the dataDic entry.
-                        ClearDateDic(assetName);
+                        // Removes dataDic by the full path of the matched entry.
+                        ClearDateDic(data.path);
                         return;
                     }
                 }
