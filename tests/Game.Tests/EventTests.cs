@@ -38,6 +38,14 @@ public class EventTests
 		Assert.True(commands.RemoveListener(csId));
 		Assert.False(commands.RemoveListener(csId));
 		Assert.False(commands.Notify("jui_never_listened"));
+
+		// A one-shot listener removes itself while it is notified; the listener after it is still called.
+		int once = 0;
+		once = commands.AddListener("jui_test", d => commands.RemoveListener(once));
+		int after = commands.AddListener("jui_test", d => seen.Add("after"));
+		commands.Notify("jui_test");
+		Assert.Equal("after", seen[2]);
+		commands.RemoveListener(after);
 	}
 
 	// "c263" is held for the frame loop and goes out one a frame through CommandManager.Update.

@@ -341,23 +341,25 @@ namespace Core.Manager
 
                     if (commandDic.TryGetValue(command, out idList))
                     {
-                        // Count is re-read each pass, so listeners added during dispatch are
-                        // called too.
-                        for (int i = 0; i < idList.Count; i++)
+                        // The ids are copied before each pass, so listeners removed or added
+                        // during a pass do not shift it.
+                        List<int> ids = new List<int>(idList);
+                        for (int i = 0; i < ids.Count; i++)
                         {
                             Action<CommandData> callBack = null;
 
-                            if (commandIdDic.TryGetValue(idList[i], out callBack) && callBack != null)
+                            if (commandIdDic.TryGetValue(ids[i], out callBack) && callBack != null)
                             {
                                 callBack(data);
                             }
                         }
 
-                        for (int i = 0; i < idList.Count; i++)
+                        ids = new List<int>(idList);
+                        for (int i = 0; i < ids.Count; i++)
                         {
                             LuaFunction callBack = null;
 
-                            if (commandIdLuaDic.TryGetValue(idList[i], out callBack) && callBack != null)
+                            if (commandIdLuaDic.TryGetValue(ids[i], out callBack) && callBack != null)
                             {
                                 callBack.Call(data);
                             }
