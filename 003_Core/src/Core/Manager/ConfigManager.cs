@@ -157,6 +157,8 @@ namespace Core.Manager
 
 
                         object val = sqReader.GetValue(sqReader.GetOrdinal(pro.Name));
+                        if (val is DBNull && pro.FieldType != type_string)
+                            continue;
                         if (pro.FieldType == type_int)
                         {
                             pro.SetValue(item, Convert.ToInt32(val));
@@ -181,10 +183,19 @@ namespace Core.Manager
                         {
                             pro.SetValue(item, Convert.ToString(val));
                         }
+                        else if (pro.FieldType == type_short)
+                        {
+                            pro.SetValue(item, Convert.ToInt16(val));
+                        }
+                        else if (pro.FieldType == type_byte)
+                        {
+                            pro.SetValue(item, Convert.ToByte(val));
+                        }
                         else
                         {
                             Debug.Log("property:"+ pro + " ,type:"+t);
-                            pro.SetValue(item, string.Empty);
+                            if (pro.FieldType.IsAssignableFrom(type_string))
+                                pro.SetValue(item, string.Empty);
                         }
                     }
 
