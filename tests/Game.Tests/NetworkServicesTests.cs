@@ -109,13 +109,19 @@ public class NetworkServicesTests : IDisposable
 	public void HttpPostSendsTheFormAndHandsBackTheAnswer()
 	{
 		StartHttp();
+		// A script's GET failed just before; its callback hears only its own failure, not the post's answer.
+		LuaState lua = new LuaState();
+		lua.DoString("answers = {} function OnHttp(text) table.insert(answers, text) end");
+		ISingleton<HttpAccessor>.Instance.Reset();
+		ISingleton<HttpAccessor>.Instance.StartRequestGet(url + "fail2", lua.GetFunction("OnHttp"), 3000, false);
+		Until(() => Convert.ToInt64(lua.DoString("return #answers")[0]) > 0);
 		WWWForm form = new WWWForm();
 		form.AddField("role", "7");
 		string answer = null;
-		ISingleton<HttpAccessor>.Instance.Reset();
 		ISingleton<HttpAccessor>.Instance.StartRequestPost(url + "post", form, text => answer = text);
 		Until(() => answer != null);
 		Assert.Equal("role=7", answer);
+		Assert.Equal(1L, Convert.ToInt64(lua.DoString("return #answers")[0]));
 	}
 
 	// The iOS purchase's receipt goes to the pay address setting, pointed at 127.0.0.1 as every run points it.

@@ -155,7 +155,7 @@ namespace Core.Manager
                 {
                     this.downloading = false;
 
-                    if (this.currentCallback != null)
+                    if (this.currentCallback != null || this.currentCallbackPost != null)
                     {
                         if (this.retryOnce == true)
                         {
@@ -164,8 +164,15 @@ namespace Core.Manager
                         else
                         {
                             this.lastError = "[error] timeout";
-                            this.currentCallback.Call(lastError);
+                            var failCallback = this.currentCallback;
+                            var failCallbackPost = this.currentCallbackPost;
+                            this.currentCallback = null;
+                            this.currentCallbackPost = null;
                             this.httpHandler.Dispose();
+                            if (failCallback != null)
+                                failCallback.Call(lastError);
+                            if (failCallbackPost != null)
+                                failCallbackPost(lastError);
                         }
                     }
                 }
@@ -178,7 +185,7 @@ namespace Core.Manager
             {
                 this.downloading = false;
 
-                if (this.currentCallback != null)
+                if (this.currentCallback != null || this.currentCallbackPost != null)
                 {
                     if (this.retryOnce == true)
                     {
@@ -187,8 +194,15 @@ namespace Core.Manager
                     else
                     {
                         this.lastError = "[error] " + this.httpHandler.error;
-                        this.currentCallback.Call(lastError);
+                        var failCallback = this.currentCallback;
+                        var failCallbackPost = this.currentCallbackPost;
+                        this.currentCallback = null;
+                        this.currentCallbackPost = null;
                         this.httpHandler.Dispose();
+                        if (failCallback != null)
+                            failCallback.Call(lastError);
+                        if (failCallbackPost != null)
+                            failCallbackPost(lastError);
                     }
                 }
 
@@ -198,17 +212,19 @@ namespace Core.Manager
 
             this.downloading = false;
 
-            if (this.currentCallback != null)
+            var doneCallback = this.currentCallback;
+            var doneCallbackPost = this.currentCallbackPost;
+            this.currentCallback = null;
+            this.currentCallbackPost = null;
+            var doneText = this.httpHandler.text;
+            this.httpHandler.Dispose();
+            if (doneCallback != null)
             {
-                this.currentCallback.Call(this.httpHandler.text);
-                this.currentCallback = null;
-                this.httpHandler.Dispose();
+                doneCallback.Call(doneText);
             }
-            if (this.currentCallbackPost != null)
+            if (doneCallbackPost != null)
             {
-                this.currentCallbackPost(this.httpHandler.text);
-                this.httpHandler.Dispose();
-                this.currentCallbackPost = null;
+                doneCallbackPost(doneText);
             }
         }
 
