@@ -124,6 +124,8 @@ namespace Core.Manager
         public Lifebar AddLifeBar(int npcID, Fight.Core.Entity entity, float height,string name)
         {
             Lifebar lifeBar = AddLifeBar(entity, height);
+            if (lifeBar == null)
+                return null;
             lifeBar.SetName(name);
             lifeBar.SetShowBlood(false);
             lifeBar.npcID = npcID;
@@ -143,6 +145,8 @@ namespace Core.Manager
         public Lifebar AddDropItemName(UnityEngine.Transform trans, float height, string name)
         {
             Lifebar lifeBar = AddLifeBar(trans, height);
+            if (lifeBar == null)
+                return null;
             lifeBar.SetName(name);
             lifeBar.SetShowBlood(false);
             lifeBar.npcID = 0;
@@ -151,12 +155,16 @@ namespace Core.Manager
         public Lifebar AddLifeBar(long roleID, Fight.Core.Entity entity, float height, string name,bool isShowBlood)
         {
             Lifebar lifeBar = AddLifeBar(entity, height, name, isShowBlood);
+            if (lifeBar == null)
+                return null;
             lifeBar.roleID = roleID;
             return lifeBar;
         }
         public Lifebar AddLifeBar(Fight.Core.Entity entity,float height,string name, bool isShowBlood)
         {
             Lifebar lifeBar = AddLifeBar(entity, height);
+            if (lifeBar == null)
+                return null;
             lifeBar.SetName(name);
             lifeBar.SetShowBlood(isShowBlood);
             lifeBar.npcID = 0;
