@@ -474,25 +474,35 @@ namespace Core.Manager
 
             state = State.STANDBY;
 
+            LuaFunction doneLuaProgress = luaOnProgress;
+            LuaFunction doneLua = luaLoadDone;
+            Action<float> doneProgress = onProgress;
+            Action done = loadDone;
+
+            luaOnProgress = null;
+            luaLoadDone = null;
+            onProgress = null;
+            loadDone = null;
+
             // Progress is sent as 1 before the completion callback.
-            if (luaOnProgress != null)
+            if (doneLuaProgress != null)
             {
-                luaOnProgress.Call(1);
+                doneLuaProgress.Call(1);
             }
 
-            if (luaLoadDone != null)
+            if (doneLua != null)
             {
-                luaLoadDone.Call();
+                doneLua.Call();
             }
 
-            if (onProgress != null)
+            if (doneProgress != null)
             {
-                onProgress(1);
+                doneProgress(1);
             }
 
-            if (loadDone != null)
+            if (done != null)
             {
-                loadDone();
+                done();
             }
         }
 
