@@ -130,6 +130,7 @@ namespace Core.Manager
             mIsShowEffect = true;
 
             UIUtility.SetActive(mParentObj,true);
+            UIUtility.SetActive(mPointEffect, false);
 
 
             UpdateMoveEffect();
@@ -139,6 +140,11 @@ namespace Core.Manager
        public void UpdateMoveEffect()
         {
             if (ISingleton<EntityManager>.Instance.mainRole == null)
+            {
+                return;
+            }
+
+            if (mPointEffect == null || mEffect == null)
             {
                 return;
             }
