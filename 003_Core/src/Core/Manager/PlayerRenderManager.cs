@@ -388,8 +388,8 @@ namespace Core.Manager
                 }
                 renderItems[i].SetShow(false);
 
-                // Would throw if playerObj is null, although the check above allows it to be null.
-                if (renderItems[i].playerObj.GetComponent<Entity>() != null)
+                // Skipped when playerObj is null, as the check above allows.
+                if (renderItems[i].playerObj != null && renderItems[i].playerObj.GetComponent<Entity>() != null)
                 {
                     renderItems[i].playerObj.GetComponent<Entity>().Dispose();
                 }
