@@ -21,9 +21,8 @@ namespace Core.Manager
                     assetBundle.name = path;
                 }
 
-                // This line runs even when the check above found assetBundle null, so a null
-                // bundle throws here.
-                UnityEngine.Object obj = assetBundle.mainAsset;
+                // A null bundle yields no main asset.
+                UnityEngine.Object obj = assetBundle != null ? assetBundle.mainAsset : null;
 
                 GameObject go = obj as GameObject;
 
