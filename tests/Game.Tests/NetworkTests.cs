@@ -218,6 +218,14 @@ public class NetworkTests : IDisposable
 			Assert.DoesNotContain(serverLog, l => l.Contains("pk=7"));
 		protocol.SetActive(true);
 		Until("got[2] == 7");
+
+		// Two script requests of one code held back together each keep their own values.
+		protocol.SetActive(false);
+		lua.DoString(string.Format(SendPk, 8) + " " + string.Format(SendPk, 9));
+		protocol.SetActive(true);
+		Until("got[4] ~= nil");
+		Assert.Equal(8L, Convert.ToInt64(Lua("got[3]")));
+		Assert.Equal(9L, Convert.ToInt64(Lua("got[4]")));
 	}
 
 	// The setting may name an IPv6 address: reconnecting after the script drops the connection reaches it as connecting did.

@@ -300,7 +300,10 @@ namespace Core.Manager
             responseIndex = 0;
             requestIndex = 0;
             receiveList.Clear();
-            requestList.Clear();
+            lock (requestList)
+            {
+                requestList.Clear();
+            }
 
             socket.Disconnect(isAbord);
         }
@@ -326,6 +329,11 @@ namespace Core.Manager
 
             if (reconneted)
             {
+                if (onReConnected != null)
+                {
+                    onReConnected();
+                    onReConnected = null;
+                }
                 if (luaOnReConnected != null)
                 {
                     luaOnReConnected.Call();
@@ -498,7 +506,7 @@ namespace Core.Manager
             object message = null;
             if (requestDic.TryGetValue(code, out message))
             {
-                requestMessage = message;
+                requestMessage = Activator.CreateInstance(message.GetType());
                 requestTranslator = Singleton<PbTranslatorGenerator>.instance.GetReqTranslator(requestMessage.GetType());
             }
         }
