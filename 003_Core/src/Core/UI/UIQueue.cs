@@ -63,13 +63,13 @@ namespace Core.UI
 
         /// <summary>
         /// Walks up to the root. Siblings after rootItem in local order are renumbered one after
-        /// another from its global layer, so nothing later sits beneath it.
+        /// another from the highest global layer in its subtree, so nothing later sits beneath it.
         /// </summary>
         protected void UpdatePreItems(UIQueue<T> rootItem)
         {
             if (rootItem != null && rootItem.preItem != null)
             {
-                int preStartValue = rootItem.layer.GetGlobalLayer();
+                int preStartValue = rootItem.GetSubtreeMaxGlobalLayer();
                 List<UIQueue<T>> localItems = rootItem.preItem.GetSubItems();
                 foreach(UIQueue<T> temp in localItems)
                 {
@@ -82,6 +82,20 @@ namespace Core.UI
                 UpdatePreItems(rootItem.preItem);
             }
             
+        }
+
+        private int GetSubtreeMaxGlobalLayer()
+        {
+            int max = layer.GetGlobalLayer();
+            foreach (UIQueue<T> temp in subItems)
+            {
+                if (temp != null)
+                {
+                    int value = temp.GetSubtreeMaxGlobalLayer();
+                    max = value > max ? value : max;
+                }
+            }
+            return max;
         }
 
         protected void UpdateSubLocalLayers()
