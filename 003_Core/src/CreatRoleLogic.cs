@@ -45,6 +45,7 @@ public class CreatRoleLogic : MonoBehaviour
 			if (curAnimationState.looptime > 1) {
 				time += Time.deltaTime;
 				if (time > curAnimationState.looptime) {
+					time = 0;
 					m_AnimationList.Remove (curAnimationState);
 					Palycike ();
 				}	
