@@ -93,7 +93,7 @@ public class DirectionMoveDisplacement : IDisplacement
         // Direction is flattened onto the ground plane; a purely vertical direction becomes zero
         // and the target does not move.
         this.direction.y = 0;
-        this.direction = direction.normalized;
+        this.direction = this.direction.normalized;
         this.startPosition = target.Position;
         // Starts one step early, so the FixedUpdate call below brings the elapsed time to 0 and
         // the first position is the start point.
