@@ -147,6 +147,8 @@ public class EffectManager
                 {
                     for (int i = 0; i < listKey.Count; ++i)
                     {
+                        if (listKey[i].Key == null)
+                            continue;
                         GameObject go = CreateEffectGo(effectName);
                         listKey[i].Key(go, listKey[i].Value);
                     }
