@@ -1523,10 +1523,16 @@ public class EntityFactory
         if (itemparam == null)
             return;
         if (itemparam.item == null)
+        {
+            AbortChange(itemparam);
             return;
+        }
         EntityData itemVo = itemparam.item.GetItemVo();
         if (itemVo == null)
+        {
+            AbortChange(itemparam);
             return;
+        }
         itemVo.assetName = itemparam.assetName;
         if (itemparam.weaponAssetName == null)
         {
@@ -1548,6 +1554,20 @@ public class EntityFactory
             ChangeItemModelDone,
             itemparam
           );
+        }
+        else
+        {
+            AbortChange(itemparam);
+        }
+    }
+
+    private void AbortChange(ChangeEntitiyParam itemparam)
+    {
+        itemparam.isChangeIng = false;
+        ChangeEntitiyParam cur;
+        if (m_ChangeMode_Dic.TryGetValue(CurModleGid, out cur) && cur == itemparam)
+        {
+            m_ChangeMode_Dic.Remove(CurModleGid);
         }
     }
         /// <summary>
@@ -1641,7 +1661,10 @@ public class EntityFactory
                 item.ModelTransform = item.ModelGameObject.transform;
                 // The old model is detached before it is destroyed. Listeners to the event still
                 // receive it as a valid object.
-                oldObj.transform.parent = null;
+                if (oldObj != null)
+                {
+                    oldObj.transform.parent = null;
+                }
                 EventManager.Instance.Trigger<Event_EntityChangeModel>(new Event_EntityChangeModel(oldObj, item.ModelGameObject), item.GID);
 
                 //清除旧模型
