@@ -628,7 +628,7 @@ public class EntityManager : ISingleton<EntityManager>
         // The main role and its own follow spirit are left unparented. That keeps them out of
         // m_entityRoot, whose children are destroyed in Release and ReleaseAll. The && binds
         // tighter than ||, so the owner test applies only to the follow-spirit case.
-        if (item.GetItemType() == EntityType.MAIN_ROLE || item.owner.GetItemType() == EntityType.MAIN_ROLE && item.GetItemType() == EntityType.FOLLOW_SPIRIT)
+        if (item.GetItemType() == EntityType.MAIN_ROLE || item.GetItemType() == EntityType.FOLLOW_SPIRIT && item.owner != null && item.owner.GetItemType() == EntityType.MAIN_ROLE)
         {
              item.gameObject.transform.parent = null;
         }
