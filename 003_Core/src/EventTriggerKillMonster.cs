@@ -32,6 +32,7 @@ public class EventTriggerKillMonster : EventTrigger {
 	public KillType killtype = KillType.Stroy;
 	private int[] stroids = new int[4];
 	public Dictionary<int,KillMonster> m_monsterlist = new Dictionary<int, KillMonster> ();
+	private bool m_Triggered = false;
 
 
 
@@ -136,6 +137,7 @@ public class EventTriggerKillMonster : EventTrigger {
 		// started.
 		if(Singleton<NewHandTaskManager>.instance.IsCanTriggerClose(id))
 		{
+			m_Triggered = true;
 			ISingleton<CommandManager>.Instance.Notify("c403",id);
 			Debug.LogError("close"+id);
 			Singleton<NewHandTaskManager>.instance.TriggerNextTask(id);
@@ -156,12 +158,13 @@ public class EventTriggerKillMonster : EventTrigger {
 			}
 
 		}
-		// Nothing here disables the trigger, so every later call while all counts are zero fires
+		// Once the trigger has fired, later calls while all counts are zero do not fire
 		// it again.
-		if(isAllMonsterBeKill())
+		if(!m_Triggered && isAllMonsterBeKill())
 		{
 			if(killtype == KillType.Stroy)
 			{
+				m_Triggered = true;
 				triggerStory();
 			}
 			if(killtype == KillType.newHandTask)
