@@ -288,7 +288,7 @@ namespace Fight.Core
                         {
                             clip = field.GetValue(m_owner.model) as AnimationClip;
                         }
-                        else
+                        else if (m_owner.model.clips != null)
                         {
                             foreach (AnimationClip item in m_owner.model.clips)
                             {
@@ -310,7 +310,7 @@ namespace Fight.Core
                         {
                             clip = field.GetValue(m_owner.model) as AnimationClip;
                         }
-                        else
+                        else if (m_owner.model.clips != null)
                         {
                             foreach (AnimationClip item in m_owner.model.clips)
                             {
