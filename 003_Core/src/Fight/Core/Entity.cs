@@ -1961,9 +1961,8 @@ namespace Fight.Core
 
         public virtual void BeAttacked(Entity fromTarget)
         {
-            // A departure skill is credited to its owner for threat. Note that fromTarget is
-            // dereferenced even when it is null.
-            if (fromTarget != this)
+            // A departure skill is credited to its owner for threat. A null attacker is ignored.
+            if (fromTarget != this && fromTarget != null)
             {
                 if (fromTarget != this && fromTarget != null && !IsAlly(fromTarget))
                 {
