@@ -58,7 +58,7 @@ namespace Fight.Core
                 {
                     Target = fromTarget;
                 }
-                hatredList.AddHartedTarget(target, 1);
+                hatredList.AddHartedTarget(fromTarget, 1);
             }
         }
 
