@@ -1777,7 +1777,7 @@ namespace Fight.Core
                             else if (reduceType == 6)
                             {
                                 isCriticalAttack = true;
-                                if (item.IsMainRole() == true || Attacktem.owner.GID == EntityManager.Instance.mainRole.GID || EntityManager.Instance.IsInTeam(Attacktem.GID) == true || EntityManager.Instance.IsInTeam(Attacktem.owner.GID) == true)
+                                if (item.IsMainRole() == true || (Attacktem != null && (Attacktem.owner.GID == EntityManager.Instance.mainRole.GID || EntityManager.Instance.IsInTeam(Attacktem.GID) == true || EntityManager.Instance.IsInTeam(Attacktem.owner.GID) == true)))
                                 {
                                     item.JumpNumDps.Add("24,+" + showDam);
                                     item.JumpNum_Dps();
@@ -2232,7 +2232,7 @@ namespace Fight.Core
                 IsInCopyScene = true;
             }
 
-            if (tempMainRole.FollowSpriteData != null)
+            if (tempMainRole != null && tempMainRole.FollowSpriteData != null)
             {
                 long fs = EntityManager.Instance.getFellowSprite(tempMainRole.GID);
                 Entity fsEntity = EntityManager.Instance.GetEntity(fs);
@@ -3183,7 +3183,10 @@ namespace Fight.Core
             {
                 for (int i = 0; i < response.teamInfo.member.Count; i++)
                 {
-                    EntityManager.Instance.TeamList.Add(response.teamInfo.member[i].id);
+                    if (!EntityManager.Instance.TeamList.Contains(response.teamInfo.member[i].id))
+                    {
+                        EntityManager.Instance.TeamList.Add(response.teamInfo.member[i].id);
+                    }
                     Entity enemy = EntityManager.Instance.GetEntity(response.teamInfo.member[i].id);
                     if (enemy != null)
                     {
@@ -3215,7 +3218,10 @@ namespace Fight.Core
             {
                 for (int i = 0; i < response.teamInfo.member.Count; i++)
                 {
-                    EntityManager.Instance.TeamList.Add(response.teamInfo.member[i].id);
+                    if (!EntityManager.Instance.TeamList.Contains(response.teamInfo.member[i].id))
+                    {
+                        EntityManager.Instance.TeamList.Add(response.teamInfo.member[i].id);
+                    }
                 }
             }
         }
@@ -3226,7 +3232,10 @@ namespace Fight.Core
             {
                 for (int i = 0; i < response.teamInfo.member.Count; i++)
                 {
-                    EntityManager.Instance.TeamList.Add(response.teamInfo.member[i].id);
+                    if (!EntityManager.Instance.TeamList.Contains(response.teamInfo.member[i].id))
+                    {
+                        EntityManager.Instance.TeamList.Add(response.teamInfo.member[i].id);
+                    }
                     Entity enemy = EntityManager.Instance.GetEntity(response.teamInfo.member[i].id);
                     if (enemy != null)
                     {
