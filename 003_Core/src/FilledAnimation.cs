@@ -50,6 +50,9 @@ public class FilledAnimation : MonoBehaviour
 			// The first Play without a preset totalTime fixes totalTime to that duration for later
 			// calls too.
 			totalTime = duration;
+			if (filledType != 0) {
+				UIUtility.ShowFillAmount (gameObject, 1);
+			}
 		}
 	}
 
