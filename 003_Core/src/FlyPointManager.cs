@@ -269,8 +269,10 @@ public class FlyPointManager : ISingleton<FlyPointManager> {
 
         List<int> taiIdChildList = new List<int>(); // 保存着子结点
         List<int> taiIdFinishedList = new List<int>(); // 保存着已经完成的结点
-        // The start node is not given dis 0. If it appears in dic, it keeps its own edge distance,
-        // which is infinity unless it has a self-loop.
+        // The start node is given dis 0 when it appears in dic.
+        if (dic.ContainsKey(startPoint.SceneID)) {
+            dic[startPoint.SceneID].dis = 0;
+        }
         taiIdChildList.Add(startPoint.SceneID);
         while (taiIdChildList.Count > 0) {
             // 找出最小权值
