@@ -50,13 +50,15 @@ namespace FtpUtil
         private string[] GetFileList(string path, string WRMethods, Encoding ResponseEncoding)//返回文件及文件夹列表
         {
             StringBuilder result = new StringBuilder();
+            WebResponse response = null;
+            StreamReader reader = null;
             try
             {
                 Connect(path);
                 reqFTP.Method = WRMethods;
 
-                WebResponse response = reqFTP.GetResponse();
-                StreamReader reader = new StreamReader(response.GetResponseStream(), ResponseEncoding);
+                response = reqFTP.GetResponse();
+                reader = new StreamReader(response.GetResponseStream(), ResponseEncoding);
 
                 string line = reader.ReadLine();
                 while (line != null)
@@ -75,6 +77,8 @@ namespace FtpUtil
             }
             catch (Exception)
             {
+                if (reader != null) reader.Close();
+                if (response != null) response.Close();
                 string[] downloadFiles;
                 return downloadFiles = null;
             }
@@ -167,6 +171,8 @@ namespace FtpUtil
             }
             catch (Exception ex)
             {
+                fs.Close();
+                reqFTP.Abort();
                 errorinfo = string.Format("因{0},无法完成上传", ex.Message);
                 return false;
             }
@@ -225,6 +231,8 @@ namespace FtpUtil
             }
             catch (Exception ex)
             {
+                fs.Close();
+                reqFTP.Abort();
                 errorinfo = string.Format("因{0},无法完成上传", ex.Message);
                 return false;
             }
@@ -240,6 +248,8 @@ namespace FtpUtil
         /// <returns></returns>
         public bool Download(string ftpfilepath, string LocalFilePath, string LocalFileName, out string errorinfo)
         {
+            FtpWebResponse response = null;
+            FileStream fstream = null;
             try
             {
                 // LocalFilePath is joined directly with the file name, so it must end with a
@@ -261,7 +271,7 @@ namespace FtpUtil
 
                 //下载
                 reqFTP.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
-                FtpWebResponse response = (FtpWebResponse)(reqFTP.GetResponse());
+                response = (FtpWebResponse)(reqFTP.GetResponse());
                 Stream stream = response.GetResponseStream();
                 long filesize = response.ContentLength;
                 int buffLength = 2048;
@@ -272,7 +282,7 @@ namespace FtpUtil
 
                 // The local file is created only after the first chunk has arrived, so a failed
                 // connection leaves no empty file behind.
-                FileStream fstream = new FileStream(newFileName, FileMode.Create);
+                fstream = new FileStream(newFileName, FileMode.Create);
                 while (readCount > 0)
                 {
                     fstream.Write(buff, 0, readCount);
@@ -288,6 +298,12 @@ namespace FtpUtil
             }
             catch (Exception ex)
             {
+                if (fstream != null)
+                {
+                    try { fstream.Close(); }
+                    catch (IOException) { }
+                }
+                if (response != null) response.Close();
                 errorinfo = string.Format("因{0},无法下载", ex.Message);
                 return false;
             }
