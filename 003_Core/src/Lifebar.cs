@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Collections.Generic;
 using Core.Manager;
 using Fight.Core;
 using LuaInterface;
@@ -36,6 +37,7 @@ public class Lifebar
 
     bool isAidMove = false;
     CommandManager commander;
+    List<int> listenerIds = new List<int>();
 
     public int m_fUpdateInterval;
 
@@ -46,11 +48,11 @@ public class Lifebar
 	public Lifebar()
 	{ 
         commander = ISingleton<CommandManager>.Instance;
-        commander.AddListener("c288", AddNPCTask);
-        commander.AddListener("c289", RemoveNpcTask);
-        commander.AddListener(6506, AddRoleAidResurgence);
-        commander.AddListener(6503, RemoveRoleAidResurgence);
-        commander.AddListener("c263", OnMoveFinish);
+        listenerIds.Add(commander.AddListener("c288", AddNPCTask));
+        listenerIds.Add(commander.AddListener("c289", RemoveNpcTask));
+        listenerIds.Add(commander.AddListener(6506, AddRoleAidResurgence));
+        listenerIds.Add(commander.AddListener(6503, RemoveRoleAidResurgence));
+        listenerIds.Add(commander.AddListener("c263", OnMoveFinish));
 	}
 
 	/// <summary>
@@ -178,6 +180,8 @@ public class Lifebar
 
     public void RealDestroy()
     {
+        foreach (int id in listenerIds)
+            commander.RemoveListener(id);
         ClearData();
         if (transItem != null)
         {
