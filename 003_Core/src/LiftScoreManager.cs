@@ -34,7 +34,7 @@ public class LiftScoreManager
             }
         }
         EntityData itemData = item.GetItemVo();
-        if (itemData == null)
+        if (itemData == null || item.lifeBar == null)
         {
             return;
         }
