@@ -111,8 +111,8 @@ public class LineMoveDisplacement : IDisplacement
         {
             startTime += Time.fixedDeltaTime * speedRate;
             float runtime = startTime;
-            // Without a zCurve the move finishes on the first tick and snaps to its end pose.
-            if (duration > 0f && runtime <= duration && zCurve != null)
+            // Once the duration has elapsed the move finishes and snaps to its end pose.
+            if (duration > 0f && runtime <= duration)
             {
 
                 CurveEvaluate(runtime / duration);
