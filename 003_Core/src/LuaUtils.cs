@@ -53,7 +53,7 @@ public class LuaList
 
     public void RemoveAt(int index)
     {
-        list.RemoveAt(index);
+        list.RemoveAt(index - 1);
     }
 
     public int GetCount()
