@@ -80,7 +80,7 @@ public class MoveComponment
         // Starting a new move while another with a callback is active first reports BREAK to the
         // old caller; the callback is cleared before it runs so a re-entrant move request from
         // inside it is not broken a second time.
-        if (m_curMoveBehaviour != null && m_moveCallBack != null)
+        while (m_curMoveBehaviour != null && m_moveCallBack != null)
         {
             var temp = m_moveCallBack;
             var param1 = m_param;
@@ -342,6 +342,9 @@ public class NearToBehaviour : IMoveBehaviour
     //更新寻路时间
     float m_lastUpdatePathTime = 0f;
 
+    //槽位点不可达，改走目标边缘
+    bool m_slotUnreachable = false;
+
     //构造
     public NearToBehaviour(Fight.Core.Entity owner) : base(owner)
     {
@@ -371,6 +374,7 @@ public class NearToBehaviour : IMoveBehaviour
         //查找目标点
         m_target = target;
         m_closeDist = dist;
+        m_slotUnreachable = false;
         m_lastUpdatePathTime = UnityEngine.Time.realtimeSinceStartup;
 
         //使用目标坑位       
@@ -426,6 +430,7 @@ public class NearToBehaviour : IMoveBehaviour
                         m_ret = MoveResult.FAIL;
                     }
                     else {
+                        m_slotUnreachable = true;
                         m_tmpOptimizedPath.Clear();
                         foreach (Vector3 v in p1.vectorPath) {
                             m_tmpOptimizedPath.Add(v);
@@ -435,6 +440,7 @@ public class NearToBehaviour : IMoveBehaviour
                 });
             }
             else {
+                m_slotUnreachable = false;
                 m_tmpOptimizedPath.Clear();
                 foreach (Vector3 v in p.vectorPath) {
                     m_tmpOptimizedPath.Add(v);
@@ -463,9 +469,9 @@ public class NearToBehaviour : IMoveBehaviour
         //判断是否到达目标
         float dist = (this.m_owner.Position).DistanceXZ(m_target.Position);
         float dist2 = this.m_owner.Position.DistanceXZ(slotPos);
-        // Reached only when both within the approach distance of the target's body surface and
-        // within 1 unit of the slot point.
-        if (dist - m_target.BodyRadius <= m_closeDist && dist2 <= 1.0f)
+        // Reached only when within the approach distance of the target's body surface and either
+        // within 1 unit of the slot point or the slot point could not be reached.
+        if (dist - m_target.BodyRadius <= m_closeDist && (dist2 <= 1.0f || m_slotUnreachable))
         {
             //已经到了
             m_ret = MoveResult.REACH;
