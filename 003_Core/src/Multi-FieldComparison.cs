@@ -143,9 +143,13 @@ public class MultiFieldComparator<T> : IComparer<T>
        {
            bool xValue = (bool)fieldInfo.GetValue(x);
            bool yValue = (bool)fieldInfo.GetValue(y);
-           // For bool fields, true sorts before false in ascending order. Equal bools do not fall
-           // through to the next field. Without an option at this depth the result drops to the
-           // final return 1.
+           // For bool fields, true sorts before false in ascending order. Equal bools fall
+           // through to the next field. Without an option at this depth the field sorts
+           // ascending.
+           if (xValue == yValue)
+           {
+               return subCompare(x, y, depth + 1);
+           }
            if (xValue == true)
            {
               
@@ -160,6 +164,7 @@ public class MultiFieldComparator<T> : IComparer<T>
                            return 1;//descending
                    }
                }
+               return -1;//ascending
            }
            else
            {
@@ -173,10 +178,11 @@ public class MultiFieldComparator<T> : IComparer<T>
                            return -1;//descending
                    }
                }
+               return 1;//ascending
            }
        }
 
-        // Reached for field types other than int, float or bool, and for bool without an option.
+        // Reached for field types other than int, float or bool.
         return 1;
 
     }
