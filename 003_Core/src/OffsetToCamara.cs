@@ -17,7 +17,10 @@ public class OffsetToCamara : MonoBehaviour
     private void Start()
     {
         alreadyStart = true;
-        Reset();
+        if (!needToReset)
+        {
+            Reset();
+        }
     }
 
 
@@ -36,13 +39,13 @@ public class OffsetToCamara : MonoBehaviour
     {
 
         // Before Start runs the reset is deferred and done on the first Update after Start.
+        if (parent != null)
+        {
+            this.parent = parent;
+        }
+
         if (alreadyStart)
         {
-            if (parent != null)
-            {
-                this.parent = parent;
-            }
-
             if (parent != null)
             {
                 // With a parent the offset starts from the parent's position, otherwise from this
@@ -68,7 +71,7 @@ public class OffsetToCamara : MonoBehaviour
             if (needToReset)
             {
                 needToReset = false;
-                Reset();
+                Reset(this.parent);
             }
             else if (alwaysOffset)
             {
