@@ -39,6 +39,7 @@ public class PCurveEffect : PEffect
     {
         // The renderer is hidden before the object is deactivated, so nothing is drawn in between.
         SetRendererEnabled(false);
+        SetAnimationEnabled(false);
 
         base.Over();
     }
@@ -180,10 +181,11 @@ public class PCurveEffect : PEffect
 
     void SetAnimationEnabled(bool enabled)
     {
-        // Play and Stop run every frame with no check of the current state, unlike the renderer
-        // and animator setters.
-        if (animation != null)
+        // Like the renderer and animator setters, Play and Stop run only when the component's
+        // enabled state changes.
+        if (animation != null && animation.enabled != enabled)
         {
+            animation.enabled = enabled;
             if (enabled)
             {
                 animation.Play();
