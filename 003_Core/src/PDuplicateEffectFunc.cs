@@ -54,6 +54,13 @@ public class PDuplicateEffectFunc : PEffectFunc
 
     void InitExecutor()
     {
+        if (null != m_exeuctDuplicateObj)
+        {
+            if (null != m_executor && null != m_executor.m_DuplicateObj)
+                Destroy(m_executor.m_DuplicateObj);
+            Destroy(m_exeuctDuplicateObj);
+        }
+
         // create a game object for execut duplicate
         string name = this.gameObject.name + "_DuplicateExecutor";
         m_exeuctDuplicateObj = new GameObject(name);
