@@ -44,8 +44,8 @@ public class PEffectRoot : MonoBehaviour
             {
                 m_bEnabled = false;
 
-                // OnDisable also fires onFinishedAction, so a single disable can notify listeners
-                // twice.
+                // OnDisable clears the flag when it fires onFinishedAction, so a single disable
+                // notifies listeners once.
                 if (onFinishedAction != null)
                 {
                     onFinishedAction();
@@ -59,6 +59,7 @@ public class PEffectRoot : MonoBehaviour
         // Ends every effect in the hierarchy through Over, including this object and all of its
         // children.
         SetAllEffectEnd(transform);
+        m_bEnabled = false;
         if (onFinishedAction != null)
         {
             onFinishedAction();
