@@ -85,7 +85,7 @@ public class PSpriteEffectFunc : PEffectFunc
 
             // Skips frames when a frame takes longer than frameTime, so playback keeps up with
             // real time. Even a short frame moves ahead by at least one sprite frame.
-            alreadyPlayCount += Mathf.CeilToInt(Time.deltaTime / frameTime);
+            alreadyPlayCount += Mathf.Max(1, Mathf.FloorToInt(Time.deltaTime / frameTime));
         }
         else
         {
