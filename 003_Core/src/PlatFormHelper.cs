@@ -32,6 +32,7 @@ public class PlatFormHelper : MonoBehaviour {
         if (null != m_instance)
         {
             Destroy(this.gameObject);
+            return;
         }
         m_instance = this;
         DontDestroyOnLoad(this.gameObject);
