@@ -413,8 +413,10 @@ public class PlayerModel : ModelBase{
 		}
 		// skinId and weaponId are fashion table ids; their modle field is the pre_model id used
 		// below.
-		int RoleSkinBydashId = ISingleton<ConfigManager>.Instance.CReadItem<fashion>("fashion", "id", skinId).modle;
-		int WeaponSkinBydashId = ISingleton<ConfigManager>.Instance.CReadItem<fashion>("fashion", "id", weaponId).modle;
+		fashion skinFashionDb = ISingleton<ConfigManager>.Instance.CReadItem<fashion>("fashion", "id", skinId);
+		fashion weaponFashionDb = ISingleton<ConfigManager>.Instance.CReadItem<fashion>("fashion", "id", weaponId);
+		int RoleSkinBydashId = skinFashionDb != null ? skinFashionDb.modle : 0;
+		int WeaponSkinBydashId = weaponFashionDb != null ? weaponFashionDb.modle : 0;
 		if (rdb != null)
 		{
 			// A non-zero newhand model wins over the costume models, so the same pre_model row
@@ -422,6 +424,8 @@ public class PlayerModel : ModelBase{
 			if (this.NewhandRoleModelid != 0) {
 				RoleSkinBydashId = this.NewhandRoleModelid;
 				WeaponSkinBydashId = this.newhandRoleModelid;
+			} else if (skinFashionDb == null || weaponFashionDb == null) {
+				return null;
 			}
 
 			pre_model pmdb =  ISingleton<ConfigManager>.Instance.CReadItem<pre_model>("pre_model","id",
