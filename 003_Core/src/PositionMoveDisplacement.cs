@@ -94,6 +94,7 @@ public class PositionMoveDisplacement : IDisplacement
                 // finishing.
                 Vector3 finalPos = startPosition + direction * distance;
                 finalPos = GridRayCast(m_target, m_target.Position, finalPos);
+                finalPos.y = this.offPositionY + Fight.Core.SceneRoot.Instance.GetPointOnGround(finalPos).y;
                 m_target.SetPosition(finalPos, ChangePositionType.Displacement, false, ignoreRigidColliderType);
                 SetDone();
             }
