@@ -281,7 +281,7 @@ public class PrivateChatModel : Core.Manager.ISingleton<PrivateChatModel>
         writer.WriteData(mChatIndexs.Count);
         for (int i = 0; i < mChatIndexs.Count; i++)
         {
-            writer.WriteData(mAllChatDatas[mChatIndexs[i]].toPlayerID);
+            writer.WriteData(mChatIndexs[i]);
         }
 
         // Only this method creates the folder, and it runs before the first conversation save in

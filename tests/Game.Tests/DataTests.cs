@@ -158,6 +158,16 @@ public class DataTests
 		TestGame.Frames(10);
 		players = ((LuaList)lua.DoString("return last")[0]).ToArray();
 		Assert.Equal(8, ((PrivateChatPlayer)Assert.Single(players)).toPlayerID);
+
+		// A partner whose conversation file is gone stays listed, and a new chat after it is still saved.
+		File.Delete(FileUtility.GetPrivateChatPath() + "/chat_" + server + "_8.chatbytes");
+		chats.GetAllPrivateChats(7, server, got);
+		TestGame.Frames(10);
+		chats.AddPrivateChat((LuaTable)msg.Call(10, 7, "new")[0], 0);
+		chats.GetAllPrivateChats(7, server, got);
+		TestGame.Frames(10);
+		players = ((LuaList)lua.DoString("return last")[0]).ToArray();
+		Assert.Equal(10, ((PrivateChatPlayer)players[0]).toPlayerID);
 	}
 
 	// The atlas files were copied at start; an atlas stays while referenced and goes with its last user, a common one stays.
