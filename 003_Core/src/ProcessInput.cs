@@ -59,10 +59,20 @@ public class ProcessInput : MonoBehaviour
     float m_lastMoveTime = 0;
     public long ClickOtherPlayerGid = 0;
     public List<float> m_bossCirclesize = new List<float>();
+    private bool m_bMouseUpPending = false;
+    private bool m_bMouseUp = false;
+    private long m_HeldPlayerGid = 0;
     private void Awake()
     {
         m_Instance = this;
         Init();
+    }
+    private void Update()
+    {
+        if (Input.GetMouseButtonUp((int)MOUSE_BUTTON.MOUSE_BUTTON_LEFT))
+            m_bMouseUpPending = true;
+        if (Input.touchCount == 0)
+            m_HeldPlayerGid = 0;
     }
     /// <summary>
     /// 初始化圆圈大小
@@ -276,6 +286,10 @@ public class ProcessInput : MonoBehaviour
     /// </summary>
     private void FixedUpdate()
     {
+        // A release seen by Update counts for the next fixed step only, whether or not that step
+        // handles input.
+        m_bMouseUp = m_bMouseUpPending;
+        m_bMouseUpPending = false;
 
         try
         {
@@ -622,7 +636,7 @@ public class ProcessInput : MonoBehaviour
     {
         // Mouse clicks fire on button release, after the hold path has had its chance to walk the
         // hero.
-        bool mouseUp = Input.GetMouseButtonUp((int)MOUSE_BUTTON.MOUSE_BUTTON_LEFT);
+        bool mouseUp = m_bMouseUp;
 
         if ((!isTouch && mouseUp )|| isTouch == true)
         {
@@ -819,8 +833,9 @@ public class ProcessInput : MonoBehaviour
                                 EntityManager.Instance.mainRole.Target = null;
                             }
 
-                            if (Core.Manager.ISingleton<SceneManager>.Instance.CurSceneType != CopySort.Arena)
+                            if (Core.Manager.ISingleton<SceneManager>.Instance.CurSceneType != CopySort.Arena && m_HeldPlayerGid != entityVo.GID)
                             {
+                                m_HeldPlayerGid = entityVo.GID;
                                 ClickOtherPlayerGid = entityVo.GID;
                                 CommandManager.Instance.Notify("ClickOtherPlayer", entityVo.GetItemVo(), false);
                             }
