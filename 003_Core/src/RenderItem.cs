@@ -152,7 +152,7 @@ public class RenderItem
     /// </summary>
     public void OnLoadModelDone(GameObject obj,Fight.Core.Entity item)
     {
-        Debug.Log(obj.name);
+        Debug.Log(obj != null ? obj.name : "null");
         if (obj != null && renderObj != null && playerInfo != null)
         {
             item.isUpdatePosition = false;
@@ -197,7 +197,7 @@ public class RenderItem
     /// </summary>
     public void OnLoadModelDoneNew(GameObject obj, Fight.Core.Entity item)
     {
-        Debug.Log(obj.name);
+        Debug.Log(obj != null ? obj.name : "null");
         if (obj != null && renderObj != null && playerInfo != null)
         {
             item.isUpdatePosition = false;
