@@ -80,7 +80,7 @@ public class RobotAiController : CharacterAiController {
 			List<int> forbidSkill = new List<int>();
 			for (int i = 0; i < skills.Count; i++) {
 				// 把没有装备的技能放入cd中
-				if (!initSkill.Contains(skills[i])) {
+				if (!initSkill.Contains(skills[i]) && !initNormalSkill.Contains(skills[i])) {
 					// Unequipped skills are locked with an endless cooldown instead of being
 					// removed from the list.
 					tu.AddCD(skills[i], float.MaxValue, float.MaxValue);
