@@ -61,7 +61,7 @@ public class RotateStoryEventCom : MonoBehaviour
 
     private void SetSelfState()
     {
-        from = transform.localRotation;
+        from = transform.rotation;
         switch (axis)
         {
             case RotateStoryEvent.Axis.X:
@@ -79,8 +79,8 @@ public class RotateStoryEventCom : MonoBehaviour
     }
 
     /// <summary>
-    /// Self-mode targets come from localRotation but are written to world rotation, which matches
-    /// only for unparented objects.
+    /// Self-mode targets are composed from world rotation about the object's own axes and written
+    /// to world rotation.
     /// </summary>
     void LateUpdate()
     {
