@@ -159,6 +159,10 @@ public class SceneCamera : MonoBehaviour
     {
         // Redirects one render into rt, reads it back to the CPU, then restores on-screen output
         // so later frames draw normally.
+        if (rt == null || screenShot == null)
+        {
+            InitRenderTextur(camera, rect);
+        }
         camera.targetTexture = rt;
         camera.Render();
         RenderTexture.active = rt;
