@@ -532,9 +532,12 @@ public class SceneItemModel : ModelBase
             {
                 for (int temp = ai_chainList.Length - 1; temp >= 0; temp--)
                 {
-                    // A missing chain row is not checked for here, so a bad id throws on the next
-                    // line.
+                    // A chain id with no Ele_AI_Pvp_chain row is skipped.
                     Ele_AI_Pvp_chain ai_chain = ISingleton<ConfigManager>.Instance.CReadItem<Ele_AI_Pvp_chain>("Ele_AI_Pvp_chain", "id", Utility.ParseInt(ai_chainList[temp]));
+                    if (ai_chain == null)
+                    {
+                        continue;
+                    }
 
                     AIChainItem item = new AIChainItem();
                     item.id = ai_chain.id;
@@ -800,10 +803,13 @@ public class SceneItemModel : ModelBase
             }
         }
 
-        // This runs outside the npcValue check, so an id missing from the NPC table throws here.
-        data.runSpeed = npcValue.speed / 100f;
+        // Speed and skills are read only when the NPC row exists.
+        if (npcValue != null)
+        {
+            data.runSpeed = npcValue.speed / 100f;
+        }
 
-        string skill_ids = npcValue.skill_id;
+        string skill_ids = npcValue != null ? npcValue.skill_id : null;
         if (!string.IsNullOrEmpty(skill_ids))
         {
             string[] skill_id;
@@ -856,10 +862,13 @@ public class SceneItemModel : ModelBase
             }
         }
 
-        // This runs outside the monsterValue check, so an unknown enemy id throws here.
-        data.runSpeed = monsterValue.speed / 100f;
+        // Speed and skills are read only when the monster row exists.
+        if (monsterValue != null)
+        {
+            data.runSpeed = monsterValue.speed / 100f;
+        }
 
-        string skill_ids = monsterValue.skill_id;
+        string skill_ids = monsterValue != null ? monsterValue.skill_id : string.Empty;
 
         if (skill_ids != string.Empty)
         {
