@@ -202,6 +202,8 @@ public class SceneLoader : SceneLoaderBase
                 // UNLOAD_ON_SCENE_CHANGE.
                 if (monsterDataDic.TryGetValue(path, out monsterData))
                 {
+                    this.path = path;
+                    AirWallManager.Instance.InitAirWallArea();
                     SceneLoadDone();
                 }
                 else
@@ -637,6 +639,8 @@ public class SceneLoader : SceneLoaderBase
                     LoadItemCommonCall(1);
                 }
             }
+            else
+                LoadItemCommonCall(1);
         }
     }
     public void DoLoadSceneItems()
@@ -833,6 +837,20 @@ public class SceneLoader : SceneLoaderBase
     void CreatTerrain()
     {
     }
+    private void SkipSubObjects(BytesReader reader, int count)
+    {
+        for (int j = 0; j < count; j++)
+        {
+            reader.ReadQuaternion();
+            reader.ReadVector3();
+            reader.ReadVector3();
+            if (reader.ReadBoolean())
+            {
+                reader.ReadInt();
+                reader.ReadVector4();
+            }
+        }
+    }
     /// <summary>
     /// Builds the scene from the terrain bundle. mapData is a sequential stream, so every read
     /// below must stay in the exact order and number the writer used, or all following fields are
@@ -1023,7 +1041,16 @@ public class SceneLoader : SceneLoaderBase
                                     }
                                 }
                             }
+                            else
+                                SkipSubObjects(reader, obj_count);
                         }
+                    }
+                    else
+                    {
+                        reader.ReadQuaternion();
+                        reader.ReadVector3();
+                        reader.ReadVector3();
+                        SkipSubObjects(reader, reader.ReadInt());
                     }
                 }
                 if (itemsRoot != null)
@@ -1127,7 +1154,7 @@ public class SceneLoader : SceneLoaderBase
     }
     /// <summary>
     /// isSceneLoadDone is set before the callbacks run, so a handler can start the next
-    /// ChangeScene. Each handler is cleared after its call so it fires only once per change.
+    /// ChangeScene. Each handler is cleared before its call so it fires only once per change.
     /// </summary>
     private void SceneLoadDone()
     {
@@ -1142,21 +1169,26 @@ public class SceneLoader : SceneLoaderBase
         }
         InitFlyPoint();
         SetMainRoleActive(true);
-        if (luaDoneHandler != null)
+        LuaFunction luaHandler = luaDoneHandler;
+        Action<int> cHandler = cDoneHandler;
+        ChangeSceneParamDelegate paramHandler = loadSceneParamCallBack;
+        object param = loadSceneParam;
+        int doneSceneId = sceneId;
+        luaDoneHandler = null;
+        cDoneHandler = null;
+        loadSceneParamCallBack = null;
+        loadSceneParam = null;
+        if (luaHandler != null)
         {
-            luaDoneHandler.Call();
-            luaDoneHandler = null;
+            luaHandler.Call();
         }
-        if (cDoneHandler != null)
+        if (cHandler != null)
         {
-            cDoneHandler(sceneId);
-            cDoneHandler = null;
+            cHandler(doneSceneId);
         }
-        if (loadSceneParamCallBack != null)
+        if (paramHandler != null)
         {
-            loadSceneParamCallBack(loadSceneParam);
-            loadSceneParamCallBack = null;
-            loadSceneParam = null;
+            paramHandler(param);
         }
     }
     public List<FLYINFO> m_ListFlyInfo = new List<FLYINFO>();
