@@ -26,6 +26,7 @@ public class ShakeManager : Core.Manager.ISingleton<ShakeManager>
 			shakeList[i].FixedUpdate();
 			if(shakeList[i].IsFinish())
 			{
+				shakeList[i].CallBack();
 				poolCache.Recycle(shakeList[i]);
 				shakeList.RemoveAt(i);
 			}

@@ -45,7 +45,8 @@ public class EffectTests
 		TestGame.Launched();
 		GameObject target = new GameObject("shaken");
 		target.transform.localPosition = new Vector3(5, 0, 0);
-		ShakeManager.Instance.Shake(target, 0.4f, new Vector3(1, 0, 0), 1, 0, null, null);
+		object done = null;
+		ShakeManager.Instance.Shake(target, 0.4f, new Vector3(1, 0, 0), 1, 0, p => done = p, "shaken");
 		float max = 0, min = 0;
 		for (int i = 0; i < 20; i++)
 		{
@@ -56,6 +57,7 @@ public class EffectTests
 		Assert.InRange(max, 0.8f, 1f);
 		Assert.InRange(min, -1f, -0.8f);
 		Assert.Equal(Vector3.zero, target.transform.localPosition);
+		Assert.Equal("shaken", done);
 		Object.Destroy(target);
 	}
 
