@@ -190,6 +190,7 @@ public class Skill
             bool resTem= (Time.realtimeSinceStartup-ignoreItem.startTime) >= ignoreItem.duration;
            if(resTem){
                ignoreItem.duration=0f;
+               ignoreItemDic.Remove(item);
                ObjectPool.Recycle(ignoreItem);
            }
 
@@ -207,6 +208,7 @@ public class Skill
         if (ignoreItemDic.TryGetValue(item, out ignoreItem)) {
             ignoreItemDic.Remove(item);
             ObjectPool.Recycle(ignoreItem);
+            ignoreItem = null;
         }
 
         if (ignoreItem == null) {
@@ -579,12 +581,13 @@ public class Skill
         }
         RemoveAllRigidColliders();
 
-        // Entries are recycled but stay in the dictionary, so they still point to pooled objects
-        // until Reset clears it.
+        // Entries are recycled and the dictionary is cleared, so no entry points to a pooled
+        // object.
         foreach (var item in ignoreItemDic)
         {
             ObjectPool.Recycle(item.Value);
         }
+        ignoreItemDic.Clear();
 
         //完成
         isDone = true;
