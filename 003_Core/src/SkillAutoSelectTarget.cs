@@ -82,7 +82,7 @@ public class SkillAutoSelectTarget
 
 	public bool IsAutoDashOpen = true;
 
-	public bool IsAutoDash = true;
+	public bool IsAutoDash = false;
 
 	private bool isUseSkill;
 
@@ -549,6 +549,10 @@ public class SkillAutoSelectTarget
 					checkList3.Add(checkep);
 				}
 			}
+		}
+		else
+		{
+			checkList3.Clear();
 		}
 
 		Entity TargetEntity = null;
