@@ -339,7 +339,7 @@ public class SkillDataTranslator
 	}
 
 	/// <summary>
-	/// Recursive with no visited check, so a cycle in the graph would recurse without end.
+	/// Recursive; events already marked are not visited again, so cycles in the graph end.
 	/// </summary>
 	private void CheckNextEvens(BaseEvent baseEvent)
 	{
@@ -350,6 +350,10 @@ public class SkillDataTranslator
 			{
 				for (int i = 0; i < item.Value.Count; i++)
 				{
+					if (containsEvents.ContainsKey(item.Value[i]))
+					{
+						continue;
+					}
 					containsEvents[item.Value[i]] = true;
 					CheckNextEvens(item.Value[i]);
 				}
