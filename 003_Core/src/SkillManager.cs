@@ -214,7 +214,9 @@ public class SkillManager {
 				m_normalSkillCallBack = null;
 				if (m_attackSkill != null) {
 					m_attackSkill.Stop();
-					Recycle(m_attackSkill);
+					if (m_activeSkills.Remove(m_attackSkill)) {
+						Recycle(m_attackSkill);
+					}
 					m_attackSkill = null;
 				}
 				m_attackIndex = -1;
