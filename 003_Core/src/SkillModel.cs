@@ -503,7 +503,7 @@ public class SkillModel : ModelBase
                 m_dataLastVisitTime[pair.Key] = Time.realtimeSinceStartup;
 
                 //对于营救这种需要小遇到被营救对象需要用就动态刷新的
-                if (resetEvents)
+                if (resetEvents && skillData != null)
                 {
                     // Events are rebuilt from the raw bytes only on request; otherwise they stay
                     // as they were last set, which starts as null.
