@@ -474,6 +474,7 @@ public class Static_DropItem : StaticItem
 			skm.enabled = false;
 		}
 		IsDrop = false;
+		IsCanCollider = false;
 		CanLogic = false;
 		if (namebar != null) {
 			namebar.Dispose ();
