@@ -33,7 +33,7 @@ public class StringUtlis
 		
 		// The loop stops when no bracket pair is left; IndexOf returning -1 makes startIndex <
 		// endIndex false or ends the loop.
-		while (startIndex < endIndex && endIndex < remain.Length) {
+		while (startIndex >= 0 && startIndex < endIndex && endIndex < remain.Length) {
 			if(startIndex == 0){
 				StringBuilder strBu = new StringBuilder (remain, endIndex + 1, remain.Length - endIndex - 1, remain.Length - endIndex - 1);
 				remain = strBu.ToString ();
