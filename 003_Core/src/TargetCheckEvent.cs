@@ -47,7 +47,7 @@ public class TargetCheckEvent : LogicEvent
         Vector3 cubeOffPosition = areaVo.cubeOffPosition * item.Scale;
         float radius = areaVo.sectorRadius * item.Scale;
         float height = areaVo.sectorHeight * item.Scale;
-        float offAngle = areaVo.sectorOffAngle * item.Scale;
+        float offAngle = areaVo.sectorOffAngle;
         float cleanRadius = areaVo.sectorCleanRadius * item.Scale;
         Vector3 offPosition = areaVo.sectorOffPosition * item.Scale;
 
@@ -101,7 +101,7 @@ public class TargetCheckEvent : LogicEvent
 		if (startTime >= singleCheckDuration)
 		{
 			// Keeps the leftover time: an interval of 1 with 1.3 elapsed leaves 0.3.
-			startTime = startTime % singleCheckDuration;
+			startTime = singleCheckDuration > 0 ? startTime % singleCheckDuration : 0;
 			Check();
 		}
     }
@@ -186,14 +186,14 @@ public class TargetCheckEvent : LogicEvent
                     {
                         // Different nonzero camps count as enemies; camp 0 on either side is not
                         // taken as an enemy here.
-                        if ((sourceCamp != 0) && (sourceCamp != teamtemp.owner.Camp) && (teamtemp.Camp != 0))
+                        if ((sourceCamp != 0) && (sourceCamp != (teamtemp.owner != null ? teamtemp.owner.Camp : teamtemp.Camp)) && (teamtemp.Camp != 0))
                         {
                             checkList.Add(teamtemp);
                             continue;
                         }
                         // Between player-type owners, teammates are left out and anyone else needs
                         // IsCanPK.
-                        if ((item.owner.ItemType == EntityType.SERVER_ROLE || item.owner.ItemType == EntityType.MAIN_ROLE || item.owner.ItemType == EntityType.CALL_SPIRIT) &&
+                        if (item.owner != null && teamtemp.owner != null && (item.owner.ItemType == EntityType.SERVER_ROLE || item.owner.ItemType == EntityType.MAIN_ROLE || item.owner.ItemType == EntityType.CALL_SPIRIT) &&
                             (teamtemp.owner.ItemType == EntityType.SERVER_ROLE || teamtemp.owner.ItemType == EntityType.MAIN_ROLE || teamtemp.owner.ItemType == EntityType.CALL_SPIRIT))
                         {
                             //自己组队了 过滤
