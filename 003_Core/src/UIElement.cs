@@ -29,7 +29,7 @@ public class UIElement : Core.Base.Commander
 
 		if (element != null)
 		{
-			mainAssetName = element.name;
+			mainAssetName = viewName;
 		}
 		else if(!string.IsNullOrEmpty(mainAssetName))
 		{
