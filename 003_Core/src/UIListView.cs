@@ -643,8 +643,6 @@ public class UIListView : MonoBehaviour {
         mChildren.Sort( SortByIndex );
         for ( int i = 0; i < mChildren.Count; ++i )
         {
-            if ( i == 0 ) continue;
-
             UIListItem item = mChildren[i];
             if ( item == null )
             {
@@ -768,7 +766,7 @@ public class UIListView : MonoBehaviour {
 
         //可视界面的index范围
         int minShow = (index - imax) < 1 ? 0 : (index - imax + 1);
-        int maxShow = ( minShow == 0 )? imax : index;
+        int maxShow = ( minShow == 0 )? imax - 1 : index;
 
         mScrollView.UpdateScrollbars( false );
 
@@ -1244,7 +1242,7 @@ public class UIListView : MonoBehaviour {
                 }
                 else
                 {
-                    totalSize.y -= mRowCount > 1 ? itemWidth : itemSize;
+                    totalSize.y -= itemSize;
                 }
                 break;
         }
@@ -1294,7 +1292,7 @@ public class UIListView : MonoBehaviour {
         }
         else if ( mScrollView.movement == UIScrollView.Movement.Vertical )
         {
-            moveOffset -= new Vector2( 0, num * itemWidth );
+            moveOffset -= new Vector2( 0, num * itemSize );
         }
 
         mTran.localPosition -= new Vector3( moveOffset.x, moveOffset.y, 0 );
