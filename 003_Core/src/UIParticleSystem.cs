@@ -225,9 +225,8 @@ public class UIParticleSystem : UIWidget
 		mParticles = new ParticleSystem.Particle[componentsInChildren.Length];
 		if (componentsInChildren != null && componentsInChildren.Length > 0)
 		{
-			// Fixed at 20 slots, so a hierarchy with more than 20 particle systems overflows this
-			// array in the loop below.
-			mMaterial = new Material[20];
+			// One slot per particle system found, so every system in the hierarchy gets a material.
+			mMaterial = new Material[componentsInChildren.Length];
 			for (int i = 0; i < componentsInChildren.Length; i++)
 			{
 				// The shared material is taken, so the render queue set later applies to every
