@@ -75,8 +75,8 @@ public class Utility
 	public static bool IsClientControl(Fight.Core.Entity t)
 	{
 		if (t == EntityManager.Instance.mainRole || t.owner == EntityManager.Instance.mainRole ||
-			t.owner.owner == EntityManager.Instance.mainRole || ((t.ItemType == EntityType.MONSTER && IsClientMonster(t)) ||
-			(t.owner.ItemType == EntityType.MONSTER && IsClientMonster(t.owner))) ||
+			(t.owner != null && t.owner.owner == EntityManager.Instance.mainRole) || ((t.ItemType == EntityType.MONSTER && IsClientMonster(t)) ||
+			(t.owner != null && t.owner.ItemType == EntityType.MONSTER && IsClientMonster(t.owner))) ||
             (SceneManager.Instance.CurSceneType == CopySort.Arena &&
              t.ItemType == EntityType.ROBOT))
 			return true;
