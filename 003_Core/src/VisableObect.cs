@@ -6,6 +6,11 @@ public class VisableObect : MonoBehaviour
     public long Guid;
     public bool isDie;
 
+    private void OnEnable()
+    {
+        OnEanble();
+    }
+
     private void OnEanble()
     {
         isDie = false;
@@ -26,6 +31,11 @@ public class VisableObect : MonoBehaviour
         {
             ISingleton<EntityManager>.Instance.sceneVisableItemList.Remove(Guid);
         }
+    }
+
+    private void OnDestroy()
+    {
+        Destroy();
     }
 
     private void Destroy()
