@@ -70,7 +70,8 @@ public class WarnEvent : RequiredTargetEvent
         instanceEffectList.Clear();
     }
     private static Dictionary<GameObject, List<GameObject>> effectInstanceListDic = new Dictionary<GameObject, List<GameObject>>();
-    private static List<GameObject> tempEffectList = new List<GameObject>();
+    private List<GameObject> tempEffectList = new List<GameObject>();
+    private bool effectsPlaced = false;
 
     public void CreateEffect()
     {
@@ -80,6 +81,7 @@ public class WarnEvent : RequiredTargetEvent
         // with an empty list.
         RecycleEffects();
         EffectComponent effect = GetProperty("NcEffect") as EffectComponent;
+        effectsPlaced = effect == null;
         // One pass for each required effect; with a count of zero nothing is created and the event
         // waits for the duration check in Update.
         for (int i = 0; i < requiredEffectCount; i++)
@@ -170,7 +172,7 @@ public class WarnEvent : RequiredTargetEvent
             return;
         }
 
-        // Instances are gathered in a static list shared by all WarnEvents, and placing waits
+        // Instances are gathered in a list owned by this WarnEvent, and placing waits
         // until the required count is reached.
         tempEffectList.Add(effect);
         if (tempEffectList.Count < requiredEffectCount)
@@ -178,14 +180,15 @@ public class WarnEvent : RequiredTargetEvent
             return;
         }
 
-        // Pairing goes by index, so the target count has to match requiredEffectCount, which holds
-        // for the Current target type.
-        for (int i = 0; i < targets.Count; i++)
+        // Pairing goes by index; with the Source target type only the first target gets the
+        // single effect.
+        for (int i = 0; i < targets.Count && i < tempEffectList.Count; i++)
         {
             instanceEffectList.Add(PlaceEffect(targets[i], tempEffectList[i]));
         }
 
         tempEffectList.Clear();
+        effectsPlaced = true;
     }
 
    
@@ -196,6 +199,14 @@ public class WarnEvent : RequiredTargetEvent
     private void PlaceWarnSectorIcon(float angle, float radius, Transform sector, int count, float scale, float offset)
     {
         Transform firstIcon = sector.FindChild("fx_warning_icon");
+        for (int i = sector.childCount - 1; i >= 0; i--)
+        {
+            Transform child = sector.GetChild(i);
+            if (child.name == CLONE_ICON_NAME)
+            {
+                GameObject.DestroyImmediate(child.gameObject);
+            }
+        }
         firstIcon.gameObject.SetActive(true);
         List<Transform> icons = new List<Transform>();
         for (int i = 0; i < count; i++)
@@ -420,7 +431,7 @@ public class WarnEvent : RequiredTargetEvent
                 }
 
 
-                if (instanceEffectList.Count <= 0)
+                if (instanceEffectList.Count <= 0 && (effectsPlaced || requiredEffectCount <= 0))
                 {
                     hasCreated = false;
                     SetDone();
