@@ -532,6 +532,11 @@ public class WaterCreater : MonoBehaviour
 		item2.Normalize();
 		// Bisector of the two segments meeting at front.point2.
 		Vector3 normalized = (item + item2).normalized;
+		// Collinear segments have no bisector, so the horizontal normal of the next segment is used.
+		if (normalized == Vector3.zero)
+		{
+			normalized = Quaternion.Euler(0f, 90f, 0f) * item2;
+		}
 		Vector3 vector = _frontSegment.point2 + normalized * FIND_LINE_WATER_DIR_LENGTH;
 		Vector3 vector2 = _frontSegment.point2 - normalized * FIND_LINE_WATER_DIR_LENGTH;
 		float terrainHeight = GetTerrainHeight(vector.x, vector.z);
@@ -594,18 +599,19 @@ public class WaterCreater : MonoBehaviour
 			{
 				Terrain component = gameObject.GetComponent<Terrain>();
 				Vector3 size = component.terrainData.size;
+				Vector3 position = component.GetPosition();
 				float num = (float)component.terrainData.heightmapResolution - 1f;
 				// Grid spacing. Example: size 512 and resolution 513 give 1 unit per cell.
 				float num2 = size.x / num;
 				float num3 = size.z / num;
-				float num4 = m_waterCenter.x - m_waterSize.x;
-				float num5 = m_waterCenter.x + m_waterSize.x;
-				float num6 = m_waterCenter.y - m_waterSize.y;
-				float num7 = m_waterCenter.y + m_waterSize.y;
+				float num4 = m_waterCenter.x - m_waterSize.x - position.x;
+				float num5 = m_waterCenter.x + m_waterSize.x - position.x;
+				float num6 = m_waterCenter.y - m_waterSize.y - position.z;
+				float num7 = m_waterCenter.y + m_waterSize.y - position.z;
 				for (int j = 0; (float)j < num; j++)
 				{
 					// Only cells that lie wholly inside the water rectangle are scanned. Positions
-					// are terrain-local, with the terrain's own position not added.
+					// are terrain-local here; the terrain's own position is added before intersection.
 					if (!((float)j * num2 >= num4) || !((float)(j + 1) * num2 <= num5))
 					{
 						continue;
@@ -632,8 +638,8 @@ public class WaterCreater : MonoBehaviour
 							triangleP4.z = (float)(k + 1) * num3;
 							// Each cell is split into two triangles along the diagonal from corner
 							// (j, k) to (j+1, k+1).
-							triangleIntersection(triangleP, triangleP3, triangleP4, plane);
-							triangleIntersection(triangleP, triangleP4, triangleP2, plane);
+							triangleIntersection(triangleP + position, triangleP3 + position, triangleP4 + position, plane);
+							triangleIntersection(triangleP + position, triangleP4 + position, triangleP2 + position, plane);
 						}
 					}
 				}

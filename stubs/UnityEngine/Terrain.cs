@@ -6,6 +6,11 @@ namespace UnityEngine
         public TerrainData terrainData;
         public int lightmapIndex = -1;
 
+        public Vector3 GetPosition()
+        {
+            return transform.position;
+        }
+
         public float SampleHeight(Vector3 worldPosition)
         {
             if (terrainData == null) return transform.position.y;
