@@ -16,7 +16,7 @@ namespace Core.Manager
             protected AnimationClip animationClip;
             public AnimationCacheData(AssetBundle ab, string path)
             {
-                animationClip = ab.mainAsset as AnimationClip;
+                animationClip = ab != null ? ab.mainAsset as AnimationClip : null;
                 if (animationClip != null)
                 {
                     animationClip.name = path;

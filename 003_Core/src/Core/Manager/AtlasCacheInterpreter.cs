@@ -15,7 +15,7 @@ namespace Core.Manager
 
             public AtlasCacheData(AssetBundle ab, string path)
             {
-                GameObject atlaslObj = ab.mainAsset as GameObject;
+                GameObject atlaslObj = ab != null ? ab.mainAsset as GameObject : null;
                 if (atlaslObj != null)
                 {
                     // Throws if the GameObject has no UIAtlas component.
@@ -24,7 +24,7 @@ namespace Core.Manager
                 }
                 else
                 {
-                    atlas = ab.mainAsset as UIAtlas;
+                    atlas = ab != null ? ab.mainAsset as UIAtlas : null;
                     if (atlas != null)
                     {
                         atlas.name = path;

@@ -17,7 +17,7 @@ namespace Core.Manager
             protected AudioClip audioClip;
             public AudioClipCacheData(AssetBundle ab, string path)
             {
-                audioClip = ab.mainAsset as AudioClip;
+                audioClip = ab != null ? ab.mainAsset as AudioClip : null;
                 if (audioClip != null)
                 {
                     audioClip.name = path;

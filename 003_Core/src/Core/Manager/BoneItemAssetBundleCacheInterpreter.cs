@@ -17,7 +17,7 @@ namespace Core.Manager
             {
                 assetBundle = ab;
 
-                boneItem = ab.mainAsset as BoneItemComponent;
+                boneItem = ab != null ? ab.mainAsset as BoneItemComponent : null;
             }
 
             public override object GetData()

@@ -18,7 +18,7 @@ namespace Core.Manager
                 this.assetBundle = ab;
 
                 // The result is null when the main asset is not a Material.
-                this.material = ab.mainAsset as Material;
+                this.material = ab != null ? ab.mainAsset as Material : null;
             }
 
             public override object GetData()
