@@ -16,7 +16,7 @@ namespace GameServer
     {
         public const int KeepaliveCode = 102;
 
-        // code -> message type, as registered in 003's ProtocolRegister (read from its source, so the server does not load Core).
+        // code -> message type, as registered in Core's ProtocolRegister (read from its source, so the server does not load Core).
         public static Dictionary<int, Type> requestTypes = new Dictionary<int, Type>();
         public static Dictionary<int, Type> responseTypes = new Dictionary<int, Type>();
         public static MProtoBufSerializer serializer = new MProtoBufSerializer();
@@ -50,7 +50,7 @@ namespace GameServer
 
         static string FindRegister()
         {
-            string rel = Path.Combine("003_Core", Path.Combine("src", Path.Combine("Core", Path.Combine("Manager", "ProtocolRegister.cs"))));
+            string rel = Path.Combine("Core", Path.Combine("src", Path.Combine("Core", Path.Combine("Manager", "ProtocolRegister.cs"))));
             foreach (string start in new string[] { Directory.GetCurrentDirectory(), AppDomain.CurrentDomain.BaseDirectory })
             {
                 for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
