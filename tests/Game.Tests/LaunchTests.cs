@@ -7,7 +7,7 @@ using Xunit;
 
 public class LaunchTests
 {
-	// Job 1: the start as the host joins it reaches initLua, and LuaInit keeps the managers it is handed.
+	// The start as the host joins it reaches initLua, and LuaInit keeps the managers it is handed.
 	[Fact]
 	public void LaunchReachesLuaInitWithTheManagers()
 	{
@@ -18,7 +18,7 @@ public class LaunchTests
 		Assert.Same(ISingleton<CacheManager>.Instance, lua.DoString("return CacheManager")[0]);
 	}
 
-	// Job 2: each frame runs the script's UpdateFunc, and a press reaches the script as ScreenTouched once.
+	// Each frame runs the script's UpdateFunc, and a press reaches the script as ScreenTouched once.
 	[Fact]
 	public void FramesRunLuaUpdateAndScreenTouched()
 	{
