@@ -8,11 +8,6 @@ public class VisableObect : MonoBehaviour
 
     private void OnEnable()
     {
-        OnEanble();
-    }
-
-    private void OnEanble()
-    {
         isDie = false;
     }
 
@@ -34,11 +29,6 @@ public class VisableObect : MonoBehaviour
     }
 
     private void OnDestroy()
-    {
-        Destroy();
-    }
-
-    private void Destroy()
     {
         ISingleton<EntityManager>.Instance.sceneVisableItemList.Remove(Guid);
     }
