@@ -77,9 +77,7 @@ public class ChangeDirectionManager
         if (rotate != null)
         {
             rotate.SetDone();
-            if (rotate is DirectionChange) pool.Recycle(rotate);
-            else rotatePool.Recycle(rotate);
-            rotate = null;
+            Stop();
         }
     }
 
