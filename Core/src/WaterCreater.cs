@@ -196,50 +196,50 @@ public class WaterCreater : MonoBehaviour
 		int i = 0;
 		while (m_globalSegemts.Count > 0)
 		{
-			int num = i % m_globalSegemts.Count;
-			LineSegment lineSegment = m_globalSegemts[num];
-			int num2 = -1;
-			List<LineSegment> list = null;
-			for (int j = 0; j < m_serialSegments.Count && list == null; j++)
+			int segmentIndex = i % m_globalSegemts.Count;
+			LineSegment segment = m_globalSegemts[segmentIndex];
+			int insertAt = -1;
+			List<LineSegment> chain = null;
+			for (int j = 0; j < m_serialSegments.Count && chain == null; j++)
 			{
-				List<LineSegment> list2 = m_serialSegments[j];
-				for (int k = 0; k < list2.Count; k++)
+				List<LineSegment> candidate = m_serialSegments[j];
+				for (int k = 0; k < candidate.Count; k++)
 				{
-					LineSegment lineSegment2 = list2[k];
+					LineSegment link = candidate[k];
 					// A segment that matches at an end is flipped where needed so each chain
 					// always runs point1 to point2.
-					if (Vector3.Distance(lineSegment2.point2, lineSegment.point1) < SAME_POINT_MISTAKE)
+					if (Vector3.Distance(link.point2, segment.point1) < SAME_POINT_MISTAKE)
 					{
 						// Matching any inner link inserts in the middle of the chain; only matches
 						// at the chain ends keep it continuous.
-						num2 = k + 1;
+						insertAt = k + 1;
 					}
-					else if (Vector3.Distance(lineSegment2.point2, lineSegment.point2) < SAME_POINT_MISTAKE)
+					else if (Vector3.Distance(link.point2, segment.point2) < SAME_POINT_MISTAKE)
 					{
-						Vector3 point = lineSegment.point2;
-						lineSegment.point2 = lineSegment.point1;
-						lineSegment.point1 = point;
-						num2 = k + 1;
+						Vector3 swapped = segment.point2;
+						segment.point2 = segment.point1;
+						segment.point1 = swapped;
+						insertAt = k + 1;
 					}
-					else if (Vector3.Distance(lineSegment2.point1, lineSegment.point1) < SAME_POINT_MISTAKE)
+					else if (Vector3.Distance(link.point1, segment.point1) < SAME_POINT_MISTAKE)
 					{
-						Vector3 point2 = lineSegment.point2;
-						lineSegment.point2 = lineSegment.point1;
-						lineSegment.point1 = point2;
-						num2 = k;
+						Vector3 swapped = segment.point2;
+						segment.point2 = segment.point1;
+						segment.point1 = swapped;
+						insertAt = k;
 					}
-					else if (Vector3.Distance(lineSegment2.point1, lineSegment.point2) < SAME_POINT_MISTAKE)
+					else if (Vector3.Distance(link.point1, segment.point2) < SAME_POINT_MISTAKE)
 					{
-						num2 = k;
+						insertAt = k;
 					}
-					if (num2 >= 0)
+					if (insertAt >= 0)
 					{
-						list = list2;
+						chain = candidate;
 						break;
 					}
 				}
 			}
-			if (list == null)
+			if (chain == null)
 			{
 				i++;
 				// Each remaining segment is tried once against the existing chains; when none of
@@ -249,14 +249,14 @@ public class WaterCreater : MonoBehaviour
 					continue;
 				}
 			}
-			if (list == null)
+			if (chain == null)
 			{
-				list = new List<LineSegment>();
-				m_serialSegments.Add(list);
-				num2 = 0;
+				chain = new List<LineSegment>();
+				m_serialSegments.Add(chain);
+				insertAt = 0;
 			}
-			m_globalSegemts.RemoveAt(num);
-			list.Insert(num2, lineSegment);
+			m_globalSegemts.RemoveAt(segmentIndex);
+			chain.Insert(insertAt, segment);
 			// Every insertion restarts the scan, because the new segment may have opened a join
 			// for segments already skipped.
 			i = 0;
@@ -265,64 +265,64 @@ public class WaterCreater : MonoBehaviour
 
 	protected void setWaterCenterMesh()
 	{
-		Vector3[] array = new Vector3[4];
-		Vector2[] array2 = new Vector2[4];
-		int[] array3 = new int[6];
-		array[0] = new Vector3(m_waterCenter.x - m_waterSize.x, m_waterHeight - WATER_SPRAY_CENTER_DIFF, m_waterCenter.y - m_waterSize.y);
-		array[1] = new Vector3(m_waterCenter.x - m_waterSize.x, m_waterHeight - WATER_SPRAY_CENTER_DIFF, m_waterCenter.y + m_waterSize.y);
-		array[2] = new Vector3(m_waterCenter.x + m_waterSize.x, m_waterHeight - WATER_SPRAY_CENTER_DIFF, m_waterCenter.y + m_waterSize.y);
-		array[3] = new Vector3(m_waterCenter.x + m_waterSize.x, m_waterHeight - WATER_SPRAY_CENTER_DIFF, m_waterCenter.y - m_waterSize.y);
-		array2[0] = new Vector2(0f, 0f);
-		array2[1] = new Vector2(0f, 1f);
-		array2[2] = new Vector2(1f, 1f);
-		array2[3] = new Vector2(1f, 0f);
-		array3[0] = 0;
-		array3[1] = 1;
+		Vector3[] vertices = new Vector3[4];
+		Vector2[] uvs = new Vector2[4];
+		int[] triangles = new int[6];
+		vertices[0] = new Vector3(m_waterCenter.x - m_waterSize.x, m_waterHeight - WATER_SPRAY_CENTER_DIFF, m_waterCenter.y - m_waterSize.y);
+		vertices[1] = new Vector3(m_waterCenter.x - m_waterSize.x, m_waterHeight - WATER_SPRAY_CENTER_DIFF, m_waterCenter.y + m_waterSize.y);
+		vertices[2] = new Vector3(m_waterCenter.x + m_waterSize.x, m_waterHeight - WATER_SPRAY_CENTER_DIFF, m_waterCenter.y + m_waterSize.y);
+		vertices[3] = new Vector3(m_waterCenter.x + m_waterSize.x, m_waterHeight - WATER_SPRAY_CENTER_DIFF, m_waterCenter.y - m_waterSize.y);
+		uvs[0] = new Vector2(0f, 0f);
+		uvs[1] = new Vector2(0f, 1f);
+		uvs[2] = new Vector2(1f, 1f);
+		uvs[3] = new Vector2(1f, 0f);
+		triangles[0] = 0;
+		triangles[1] = 1;
 		// Two triangles, 0-1-3 and 1-2-3, cover the quad; UVs stretch over the whole area once.
-		array3[2] = 3;
-		array3[3] = 1;
-		array3[4] = 2;
-		array3[5] = 3;
-		MeshFilter component = m_objCenter.GetComponent<MeshFilter>();
-		Mesh sharedMesh = component.sharedMesh;
+		triangles[2] = 3;
+		triangles[3] = 1;
+		triangles[4] = 2;
+		triangles[5] = 3;
+		MeshFilter meshFilter = m_objCenter.GetComponent<MeshFilter>();
+		Mesh sharedMesh = meshFilter.sharedMesh;
 		sharedMesh.Clear();
-		sharedMesh.vertices = array;
-		sharedMesh.uv = array2;
-		sharedMesh.triangles = array3;
+		sharedMesh.vertices = vertices;
+		sharedMesh.uv = uvs;
+		sharedMesh.triangles = triangles;
 		sharedMesh.RecalculateNormals();
 	}
 
 	protected void setMinMaxValue(float _value1, float _value2, ref float _minValue, ref float _maxValue)
 	{
-		float num = ((!(_value1 < _value2)) ? _value2 : _value1);
-		_minValue = ((!(num < _minValue)) ? _minValue : num);
-		float num2 = ((!(_value1 > _value2)) ? _value2 : _value1);
-		_maxValue = ((!(num2 > _maxValue)) ? _maxValue : num2);
+		float smaller = ((!(_value1 < _value2)) ? _value2 : _value1);
+		_minValue = ((!(smaller < _minValue)) ? _minValue : smaller);
+		float larger = ((!(_value1 > _value2)) ? _value2 : _value1);
+		_maxValue = ((!(larger > _maxValue)) ? _maxValue : larger);
 	}
 
 	protected void setWaterSprayMesh()
 	{
-		Quaternion identity = Quaternion.identity;
-		identity.eulerAngles = new Vector3(0f, 90f, 0f);
-		int num = 0;
+		Quaternion quarterTurn = Quaternion.identity;
+		quarterTurn.eulerAngles = new Vector3(0f, 90f, 0f);
+		int segmentCount = 0;
 		for (int i = 0; i < m_serialSegments.Count; i++)
 		{
-			num += m_serialSegments[i].Count;
+			segmentCount += m_serialSegments[i].Count;
 		}
 		// Six slots per segment are reserved for both vertices and indices; vertices use only
 		// four, so the arrays are trimmed afterwards.
-		Vector3[] array = new Vector3[num * 6];
-		Vector2[] array2 = new Vector2[num * 6];
+		Vector3[] vertices = new Vector3[segmentCount * 6];
+		Vector2[] uvs = new Vector2[segmentCount * 6];
 		// Indices are not trimmed; six per segment fill this array exactly.
-		int[] array3 = new int[num * 6];
-		int num2 = 0;
-		int num3 = 0;
-		int num4 = 0;
+		int[] triangles = new int[segmentCount * 6];
+		int vertexCount = 0;
+		int uvCount = 0;
+		int indexCount = 0;
 		Terrain terrain = null;
-		UnityEngine.Object[] array4 = UnityEngine.Object.FindObjectsOfType(typeof(Transform));
-		foreach (UnityEngine.Object obj in array4)
+		UnityEngine.Object[] transforms = UnityEngine.Object.FindObjectsOfType(typeof(Transform));
+		foreach (UnityEngine.Object found in transforms)
 		{
-			Transform transform = obj as Transform;
+			Transform transform = found as Transform;
 			terrain = transform.GetComponent<Terrain>();
 			if (terrain != null)
 			{
@@ -336,130 +336,130 @@ public class WaterCreater : MonoBehaviour
 		}
 		for (int k = 0; k < m_serialSegments.Count; k++)
 		{
-			List<LineSegment> list = m_serialSegments[k];
-			Vector3 zero = Vector3.zero;
-			Vector3 zero2 = Vector3.zero;
-			bool flag = false;
+			List<LineSegment> chain = m_serialSegments[k];
+			Vector3 firstApex = Vector3.zero;
+			Vector3 lastApex = Vector3.zero;
+			bool closed = false;
 			// The chain counts as a closed loop when its last end comes back to its first start.
-			if (list.Count > 1 && Vector3.Distance(list[0].point1, list[list.Count - 1].point2) < SAME_POINT_MISTAKE)
+			if (chain.Count > 1 && Vector3.Distance(chain[0].point1, chain[chain.Count - 1].point2) < SAME_POINT_MISTAKE)
 			{
-				flag = true;
+				closed = true;
 			}
-			for (int l = 0; l < list.Count; l++)
+			for (int l = 0; l < chain.Count; l++)
 			{
-				LineSegment lineSegment = list[l];
-				LineSegment lineSegment2 = null;
-				LineSegment lineSegment3 = null;
-				if (flag)
+				LineSegment segment = chain[l];
+				LineSegment previous = null;
+				LineSegment next = null;
+				if (closed)
 				{
 					// Neighbours wrap around on a loop; on an open chain the ends have no
 					// neighbour and use a perpendicular offset.
-					lineSegment2 = ((l != 0) ? list[l - 1] : list[list.Count - 1]);
-					lineSegment3 = ((l != list.Count - 1) ? list[l + 1] : list[0]);
+					previous = ((l != 0) ? chain[l - 1] : chain[chain.Count - 1]);
+					next = ((l != chain.Count - 1) ? chain[l + 1] : chain[0]);
 				}
 				else
 				{
-					lineSegment2 = ((l != 0) ? list[l - 1] : null);
-					lineSegment3 = ((l != list.Count - 1) ? list[l + 1] : null);
+					previous = ((l != 0) ? chain[l - 1] : null);
+					next = ((l != chain.Count - 1) ? chain[l + 1] : null);
 				}
-				Vector3 item;
-				Vector3 item2;
-				Vector3 zero3 = Vector3.zero;
-				if (lineSegment2 == null || lineSegment3 == null)
+				Vector3 startApex;
+				Vector3 endApex;
+				Vector3 normal = Vector3.zero;
+				if (previous == null || next == null)
 				{
-					Vector3 vector = lineSegment.point2 - lineSegment.point1;
+					Vector3 direction = segment.point2 - segment.point1;
 					// Turns the segment direction 90 degrees about y to get its horizontal normal
 					// for open ends.
-					zero3 = identity * vector;
-					zero3.Normalize();
+					normal = quarterTurn * direction;
+					normal.Normalize();
 				}
-				if (lineSegment2 == null)
+				if (previous == null)
 				{
-					item = calulateApex(lineSegment.point1, lineSegment.point2, zero3);
+					startApex = calulateApex(segment.point1, segment.point2, normal);
 				}
 				else if (l == 0)
 				{
-					item = calulateApex(lineSegment2, lineSegment);
+					startApex = calulateApex(previous, segment);
 				}
 				else
 				{
 					// Reuses the previous segment's outer corner so neighbouring quads share the
 					// mitred corner.
-					item = zero2;
+					startApex = lastApex;
 				}
-				if (lineSegment3 == null)
+				if (next == null)
 				{
-					item2 = calulateApex(lineSegment.point2, lineSegment.point1, zero3);
+					endApex = calulateApex(segment.point2, segment.point1, normal);
 				}
-				else if (l == list.Count - 1)
+				else if (l == chain.Count - 1)
 				{
 					// On a closed loop the last corner equals the first segment's starting corner,
 					// which closes the ring.
-					item2 = zero;
+					endApex = firstApex;
 				}
 				else
 				{
-					item2 = calulateApex(lineSegment, lineSegment3);
+					endApex = calulateApex(segment, next);
 				}
-				zero2 = item2;
+				lastApex = endApex;
 				if (l == 0)
 				{
-					zero = item;
+					firstApex = startApex;
 				}
-				array[num2++] = item;
-				array[num2++] = lineSegment.point1;
-				array[num2++] = lineSegment.point2;
-				array[num2++] = item2;
-				array2[num3++] = new Vector2(0f, 0f);
-				array2[num3++] = new Vector2(0f, 1f);
-				array2[num3++] = new Vector2(Vector3.Distance(lineSegment.point1, lineSegment.point2) / UV_LENG_PROPORTION, 1f);
+				vertices[vertexCount++] = startApex;
+				vertices[vertexCount++] = segment.point1;
+				vertices[vertexCount++] = segment.point2;
+				vertices[vertexCount++] = endApex;
+				uvs[uvCount++] = new Vector2(0f, 0f);
+				uvs[uvCount++] = new Vector2(0f, 1f);
+				uvs[uvCount++] = new Vector2(Vector3.Distance(segment.point1, segment.point2) / UV_LENG_PROPORTION, 1f);
 				// U runs along the edge in world units divided by UV_LENG_PROPORTION; for example
 				// a 2.5 long segment gives u = 2.5.
-				array2[num3++] = new Vector2(Vector3.Distance(item2, item) / UV_LENG_PROPORTION, 0f);
+				uvs[uvCount++] = new Vector2(Vector3.Distance(endApex, startApex) / UV_LENG_PROPORTION, 0f);
 				// Winding is picked per triangle from the sign of the y cross product, so every
 				// face points the same way whichever way the chain runs.
-				if (isClockWise(item, lineSegment.point1, lineSegment.point2))
+				if (isClockWise(startApex, segment.point1, segment.point2))
 				{
-					array3[num4++] = num2 - 4;
-					array3[num4++] = num2 - 3;
-					array3[num4++] = num2 - 2;
+					triangles[indexCount++] = vertexCount - 4;
+					triangles[indexCount++] = vertexCount - 3;
+					triangles[indexCount++] = vertexCount - 2;
 				}
 				else
 				{
-					array3[num4++] = num2 - 4;
-					array3[num4++] = num2 - 2;
-					array3[num4++] = num2 - 3;
+					triangles[indexCount++] = vertexCount - 4;
+					triangles[indexCount++] = vertexCount - 2;
+					triangles[indexCount++] = vertexCount - 3;
 				}
-				if (isClockWise(item, lineSegment.point2, item2))
+				if (isClockWise(startApex, segment.point2, endApex))
 				{
-					array3[num4++] = num2 - 4;
-					array3[num4++] = num2 - 2;
-					array3[num4++] = num2 - 1;
+					triangles[indexCount++] = vertexCount - 4;
+					triangles[indexCount++] = vertexCount - 2;
+					triangles[indexCount++] = vertexCount - 1;
 				}
 				else
 				{
-					array3[num4++] = num2 - 4;
-					array3[num4++] = num2 - 1;
-					array3[num4++] = num2 - 2;
+					triangles[indexCount++] = vertexCount - 4;
+					triangles[indexCount++] = vertexCount - 1;
+					triangles[indexCount++] = vertexCount - 2;
 				}
 			}
 		}
-		Vector3[] array5 = new Vector3[num2];
-		Vector2[] array6 = new Vector2[num3];
-		for (int m = 0; m < num2; m++)
+		Vector3[] usedVertices = new Vector3[vertexCount];
+		Vector2[] usedUvs = new Vector2[uvCount];
+		for (int m = 0; m < vertexCount; m++)
 		{
-			array5[m] = array[m];
+			usedVertices[m] = vertices[m];
 		}
-		for (int n = 0; n < num3; n++)
+		for (int n = 0; n < uvCount; n++)
 		{
-			array6[n] = array2[n];
+			usedUvs[n] = uvs[n];
 		}
-		MeshFilter component = m_objSpray.GetComponent<MeshFilter>();
-		Mesh sharedMesh = component.sharedMesh;
+		MeshFilter meshFilter = m_objSpray.GetComponent<MeshFilter>();
+		Mesh sharedMesh = meshFilter.sharedMesh;
 		sharedMesh.Clear();
-		sharedMesh.vertices = array5;
-		sharedMesh.uv = array6;
-		sharedMesh.triangles = array3;
+		sharedMesh.vertices = usedVertices;
+		sharedMesh.uv = usedUvs;
+		sharedMesh.triangles = triangles;
 		sharedMesh.RecalculateNormals();
 	}
 
@@ -475,112 +475,112 @@ public class WaterCreater : MonoBehaviour
 
 	protected void setNoSerialLine()
 	{
-		MeshFilter component = m_objSpray.GetComponent<MeshFilter>();
-		Mesh sharedMesh = component.sharedMesh;
-		Vector3[] array = new Vector3[m_globalSegemts.Count * 2];
-		int[] array2 = new int[m_globalSegemts.Count * 2];
+		MeshFilter meshFilter = m_objSpray.GetComponent<MeshFilter>();
+		Mesh sharedMesh = meshFilter.sharedMesh;
+		Vector3[] vertices = new Vector3[m_globalSegemts.Count * 2];
+		int[] indices = new int[m_globalSegemts.Count * 2];
 		for (int i = 0; i < m_globalSegemts.Count; i++)
 		{
-			array[i * 2] = m_globalSegemts[i].point1;
-			array[i * 2 + 1] = m_globalSegemts[i].point2;
-			array2[i * 2] = i * 2;
-			array2[i * 2 + 1] = i * 2 + 1;
+			vertices[i * 2] = m_globalSegemts[i].point1;
+			vertices[i * 2 + 1] = m_globalSegemts[i].point2;
+			indices[i * 2] = i * 2;
+			indices[i * 2 + 1] = i * 2 + 1;
 		}
 		sharedMesh.Clear();
 		sharedMesh.subMeshCount = 1;
-		sharedMesh.vertices = array;
-		sharedMesh.SetIndices(array2, MeshTopology.Lines, 0);
+		sharedMesh.vertices = vertices;
+		sharedMesh.SetIndices(indices, MeshTopology.Lines, 0);
 		sharedMesh.RecalculateBounds();
 	}
 
 	protected void setWaterSprayMeshLine()
 	{
-		int num = 0;
-		foreach (List<LineSegment> serialSegment in m_serialSegments)
+		int segmentCount = 0;
+		foreach (List<LineSegment> chain in m_serialSegments)
 		{
-			num += serialSegment.Count;
+			segmentCount += chain.Count;
 		}
-		Vector3[] array = new Vector3[num * 2];
-		int[] array2 = new int[num * 2];
-		int num2 = 0;
-		foreach (List<LineSegment> serialSegment2 in m_serialSegments)
+		Vector3[] vertices = new Vector3[segmentCount * 2];
+		int[] indices = new int[segmentCount * 2];
+		int offset = 0;
+		foreach (List<LineSegment> chain in m_serialSegments)
 		{
-			for (int i = 0; i < serialSegment2.Count; i++)
+			for (int i = 0; i < chain.Count; i++)
 			{
-				array[(i + num2) * 2] = serialSegment2[i].point1;
-				array[(i + num2) * 2 + 1] = serialSegment2[i].point2;
-				array2[(i + num2) * 2] = (i + num2) * 2;
-				array2[(i + num2) * 2 + 1] = (i + num2) * 2 + 1;
+				vertices[(i + offset) * 2] = chain[i].point1;
+				vertices[(i + offset) * 2 + 1] = chain[i].point2;
+				indices[(i + offset) * 2] = (i + offset) * 2;
+				indices[(i + offset) * 2 + 1] = (i + offset) * 2 + 1;
 			}
-			num2 += serialSegment2.Count;
+			offset += chain.Count;
 		}
-		MeshFilter component = m_objSpray.GetComponent<MeshFilter>();
-		Mesh sharedMesh = component.sharedMesh;
+		MeshFilter meshFilter = m_objSpray.GetComponent<MeshFilter>();
+		Mesh sharedMesh = meshFilter.sharedMesh;
 		sharedMesh.Clear();
 		sharedMesh.subMeshCount = 1;
-		sharedMesh.vertices = array;
-		sharedMesh.SetIndices(array2, MeshTopology.Lines, 0);
+		sharedMesh.vertices = vertices;
+		sharedMesh.SetIndices(indices, MeshTopology.Lines, 0);
 		sharedMesh.RecalculateBounds();
 	}
 
 	protected Vector3 calulateApex(LineSegment _frontSegment, LineSegment _endSegment)
 	{
 		Vector3 result = Vector3.zero;
-		Vector3 item = _frontSegment.point1 - _frontSegment.point2;
-		Vector3 item2 = _endSegment.point2 - _endSegment.point1;
-		item.Normalize();
-		item2.Normalize();
+		Vector3 backward = _frontSegment.point1 - _frontSegment.point2;
+		Vector3 forward = _endSegment.point2 - _endSegment.point1;
+		backward.Normalize();
+		forward.Normalize();
 		// Bisector of the two segments meeting at front.point2.
-		Vector3 normalized = (item + item2).normalized;
+		Vector3 bisector = (backward + forward).normalized;
 		// Collinear segments have no bisector, so the horizontal normal of the next segment is used.
-		if (normalized == Vector3.zero)
+		if (bisector == Vector3.zero)
 		{
-			normalized = Quaternion.Euler(0f, 90f, 0f) * item2;
+			bisector = Quaternion.Euler(0f, 90f, 0f) * forward;
 		}
-		Vector3 vector = _frontSegment.point2 + normalized * FIND_LINE_WATER_DIR_LENGTH;
-		Vector3 vector2 = _frontSegment.point2 - normalized * FIND_LINE_WATER_DIR_LENGTH;
-		float terrainHeight = GetTerrainHeight(vector.x, vector.z);
-		float terrainHeight2 = GetTerrainHeight(vector2.x, vector2.z);
+		Vector3 sideA = _frontSegment.point2 + bisector * FIND_LINE_WATER_DIR_LENGTH;
+		Vector3 sideB = _frontSegment.point2 - bisector * FIND_LINE_WATER_DIR_LENGTH;
+		float heightA = GetTerrainHeight(sideA.x, sideA.z);
+		float heightB = GetTerrainHeight(sideB.x, sideB.z);
 		// The corner is pushed toward the lower ground side, which points toward the water.
-		if (terrainHeight > terrainHeight2)
+		if (heightA > heightB)
 		{
-			normalized *= -1f;
+			bisector *= -1f;
 		}
-		float num = Vector3.Dot(item, item2);
-		num = ((!(num > 1f)) ? num : 1f);
-		num = ((!(num < -1f)) ? num : (-1f));
+		float cos = Vector3.Dot(backward, forward);
+		cos = ((!(cos > 1f)) ? cos : 1f);
+		cos = ((!(cos < -1f)) ? cos : (-1f));
 		// Half of the angle between the segments; dividing the width by its sine keeps the strip
 		// width constant. Example: a 90 degree turn gives a factor of 1/sin 45, about 1.414.
-		float f = Mathf.Acos(num) / 2f;
-		float num2 = Mathf.Sin(f);
-		float num3;
+		float halfAngle = Mathf.Acos(cos) / 2f;
+		float sinHalf = Mathf.Sin(halfAngle);
+		float offset;
 		// Near-straight folds would give a huge offset, so the plain width is used.
-		if (num2 < 0.0001f)
+		if (sinHalf < 0.0001f)
 		{
-			num3 = m_waterWidth;
+			offset = m_waterWidth;
 		}
 		else
 		{
-			num3 = m_waterWidth / num2;
+			offset = m_waterWidth / sinHalf;
 		}
-		result = _frontSegment.point2 + num3 * normalized;
+		result = _frontSegment.point2 + offset * bisector;
 		return result;
 	}
 
 	protected Vector3 calulateApex(Vector3 point, Vector3 otherPoint, Vector3 vertDir)
 	{
 		Vector3 result = Vector3.zero;
-		Vector3 vector = point + FIND_LINE_WATER_DIR_LENGTH * vertDir;
-		Vector3 vector2 = point - FIND_LINE_WATER_DIR_LENGTH * vertDir;
-		float terrainHeight = GetTerrainHeight(vector.x, vector.z);
-		float terrainHeight2 = GetTerrainHeight(vector2.x, vector2.z);
-		result = ((!(terrainHeight > terrainHeight2)) ? (point - m_waterWidth * vertDir) : (point + m_waterWidth * vertDir));
+		Vector3 sideA = point + FIND_LINE_WATER_DIR_LENGTH * vertDir;
+		Vector3 sideB = point - FIND_LINE_WATER_DIR_LENGTH * vertDir;
+		float heightA = GetTerrainHeight(sideA.x, sideA.z);
+		float heightB = GetTerrainHeight(sideB.x, sideB.z);
+		result = ((!(heightA > heightB)) ? (point - m_waterWidth * vertDir) : (point + m_waterWidth * vertDir));
 		return result;
 	}
 
 	protected void calculateWaterFanshaped()
 	{
-		UnityEngine.Object[] array = UnityEngine.Object.FindObjectsOfType(typeof(Transform));
+		UnityEngine.Object[] transforms = UnityEngine.Object.FindObjectsOfType(typeof(Transform));
 		// Holds the layer index, not a mask, and is compared directly with gameObject.layer below.
 		LayerMask layerMask = LayerMask.NameToLayer("ground");
 		Plane plane = default(Plane);
@@ -588,54 +588,54 @@ public class WaterCreater : MonoBehaviour
 		// Plane y = m_waterHeight, because Unity planes satisfy dot(n, p) + d = 0.
 		plane.distance = 0f - m_waterHeight;
 		m_globalSegemts.Clear();
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < transforms.Length; i++)
 		{
-			GameObject gameObject = (array[i] as Transform).gameObject;
+			GameObject gameObject = (transforms[i] as Transform).gameObject;
 			if (layerMask.value != gameObject.layer)
 			{
 				continue;
 			}
 			if (gameObject.GetComponent<Terrain>() != null)
 			{
-				Terrain component = gameObject.GetComponent<Terrain>();
-				Vector3 size = component.terrainData.size;
-				Vector3 position = component.GetPosition();
-				float num = (float)component.terrainData.heightmapResolution - 1f;
+				Terrain terrain = gameObject.GetComponent<Terrain>();
+				Vector3 size = terrain.terrainData.size;
+				Vector3 position = terrain.GetPosition();
+				float cells = (float)terrain.terrainData.heightmapResolution - 1f;
 				// Grid spacing. Example: size 512 and resolution 513 give 1 unit per cell.
-				float num2 = size.x / num;
-				float num3 = size.z / num;
-				float num4 = m_waterCenter.x - m_waterSize.x - position.x;
-				float num5 = m_waterCenter.x + m_waterSize.x - position.x;
-				float num6 = m_waterCenter.y - m_waterSize.y - position.z;
-				float num7 = m_waterCenter.y + m_waterSize.y - position.z;
-				for (int j = 0; (float)j < num; j++)
+				float cellWidth = size.x / cells;
+				float cellDepth = size.z / cells;
+				float minX = m_waterCenter.x - m_waterSize.x - position.x;
+				float maxX = m_waterCenter.x + m_waterSize.x - position.x;
+				float minZ = m_waterCenter.y - m_waterSize.y - position.z;
+				float maxZ = m_waterCenter.y + m_waterSize.y - position.z;
+				for (int j = 0; (float)j < cells; j++)
 				{
 					// Only cells that lie wholly inside the water rectangle are scanned. Positions
 					// are terrain-local here; the terrain's own position is added before intersection.
-					if (!((float)j * num2 >= num4) || !((float)(j + 1) * num2 <= num5))
+					if (!((float)j * cellWidth >= minX) || !((float)(j + 1) * cellWidth <= maxX))
 					{
 						continue;
 					}
-					for (int k = 0; (float)k < num; k++)
+					for (int k = 0; (float)k < cells; k++)
 					{
-						if ((float)k * num3 >= num6 && (float)(k + 1) * num3 <= num7)
+						if ((float)k * cellDepth >= minZ && (float)(k + 1) * cellDepth <= maxZ)
 						{
 							Vector3 triangleP = default(Vector3);
-							triangleP.x = (float)j * num2;
-							triangleP.y = component.terrainData.GetHeight(j, k);
-							triangleP.z = (float)k * num3;
+							triangleP.x = (float)j * cellWidth;
+							triangleP.y = terrain.terrainData.GetHeight(j, k);
+							triangleP.z = (float)k * cellDepth;
 							Vector3 triangleP2 = default(Vector3);
-							triangleP2.x = (float)(j + 1) * num2;
-							triangleP2.y = component.terrainData.GetHeight(j + 1, k);
-							triangleP2.z = (float)k * num3;
+							triangleP2.x = (float)(j + 1) * cellWidth;
+							triangleP2.y = terrain.terrainData.GetHeight(j + 1, k);
+							triangleP2.z = (float)k * cellDepth;
 							Vector3 triangleP3 = default(Vector3);
-							triangleP3.x = (float)j * num2;
-							triangleP3.y = component.terrainData.GetHeight(j, k + 1);
-							triangleP3.z = (float)(k + 1) * num3;
+							triangleP3.x = (float)j * cellWidth;
+							triangleP3.y = terrain.terrainData.GetHeight(j, k + 1);
+							triangleP3.z = (float)(k + 1) * cellDepth;
 							Vector3 triangleP4 = default(Vector3);
-							triangleP4.x = (float)(j + 1) * num2;
-							triangleP4.y = component.terrainData.GetHeight(j + 1, k + 1);
-							triangleP4.z = (float)(k + 1) * num3;
+							triangleP4.x = (float)(j + 1) * cellWidth;
+							triangleP4.y = terrain.terrainData.GetHeight(j + 1, k + 1);
+							triangleP4.z = (float)(k + 1) * cellDepth;
 							// Each cell is split into two triangles along the diagonal from corner
 							// (j, k) to (j+1, k+1).
 							triangleIntersection(triangleP + position, triangleP3 + position, triangleP4 + position, plane);
@@ -656,27 +656,27 @@ public class WaterCreater : MonoBehaviour
 			return false;
 		}
 		Vector3 interPoint;
-		List<Vector3> list = new List<Vector3>();
+		List<Vector3> hits = new List<Vector3>();
 		if (lineSegmentIntersection(triangleP1, triangleP2, plane, out interPoint))
 		{
-			list.Add(interPoint);
+			hits.Add(interPoint);
 		}
 		if (lineSegmentIntersection(triangleP2, triangleP3, plane, out interPoint))
 		{
-			list.Add(interPoint);
+			hits.Add(interPoint);
 		}
 		if (lineSegmentIntersection(triangleP3, triangleP1, plane, out interPoint))
 		{
-			list.Add(interPoint);
+			hits.Add(interPoint);
 		}
 		// Only an edge crossing at exactly two points forms a segment; a vertex lying on the plane
 		// can give three hits and is dropped.
-		if (list.Count == 2)
+		if (hits.Count == 2)
 		{
-			LineSegment lineSegment = new LineSegment();
-			lineSegment.point1 = list[0];
-			lineSegment.point2 = list[1];
-			m_globalSegemts.Add(lineSegment);
+			LineSegment segment = new LineSegment();
+			segment.point1 = hits[0];
+			segment.point2 = hits[1];
+			m_globalSegemts.Add(segment);
 		}
 		else
 		{
@@ -688,16 +688,16 @@ public class WaterCreater : MonoBehaviour
 	protected bool lineSegmentIntersection(Vector3 point1, Vector3 point2, Plane plane, out Vector3 interPoint)
 	{
 		float enter;
-		float num;
-		Vector3 vector = point2 - point1;
-		vector.Normalize();
-		Ray ray = new Ray(point1, vector);
-		num = Vector3.Distance(point2, point1);
+		float length;
+		Vector3 direction = point2 - point1;
+		direction.Normalize();
+		Ray ray = new Ray(point1, direction);
+		length = Vector3.Distance(point2, point1);
 		if (plane.Raycast(ray, out enter))
 		{
 			// The hit must fall within the edge length, which limits the crossing to the segment
 			// and not to its infinite ray.
-			if (enter <= num)
+			if (enter <= length)
 			{
 				interPoint = ray.GetPoint(enter);
 			}
