@@ -19,29 +19,29 @@ public class DamageEvent : RequiredTargetEvent
 			// Enum-typed properties are unboxed to int first, then cast to the enum.
 			DamageType damageType = (DamageType)((int)GetProperty("DamageType"));
 			object frozeTime = GetProperty("FrozeTime");
-			float num = 0f;
-			// A null FrozeTime leaves num at 0; the BeHit branch then plays its reaction with a
+			float frozeSeconds = 0f;
+			// A null FrozeTime leaves frozeSeconds at 0; the BeHit branch then plays its reaction with a
 			// fixed 1f instead.
 			if (frozeTime != null)
 			{
-				num = (float)frozeTime;
+				frozeSeconds = (float)frozeTime;
 			}
-			int num2 = (int)GetProperty("DamageId");
+			int damageId = (int)GetProperty("DamageId");
 			Role_useSkill_fighting_request role_useSkill_fighting_request = null;
 			if (item == null)
 			{
 				return;
 			}
-			Entity entity = null;
+			Entity attacker = null;
 			// When the hit comes from a departure skill, its owner counts as the attacker for
 			// damage and for the notice.
 			if (item.GetItemType() == EntityType.DEPARTURE_SKILL)
 			{
-				entity = item.owner;
+				attacker = item.owner;
 			}
 			else
 			{
-				entity = item;
+				attacker = item;
 			}
 			if (item.GetItemVo() == null)
 			{
@@ -52,45 +52,45 @@ public class DamageEvent : RequiredTargetEvent
 			if (targets.Count > 0)
 			{
 				role_useSkill_fighting_request = new Role_useSkill_fighting_request();
-				role_useSkill_fighting_request.itemId = entity.GID;
+				role_useSkill_fighting_request.itemId = attacker.GID;
 				role_useSkill_fighting_request.skillId = m_skill.GetSkillData().id;
-				role_useSkill_fighting_request.index = num2;
+				role_useSkill_fighting_request.index = damageId;
 			}
 			// Walks targets from the end, which keeps the loop valid if the list shrinks while hit
 			// callbacks run.
 			for (int i = targets.Count - 1; i >= 0; i--)
 			{
-				Entity entity2 = targets[i];
+				Entity target = targets[i];
 				
 				// Targets with no HP left, or that are not visible, are skipped completely and
 				// receive no hit.
-				if (!(entity2.HP <= 0f) && entity2.visible)
+				if (!(target.HP <= 0f) && target.visible)
 				{
-					bool flag = (bool)GetProperty("LookToAttacker");
-					EntityData itemVo = entity2.GetItemVo();
-					entity2.BeAttacked(entity);
-					entity.Attack(entity2);
+					bool lookToAttacker = (bool)GetProperty("LookToAttacker");
+					EntityData itemVo = target.GetItemVo();
+					target.BeAttacked(attacker);
+					attacker.Attack(target);
 					// Invincible targets still take BeAttacked and Attack above, but get no
 					// reaction and are left out of the notice.
-					if (!entity2.BuffCom.GetIsInvincibleModifier())
+					if (!target.BuffCom.GetIsInvincibleModifier())
 					{
-						if (!entity2.IsDead())
+						if (!target.IsDead())
 						{
 							// A target is listed for the server before the hit-reaction checks, so
 							// it is reported even when a later check skips its reaction.
 							role_useSkill_fighting_request.targets.Add(itemVo.guid);
 						}
-						float num3 = (float)GetProperty("Duration");
+						float duration = (float)GetProperty("Duration");
 						Vector3 offPosition = (Vector3)GetProperty("OffPosition");
-						float num4 = (float)GetProperty("Distance");
+						float distance = (float)GetProperty("Distance");
 						MoveDirection moveDirection = (MoveDirection)((int)GetProperty("MoveDirection"));
 						AnimationCurve curve = (AnimationCurve)GetProperty("MoveCurve");
-						bool flag2 = false;
-						if (entity2.GetState() != RoleAnimationState.Death_Normal && entity2.GetState() != RoleAnimationState.Death_KnockDown)
+						bool reacted = false;
+						if (target.GetState() != RoleAnimationState.Death_Normal && target.GetState() != RoleAnimationState.Death_KnockDown)
 						{
 							if (damageType != DamageType.None)
 							{
-								if (!CheckCanPlayAll(entity2))
+								if (!CheckCanPlayAll(target))
 								{
 									// A senior super armor that the attacker cannot break blocks
 									// every reaction type.
@@ -98,143 +98,143 @@ public class DamageEvent : RequiredTargetEvent
 								}
 								if (damageType == DamageType.BeHit)
 								{
-									if (!CheckCanPlayBeHit(entity2))
+									if (!CheckCanPlayBeHit(target))
 									{
 										continue;
 									}
 									// A BeHit reaction plays only from these interruptible states;
 									// any other state leaves the target unchanged.
-									if (entity2.GetState() == RoleAnimationState.Stand || entity2.GetState() == RoleAnimationState.Idle || entity2.GetState() == RoleAnimationState.Walk || entity2.GetState() == RoleAnimationState.Invalid || entity2.GetState() == RoleAnimationState.BeHit || entity2.GetState() == RoleAnimationState.Stun || entity2.GetState() == RoleAnimationState.SkillClip || entity2.GetState() == RoleAnimationState.Run)
+									if (target.GetState() == RoleAnimationState.Stand || target.GetState() == RoleAnimationState.Idle || target.GetState() == RoleAnimationState.Walk || target.GetState() == RoleAnimationState.Invalid || target.GetState() == RoleAnimationState.BeHit || target.GetState() == RoleAnimationState.Stun || target.GetState() == RoleAnimationState.SkillClip || target.GetState() == RoleAnimationState.Run)
 									{
-										StopSkill(entity2);
-										flag2 = true;
+										StopSkill(target);
+										reacted = true;
 										if (frozeTime != null)
 										{
-											entity2.ChangeAnimationState(RoleAnimationState.BeHit, 1f, num, PlayDoneHandler, entity2, true);
+											target.ChangeAnimationState(RoleAnimationState.BeHit, 1f, frozeSeconds, PlayDoneHandler, target, true);
 											// Adds the freeze time to the knockback duration, so
 											// movement lasts for the full reaction.
-											num3 += num;
+											duration += frozeSeconds;
 										}
 										else
 										{
-											entity2.ChangeAnimationState(RoleAnimationState.BeHit, 1f, 1f, PlayDoneHandler, entity2, true);
+											target.ChangeAnimationState(RoleAnimationState.BeHit, 1f, 1f, PlayDoneHandler, target, true);
 										}
 									}
 								}
 								else if (damageType == DamageType.HitBack && m_skill.HitState)
 								{
-									if (entity2.GetState() == RoleAnimationState.Stand || entity2.GetState() == RoleAnimationState.Idle || entity2.GetState() == RoleAnimationState.Walk || entity2.GetState() == RoleAnimationState.Invalid || entity2.GetState() == RoleAnimationState.BeHit || entity2.GetState() == RoleAnimationState.Stun || entity2.GetState() == RoleAnimationState.SkillClip || entity2.GetState() == RoleAnimationState.Run || entity2.GetState() == RoleAnimationState.HitBack || entity2.GetState() == RoleAnimationState.TransClip)
+									if (target.GetState() == RoleAnimationState.Stand || target.GetState() == RoleAnimationState.Idle || target.GetState() == RoleAnimationState.Walk || target.GetState() == RoleAnimationState.Invalid || target.GetState() == RoleAnimationState.BeHit || target.GetState() == RoleAnimationState.Stun || target.GetState() == RoleAnimationState.SkillClip || target.GetState() == RoleAnimationState.Run || target.GetState() == RoleAnimationState.HitBack || target.GetState() == RoleAnimationState.TransClip)
 									{
-										StopSkill(entity2);
-										flag2 = true;
-										entity2.ChangeAnimationState(RoleAnimationState.HitBack, 1f, num, PlayDoneHandler, entity2, true);
+										StopSkill(target);
+										reacted = true;
+										target.ChangeAnimationState(RoleAnimationState.HitBack, 1f, frozeSeconds, PlayDoneHandler, target, true);
 									}
 								}
 								else if (damageType == DamageType.BlowFly && m_skill.HitState)
 								{
-									if (entity2.GetState() == RoleAnimationState.Stand || entity2.GetState() == RoleAnimationState.Idle || entity2.GetState() == RoleAnimationState.Walk || entity2.GetState() == RoleAnimationState.Invalid || entity2.GetState() == RoleAnimationState.BeHit || entity2.GetState() == RoleAnimationState.Stun || entity2.GetState() == RoleAnimationState.SkillClip || entity2.GetState() == RoleAnimationState.Run || entity2.GetState() == RoleAnimationState.HitBack || entity2.GetState() == RoleAnimationState.KnockDown || entity2.GetState() == RoleAnimationState.TransClip)
+									if (target.GetState() == RoleAnimationState.Stand || target.GetState() == RoleAnimationState.Idle || target.GetState() == RoleAnimationState.Walk || target.GetState() == RoleAnimationState.Invalid || target.GetState() == RoleAnimationState.BeHit || target.GetState() == RoleAnimationState.Stun || target.GetState() == RoleAnimationState.SkillClip || target.GetState() == RoleAnimationState.Run || target.GetState() == RoleAnimationState.HitBack || target.GetState() == RoleAnimationState.KnockDown || target.GetState() == RoleAnimationState.TransClip)
 									{
-										StopSkill(entity2);
-										flag2 = true;
+										StopSkill(target);
+										reacted = true;
 										// A zero duration is raised to 0.001f, so the animation
 										// always receives a positive length.
-										if (num3 <= 0f)
+										if (duration <= 0f)
 										{
-											num3 = 0.001f;
+											duration = 0.001f;
 										}
-										entity2.ChangeAnimationState(RoleAnimationState.BlowFly, num3, num, PlayDoneHandler, entity2, true);
+										target.ChangeAnimationState(RoleAnimationState.BlowFly, duration, frozeSeconds, PlayDoneHandler, target, true);
 										// Keeps only the yaw, so the target does not stay tilted.
-										entity2.transform.eulerAngles = new Vector3(0f, entity2.transform.eulerAngles.y, 0f);
+										target.transform.eulerAngles = new Vector3(0f, target.transform.eulerAngles.y, 0f);
 									}
 								}
-								else if (damageType == DamageType.KnockDown && m_skill.HitState && (entity2.GetState() == RoleAnimationState.Stand || entity2.GetState() == RoleAnimationState.Idle || entity2.GetState() == RoleAnimationState.Walk || entity2.GetState() == RoleAnimationState.Invalid || entity2.GetState() == RoleAnimationState.BeHit || entity2.GetState() == RoleAnimationState.Stun || entity2.GetState() == RoleAnimationState.SkillClip || entity2.GetState() == RoleAnimationState.Run || entity2.GetState() == RoleAnimationState.TransClip))
+								else if (damageType == DamageType.KnockDown && m_skill.HitState && (target.GetState() == RoleAnimationState.Stand || target.GetState() == RoleAnimationState.Idle || target.GetState() == RoleAnimationState.Walk || target.GetState() == RoleAnimationState.Invalid || target.GetState() == RoleAnimationState.BeHit || target.GetState() == RoleAnimationState.Stun || target.GetState() == RoleAnimationState.SkillClip || target.GetState() == RoleAnimationState.Run || target.GetState() == RoleAnimationState.TransClip))
 								{
-									StopSkill(entity2);
-									flag2 = true;
-									if (num3 <= 0f)
+									StopSkill(target);
+									reacted = true;
+									if (duration <= 0f)
 									{
-										num3 = 0.001f;
+										duration = 0.001f;
 									}
-									entity2.ChangeAnimationState(RoleAnimationState.KnockDown, num3, num, PlayDoneHandler, entity2, true);
+									target.ChangeAnimationState(RoleAnimationState.KnockDown, duration, frozeSeconds, PlayDoneHandler, target, true);
 								}
 								// Movement follows only when a reaction actually played and the
 								// target is not frozen.
-								if (flag2 && !entity2.BuffCom.GetIsFreezeModifier())
+								if (reacted && !target.BuffCom.GetIsFreezeModifier())
 								{
-									float num5 = (float)GetProperty("Y_Distance");
+									float yDistance = (float)GetProperty("Y_Distance");
 									AnimationCurve y_MoveCurve = (AnimationCurve)GetProperty("Y_MoveCurve");
 									if (moveDirection == MoveDirection.AttackerForward)
 									{
-										if (flag && entity2.GetState() != RoleAnimationState.Stun && entity2.GetItemVo().changeAngle == 0)
+										if (lookToAttacker && target.GetState() != RoleAnimationState.Stun && target.GetItemVo().changeAngle == 0)
 										{
-											entity2.LookAt(entity2.Position - item.transform.rotation * Vector3.forward);
+											target.LookAt(target.Position - item.transform.rotation * Vector3.forward);
 										}
 										// Pushes along the attacker's facing, whatever the
 										// target's position.
-										Vector3 dir2 = item.transform.rotation * Vector3.forward;
+										Vector3 pushDir = item.transform.rotation * Vector3.forward;
 										if (damageType == DamageType.BeHit)
 										{
-											if (Mathf.Abs(num4) > 0f)
+											if (Mathf.Abs(distance) > 0f)
 											{
-												entity2.DisplacementCom.StartLineMove(entity2, entity, m_skill.GetSkillData().id, dir2, 0f, null, 0f, null, num4, curve, num3, null, null, false, IgnoreRigidColliderType.All);
+												target.DisplacementCom.StartLineMove(target, attacker, m_skill.GetSkillData().id, pushDir, 0f, null, 0f, null, distance, curve, duration, null, null, false, IgnoreRigidColliderType.All);
 											}
 										}
 										else if (damageType == DamageType.HitBack)
 										{
-											if (Mathf.Abs(num4) > 0f)
+											if (Mathf.Abs(distance) > 0f)
 											{
-												entity2.DisplacementCom.StartLineMove(entity2, entity, m_skill.GetSkillData().id, dir2, 0f, null, 0f, null, num4, curve, num3, null, null, false, IgnoreRigidColliderType.All);
+												target.DisplacementCom.StartLineMove(target, attacker, m_skill.GetSkillData().id, pushDir, 0f, null, 0f, null, distance, curve, duration, null, null, false, IgnoreRigidColliderType.All);
 											}
 										}
 										else if (damageType == DamageType.BlowFly)
 										{
 											// BlowFly and KnockDown also move on Y, so they start
 											// a move when either distance is nonzero.
-											if (Mathf.Abs(num4) > 0f || Mathf.Abs(num5) > 0f)
+											if (Mathf.Abs(distance) > 0f || Mathf.Abs(yDistance) > 0f)
 											{
-												entity2.DisplacementCom.StartLineMove(entity2, entity, m_skill.GetSkillData().id, dir2, 0f, null, num5, y_MoveCurve, num4, curve, num3, null, null, false, IgnoreRigidColliderType.All);
+												target.DisplacementCom.StartLineMove(target, attacker, m_skill.GetSkillData().id, pushDir, 0f, null, yDistance, y_MoveCurve, distance, curve, duration, null, null, false, IgnoreRigidColliderType.All);
 											}
 										}
-										else if (damageType == DamageType.KnockDown && (Mathf.Abs(num4) > 0f || Mathf.Abs(num5) > 0f))
+										else if (damageType == DamageType.KnockDown && (Mathf.Abs(distance) > 0f || Mathf.Abs(yDistance) > 0f))
 										{
-											entity2.DisplacementCom.StartLineMove(entity2, entity, m_skill.GetSkillData().id, dir2, 0f, null, num5, y_MoveCurve, num4, curve, num3, null, null, false, IgnoreRigidColliderType.All);
+											target.DisplacementCom.StartLineMove(target, attacker, m_skill.GetSkillData().id, pushDir, 0f, null, yDistance, y_MoveCurve, distance, curve, duration, null, null, false, IgnoreRigidColliderType.All);
 										}
 									}
 									else if (moveDirection == MoveDirection.AttackerBeAttacked)
 									{
-										if (flag && entity2.GetState() != RoleAnimationState.Stun)
+										if (lookToAttacker && target.GetState() != RoleAnimationState.Stun)
 										{
-											entity2.LookAt(item.transform);
+											target.LookAt(item.transform);
 										}
 										// Pushes away from a point offset from the attacker in the
 										// attacker's rotation; for example, offset (0,0,1) puts
 										// the origin one unit in front of the attacker.
-										Vector3 vector = item.Position + item.transform.rotation * offPosition;
-										Vector3 dir3 = entity2.Position - vector;
+										Vector3 pushOrigin = item.Position + item.transform.rotation * offPosition;
+										Vector3 pushDir = target.Position - pushOrigin;
 										if (damageType == DamageType.BeHit)
 										{
-											if (Mathf.Abs(num4) > 0f)
+											if (Mathf.Abs(distance) > 0f)
 											{
-												entity2.DisplacementCom.StartLineMove(entity2, entity, m_skill.GetSkillData().id, dir3, 0f, null, 0f, null, num4, curve, num3, null, null, false, IgnoreRigidColliderType.All);
+												target.DisplacementCom.StartLineMove(target, attacker, m_skill.GetSkillData().id, pushDir, 0f, null, 0f, null, distance, curve, duration, null, null, false, IgnoreRigidColliderType.All);
 											}
 										}
 										else if (damageType == DamageType.HitBack)
 										{
-											if (Mathf.Abs(num4) > 0f)
+											if (Mathf.Abs(distance) > 0f)
 											{
-												entity2.DisplacementCom.StartLineMove(entity2, entity, m_skill.GetSkillData().id, dir3, 0f, null, 0f, null, num4, curve, num3, null, null, false, IgnoreRigidColliderType.All);
+												target.DisplacementCom.StartLineMove(target, attacker, m_skill.GetSkillData().id, pushDir, 0f, null, 0f, null, distance, curve, duration, null, null, false, IgnoreRigidColliderType.All);
 											}
 										}
 										else if (damageType == DamageType.BlowFly)
 										{
-											if (Mathf.Abs(num4) > 0f || Mathf.Abs(num5) > 0f)
+											if (Mathf.Abs(distance) > 0f || Mathf.Abs(yDistance) > 0f)
 											{
-												entity2.DisplacementCom.StartLineMove(entity2, entity, m_skill.GetSkillData().id, dir3, 0f, null, num5, y_MoveCurve, num4, curve, num3, null, null, false, IgnoreRigidColliderType.All);
+												target.DisplacementCom.StartLineMove(target, attacker, m_skill.GetSkillData().id, pushDir, 0f, null, yDistance, y_MoveCurve, distance, curve, duration, null, null, false, IgnoreRigidColliderType.All);
 											}
 										}
-										else if (damageType == DamageType.KnockDown && (Mathf.Abs(num4) > 0f || Mathf.Abs(num5) > 0f))
+										else if (damageType == DamageType.KnockDown && (Mathf.Abs(distance) > 0f || Mathf.Abs(yDistance) > 0f))
 										{
-											entity2.DisplacementCom.StartLineMove(entity2, entity, m_skill.GetSkillData().id, dir3, 0f, null, num5, y_MoveCurve, num4, curve, num3, null, null, false, IgnoreRigidColliderType.All);
+											target.DisplacementCom.StartLineMove(target, attacker, m_skill.GetSkillData().id, pushDir, 0f, null, yDistance, y_MoveCurve, distance, curve, duration, null, null, false, IgnoreRigidColliderType.All);
 										}
 									}
 								}
@@ -242,7 +242,7 @@ public class DamageEvent : RequiredTargetEvent
 							}
 							// With DamageType None no reaction plays; only the upright pose is
 							// restored.
-							PlayDoneHandler(entity2, false);
+							PlayDoneHandler(target, false);
 						}
 					}
 				}
@@ -255,7 +255,7 @@ public class DamageEvent : RequiredTargetEvent
 			item.TriggerExtraBuffs(BuffTriggerType.Damaged);
 			// Only the client that drives this attacker sends the notice: the main role, its pets,
 			// client monsters, or robots in the arena.
-			if (role_useSkill_fighting_request != null && role_useSkill_fighting_request.targets.Count > 0 && (entity == Core.Manager.ISingleton<EntityManager>.Instance.mainRole || entity.owner == Core.Manager.ISingleton<EntityManager>.Instance.mainRole || (entity.ItemType == EntityType.MONSTER && Utility.IsClientMonster(entity)) || (Core.Manager.ISingleton<Core.Manager.SceneManager>.Instance.CurSceneType == CopySort.Arena && entity.ItemType == EntityType.ROBOT)))
+			if (role_useSkill_fighting_request != null && role_useSkill_fighting_request.targets.Count > 0 && (attacker == Core.Manager.ISingleton<EntityManager>.Instance.mainRole || attacker.owner == Core.Manager.ISingleton<EntityManager>.Instance.mainRole || (attacker.ItemType == EntityType.MONSTER && Utility.IsClientMonster(attacker)) || (Core.Manager.ISingleton<Core.Manager.SceneManager>.Instance.CurSceneType == CopySort.Arena && attacker.ItemType == EntityType.ROBOT)))
 			{
 				// A DamageId of 0 sends no notice.
 				if (role_useSkill_fighting_request.index != 0)
