@@ -223,40 +223,40 @@ public class Pool
 
     public void Clear(int leftNum, bool clearNoneRecycled)
     {
-        int num = this._indexDic.Count - leftNum;
-        if (num > 0)
+        int excess = this._indexDic.Count - leftNum;
+        if (excess > 0)
         {
             // Idle items are released first, at most as many as are idle. Only the remainder comes
             // from checked-out items.
-            int num2 = (this._emptyCount > num) ? num : this._emptyCount;
-            for (int i = 0; i < num2; i++)
+            int idleCount = (this._emptyCount > excess) ? excess : this._emptyCount;
+            for (int i = 0; i < idleCount; i++)
             {
                 this._emptyCount--;
-                int num3 = this._emptyStack.Pop();
+                int index = this._emptyStack.Pop();
                 object obj = null;
-                if (this._indexDic.TryGetValue(num3, out obj))
+                if (this._indexDic.TryGetValue(index, out obj))
                 {
-                    this.ReleaseItem(obj, num3);
+                    this.ReleaseItem(obj, index);
                 }
             }
-            int num4 = num - num2;
-            if (num4 > 0 && clearNoneRecycled)
+            int remaining = excess - idleCount;
+            if (remaining > 0 && clearNoneRecycled)
             {
                 // Once checked-out items are released as well, the idle bookkeeping is reset in
                 // full, because the idle items were already popped above.
                 this._emptyStack.Clear();
                 this._emptyCount = 0;
                 this.releaseList.Clear();
-                if (num4 > 0)
+                if (remaining > 0)
                 {
                     foreach (var item in this._indexDic)
                     {
-                        if (num4 > 0)
+                        if (remaining > 0)
                         {
                             // The keys are collected first so that _indexDic is not modified while
                             // it is being enumerated.
                             this.releaseList.Add(item.Key);
-                            num4--;
+                            remaining--;
                         }
                         else
                         {
@@ -266,9 +266,9 @@ public class Pool
                 }
                 for (int j = 0; j < this.releaseList.Count; j++)
                 {
-                    object item2 = null;
-                    this._indexDic.TryGetValue(this.releaseList[j], out item2);
-                    this.ReleaseItem(item2, this.releaseList[j]);
+                    object released = null;
+                    this._indexDic.TryGetValue(this.releaseList[j], out released);
+                    this.ReleaseItem(released, this.releaseList[j]);
                 }
             }
         }
@@ -335,12 +335,12 @@ public class Pool
                 }
                 // Indices start at 1 and go up from _poolEdge, so an index is never 0 and its sign
                 // can mark the checked-out state.
-                int num = this._poolEdge + i;
-                this._emptyStack.Push(num);
+                int index = this._poolEdge + i;
+                this._emptyStack.Push(index);
                 // Items are keyed by object equality, so two items that are equal share one
                 // _itemDic entry.
-                this._itemDic[obj] = num;
-                this._indexDic[num] = obj;
+                this._itemDic[obj] = index;
+                this._indexDic[index] = obj;
             }
             this._emptyCount += len;
             this._poolEdge += len;
@@ -360,12 +360,12 @@ public class Pool
         object obj = null;
         if (this._emptyCount > 0)
         {
-            int num = this._emptyStack.Pop();
-            obj = this._indexDic[num];
+            int index = this._emptyStack.Pop();
+            obj = this._indexDic[index];
             this._emptyCount--;
             // The index is negated to mark the item as checked out. Recycle accepts only negative
             // entries, so recycling twice has no effect.
-            this._itemDic[obj] = -num;
+            this._itemDic[obj] = -index;
         }
         return obj;
     }
@@ -400,10 +400,10 @@ public class Pool
 
     public void Recycle(object item)
     {
-        int num = 0;
-        if (this._itemDic.TryGetValue(item, out num) && num < 0)
+        int index = 0;
+        if (this._itemDic.TryGetValue(item, out index) && index < 0)
         {
-            num = -num;
+            index = -index;
             // Once the pool holds more than _maxSize items, returned items are dropped instead of
             // kept. A _releaseFunc can veto the drop. A _maxSize of 0 means no limit.
             if (this._maxSize > 0 && this._indexDic.Count > this._maxSize)
@@ -412,21 +412,21 @@ public class Pool
                 {
                     if (this._releaseFunc(item))
                     {
-                        this.DoReleaseItem(item, num);
+                        this.DoReleaseItem(item, index);
                     }
                     else
                     {
-                        this.DoRecycleItem(item, num);
+                        this.DoRecycleItem(item, index);
                     }
                 }
                 else
                 {
-                    this.DoReleaseItem(item, num);
+                    this.DoReleaseItem(item, index);
                 }
             }
             else
             {
-                this.DoRecycleItem(item, num);
+                this.DoRecycleItem(item, index);
             }
         }
     }
