@@ -346,9 +346,9 @@ public class EntityManager : ISingleton<EntityManager>
             else if (at == AllyType.Enemy)
             {
                 int itemCamp =(int) item.Camp;
-                bool flag = itemCamp != camp;
-                bool flag2 = item.Camp != (int)AllyType.ALL;
-                if (flag && flag2)
+                bool otherCamp = itemCamp != camp;
+                bool notAllCamp = item.Camp != (int)AllyType.ALL;
+                if (otherCamp && notAllCamp)
                     tmpE.Add(item);
             }
             else
@@ -916,14 +916,14 @@ public class EntityManager : ISingleton<EntityManager>
             playerHideMax = System.Convert.ToInt32(tempValue);
         }
         // Over the cap, the newest entries (from the end) are hidden. For example, with a cap of
-        // 20 and 23 shown, 3 move to the hidden list; with exactly 20 shown, num is 0 and nothing
+        // 20 and 23 shown, 3 move to the hidden list; with exactly 20 shown, moveCount is 0 and nothing
         // moves.
         if (m_ObjOtherPlayerShowList.Count >= playerHideMax)
         {
-            int num = m_ObjOtherPlayerShowList.Count - playerHideMax;
-            if (num > m_ObjOtherPlayerShowList.Count)
-                num = m_ObjOtherPlayerShowList.Count;
-            for (int i = 0; i < num; i++)
+            int moveCount = m_ObjOtherPlayerShowList.Count - playerHideMax;
+            if (moveCount > m_ObjOtherPlayerShowList.Count)
+                moveCount = m_ObjOtherPlayerShowList.Count;
+            for (int i = 0; i < moveCount; i++)
             {
                 HidePlayerData hideModel = m_ObjOtherPlayerShowList[m_ObjOtherPlayerShowList.Count - 1];
                 m_ObjOtherPlayerShowList.RemoveAt(m_ObjOtherPlayerShowList.Count - 1);
@@ -946,10 +946,10 @@ public class EntityManager : ISingleton<EntityManager>
         {
             // Under the cap, the oldest hidden entries (from the front) are shown. For example,
             // with a cap of 20, 15 shown and 8 hidden, 5 are promoted and 3 stay hidden.
-            int num = playerHideMax - m_ObjOtherPlayerShowList.Count;
-            if (num > m_ObjOtherPlayerHideList.Count)
-                num = m_ObjOtherPlayerHideList.Count;
-            for (int i = 0; i < num; i++)
+            int moveCount = playerHideMax - m_ObjOtherPlayerShowList.Count;
+            if (moveCount > m_ObjOtherPlayerHideList.Count)
+                moveCount = m_ObjOtherPlayerHideList.Count;
+            for (int i = 0; i < moveCount; i++)
             {
                 HidePlayerData hideModel = m_ObjOtherPlayerHideList[0];
                 m_ObjOtherPlayerHideList.RemoveAt(0);
@@ -983,10 +983,10 @@ public class EntityManager : ISingleton<EntityManager>
         int EnemyHideMax = GlobeDefine.ShowMonsterMax;//设置屏幕上的敌人最大数
         if (m_EnemyShowList.Count >= EnemyHideMax)
         {
-            int num = m_EnemyShowList.Count - EnemyHideMax;
-            if (num > m_EnemyShowList.Count)
-                num = m_EnemyShowList.Count;
-            for (int i = 0; i < num; i++)
+            int moveCount = m_EnemyShowList.Count - EnemyHideMax;
+            if (moveCount > m_EnemyShowList.Count)
+                moveCount = m_EnemyShowList.Count;
+            for (int i = 0; i < moveCount; i++)
             {
                 HidePlayerData hideModel = m_EnemyShowList[m_EnemyShowList.Count - 1];
                 m_EnemyShowList.RemoveAt(m_EnemyShowList.Count - 1);
@@ -1005,10 +1005,10 @@ public class EntityManager : ISingleton<EntityManager>
         }
         else
         {
-            int num = EnemyHideMax - m_EnemyShowList.Count;
-            if (num > m_EnemyHideList.Count)
-                num = m_EnemyHideList.Count;
-            for (int i = 0; i < num; i++)
+            int moveCount = EnemyHideMax - m_EnemyShowList.Count;
+            if (moveCount > m_EnemyHideList.Count)
+                moveCount = m_EnemyHideList.Count;
+            for (int i = 0; i < moveCount; i++)
             {
                 HidePlayerData hideModel = m_EnemyHideList[0];
                 m_EnemyHideList.RemoveAt(0);
@@ -1421,30 +1421,30 @@ public class EntityManager : ISingleton<EntityManager>
     /// <returns></returns>
     public bool TwoEntityIsInSameTeam(long id1,long id2)
     {
-        bool flag1 = false;
-        bool flag2 = false;
+        bool firstInTeam = false;
+        bool secondInTeam = false;
         for (int i = 0; i < TeamList.Count; i++)
         {
             if (TeamList[i] == id1)
             {
-                flag1 = true;
+                firstInTeam = true;
             }
             if (TeamList[i] == id2)
             {
-                flag2 = true;
+                secondInTeam = true;
             }
         }
         // The main role counts as a team member even when it is absent from TeamList. Requires
         // mainRole to be non-null.
         if(ISingleton<EntityManager>.Instance.mainRole.GID == id1)
         {
-            flag1 = true;
+            firstInTeam = true;
         }
         if (ISingleton<EntityManager>.Instance.mainRole.GID == id2)
         {
-            flag2 = true;
+            secondInTeam = true;
         }
-        return flag1 && flag2;
+        return firstInTeam && secondInTeam;
     }
 
     public void RemoveFromeList(Entity item)
