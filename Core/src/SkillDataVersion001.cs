@@ -41,10 +41,10 @@ public class SkillDataVersion001 : SkillDataVersionBase
         List<SerializeEventVo> sList = LoadFromReader(reader);
         if (sList != null)
         {
-            int num;
-            for (num = 0; num < sList.Count; num++)
+            int index;
+            for (index = 0; index < sList.Count; index++)
             {
-                SerializeEventVo item = sList[num];
+                SerializeEventVo item = sList[index];
                 BaseEvent baseEvent = null;
                 // Built from the factory first so the event's own default start params and
                 // properties exist before saved values are laid over them.
@@ -130,9 +130,9 @@ public class SkillDataVersion001 : SkillDataVersionBase
 
             // Second pass. Indices match sList because exactly one event is added per saved item
             // in the first pass.
-            for (num = 0; num < resultList.Count; num++)
+            for (index = 0; index < resultList.Count; index++)
             {
-                BaseEvent baseEvent = resultList[num];
+                BaseEvent baseEvent = resultList[index];
                 // Only params the source event defines may carry over to a link; others in the
                 // saved link are skipped.
                 List<SerializeParamVo> definedList = GetPackList(baseEvent.GetDefinedParams());
@@ -142,7 +142,7 @@ public class SkillDataVersion001 : SkillDataVersionBase
                 {
                     definedDic[definedList[j].paramName] = definedList[j];
                 }
-                SerializeEventVo item = sList[num];
+                SerializeEventVo item = sList[index];
                 if (item.nextEventList != null)
                 {
                     for (j = 0; j < item.nextEventList.Count; j++)
@@ -224,9 +224,9 @@ public class SkillDataVersion001 : SkillDataVersionBase
                     SerializeNextEventVo nextItem = new SerializeNextEventVo();
                     item.nextEventList.Add(nextItem);
                     nextItem.paramList = ReadParams(reader);
-                    int k, num;
+                    int k, targetCount;
                     // Each link ends with a count of target event names followed by the names.
-                    for (k = 0, num = reader.ReadInt(); k < num; k++)
+                    for (k = 0, targetCount = reader.ReadInt(); k < targetCount; k++)
                     {
                         nextItem.nextEvents.Add(reader.ReadString());
                     }
@@ -242,10 +242,10 @@ public class SkillDataVersion001 : SkillDataVersionBase
     {
         List<SerializeParamVo> resultList = new List<SerializeParamVo>();
 
-        int num = reader.ReadInt();
+        int paramCount = reader.ReadInt();
 
         int i;
-        for (i = 0; i < num; i++)
+        for (i = 0; i < paramCount; i++)
         {
             SerializeParamVo item = new SerializeParamVo();
             resultList.Add(item);

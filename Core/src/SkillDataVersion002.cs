@@ -39,10 +39,10 @@ public class SkillDataVersion002 : SkillDataVersionBase
         List<SerializeEventVo> sList = LoadFromReader(reader);
         if (sList != null)
         {
-            int num;
-            for (num = 0; num < sList.Count; num++)
+            int index;
+            for (index = 0; index < sList.Count; index++)
             {
-                SerializeEventVo item = sList[num];
+                SerializeEventVo item = sList[index];
                 BaseEvent baseEvent = null;
                 // Factory defaults come first so saved values can be merged over them.
                 baseEvent = SkillEventFactory.CreateItem((SkillEventTypeDefine)item.eventItemType);
@@ -119,10 +119,10 @@ public class SkillDataVersion002 : SkillDataVersionBase
                 resultList.Add(baseEvent);
             }
 
-            // Link pass; index num lines up with sList because each saved item yields one event.
-            for (num = 0; num < resultList.Count; num++)
+            // Link pass; index lines up with sList because each saved item yields one event.
+            for (index = 0; index < resultList.Count; index++)
             {
-                BaseEvent baseEvent = resultList[num];
+                BaseEvent baseEvent = resultList[index];
                 // Link params are kept only if the source event defines them.
                 List<SerializeParamVo> definedList = GetPackList(baseEvent.GetDefinedParams());
                 Dictionary<string, SerializeParamVo> definedDic = new Dictionary<string, SerializeParamVo>();
@@ -131,7 +131,7 @@ public class SkillDataVersion002 : SkillDataVersionBase
                 {
                     definedDic[definedList[j].paramName] = definedList[j];
                 }
-                SerializeEventVo item = sList[num];
+                SerializeEventVo item = sList[index];
                 if (item.nextEventList != null)
                 {
                     for (j = 0; j < item.nextEventList.Count; j++)
@@ -210,8 +210,8 @@ public class SkillDataVersion002 : SkillDataVersionBase
                     SerializeNextEventVo nextItem = new SerializeNextEventVo();
                     item.nextEventList.Add(nextItem);
                     nextItem.paramList = ReadParams(reader);
-                    int k, num;
-                    for (k = 0, num = reader.ReadInt(); k < num; k++)
+                    int k, targetCount;
+                    for (k = 0, targetCount = reader.ReadInt(); k < targetCount; k++)
                     {
                         nextItem.nextEvents.Add(reader.ReadString());
                     }
@@ -227,10 +227,10 @@ public class SkillDataVersion002 : SkillDataVersionBase
     {
         List<SerializeParamVo> resultList = new List<SerializeParamVo>();
 
-        int num = reader.ReadInt();
+        int paramCount = reader.ReadInt();
 
         int i;
-        for (i = 0; i < num; i++)
+        for (i = 0; i < paramCount; i++)
         {
             SerializeParamVo item = new SerializeParamVo();
             resultList.Add(item);

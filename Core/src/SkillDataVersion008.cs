@@ -34,7 +34,7 @@ public class SkillDataVersion008 : SkillDataVersionBase
 	public override List<BaseEvent> LoadFromBytes(BytesReader reader, Action<SerializePropertyVo, TypeTranslatorBase> updatePropertyHandler)
 	{
 		List<BaseEvent> result = new List<BaseEvent>();
-		Dictionary<string, BaseEvent> dictionary = new Dictionary<string, BaseEvent>();
+		Dictionary<string, BaseEvent> eventsByName = new Dictionary<string, BaseEvent>();
 		List<SerializeEventVo> list = LoadFromReader(reader);
 		if (list != null)
 		{
@@ -70,7 +70,7 @@ public class SkillDataVersion008 : SkillDataVersionBase
 				}
 				// Events are keyed by name, so with duplicate names a later event replaces an
 				// earlier one as a link target. Both are still returned.
-				dictionary[baseEvent.eventName] = baseEvent;
+				eventsByName[baseEvent.eventName] = baseEvent;
 				result.Add(baseEvent);
 			}
 			// Second pass: the event at index k in result matches list[k], because both lists are
@@ -79,10 +79,10 @@ public class SkillDataVersion008 : SkillDataVersionBase
 			{
 				BaseEvent baseEvent2 = result[k];
 				List<SerializeParamVo> packList = GetPackList(baseEvent2.GetDefinedParams());
-				Dictionary<string, SerializeParamVo> dictionary2 = new Dictionary<string, SerializeParamVo>();
+				Dictionary<string, SerializeParamVo> definedParams = new Dictionary<string, SerializeParamVo>();
 				for (int l = 0; l < packList.Count; l++)
 				{
-					dictionary2[packList[l].paramName] = packList[l];
+					definedParams[packList[l].paramName] = packList[l];
 				}
 				SerializeEventVo serializeEventVo2 = list[k];
 				if (serializeEventVo2.nextEventList != null)
@@ -90,29 +90,29 @@ public class SkillDataVersion008 : SkillDataVersionBase
 					for (int m = 0; m < serializeEventVo2.nextEventList.Count; m++)
 					{
 						SerializeNextEventVo serializeNextEventVo = serializeEventVo2.nextEventList[m];
-						BaseEvent value = null;
+						BaseEvent nextEvent = null;
 						ParamPack paramPack = new ParamPack();
 						paramPack.fold = serializeNextEventVo.fold;
 						paramPack.foldTriggerEvent = serializeNextEventVo.foldTriggerEvents;
 						for (int n = 0; n < serializeNextEventVo.paramList.Count; n++)
 						{
 							SerializeParamVo serializeParamVo = serializeNextEventVo.paramList[n];
-							SerializeParamVo value2 = null;
+							SerializeParamVo definedParam = null;
 							// A link parameter is applied only if the source event currently
 							// defines a parameter with that name. Stale names are skipped
 							// silently.
-							if (dictionary2.TryGetValue(serializeParamVo.paramName, out value2))
+							if (definedParams.TryGetValue(serializeParamVo.paramName, out definedParam))
 							{
 								paramPack.SetParamItem((ParamType)serializeParamVo.paramType, serializeParamVo.paramName, (ParamOperation)serializeParamVo.operation, GetTranslator().GetParamType(serializeParamVo.valueType), serializeParamVo.value);
 							}
 						}
-						for (int num = 0; num < serializeNextEventVo.nextEvents.Count; num++)
+						for (int t = 0; t < serializeNextEventVo.nextEvents.Count; t++)
 						{
 							// Target names that match no loaded event are ignored. The same
 							// paramPack instance is shared by every target of this link.
-							if (dictionary.TryGetValue(serializeNextEventVo.nextEvents[num], out value))
+							if (eventsByName.TryGetValue(serializeNextEventVo.nextEvents[t], out nextEvent))
 							{
-								baseEvent2.AddEvent(paramPack, value);
+								baseEvent2.AddEvent(paramPack, nextEvent);
 							}
 						}
 					}
@@ -130,8 +130,8 @@ public class SkillDataVersion008 : SkillDataVersionBase
 		List<SerializeEventVo> list = new List<SerializeEventVo>();
 		if (reader != null)
 		{
-			int num = reader.ReadInt();
-			for (int i = 0; i < num; i++)
+			int eventCount = reader.ReadInt();
+			for (int i = 0; i < eventCount; i++)
 			{
 				SerializeEventVo serializeEventVo = new SerializeEventVo();
 				list.Add(serializeEventVo);
@@ -142,10 +142,10 @@ public class SkillDataVersion008 : SkillDataVersionBase
 				serializeEventVo.eventName = reader.ReadString();
 				serializeEventVo.eventItemType = reader.ReadInt();
 				serializeEventVo.eventId = reader.ReadInt();
-				int num2 = reader.ReadInt();
+				int propertyCount = reader.ReadInt();
 				serializeEventVo.propertyList = new List<SerializePropertyVo>();
 				List<SerializePropertyVo> propertyList = serializeEventVo.propertyList;
-				for (int j = 0; j < num2; j++)
+				for (int j = 0; j < propertyCount; j++)
 				{
 					SerializePropertyVo serializePropertyVo = new SerializePropertyVo();
 					propertyList.Add(serializePropertyVo);
@@ -153,9 +153,9 @@ public class SkillDataVersion008 : SkillDataVersionBase
 					serializePropertyVo.valueType = reader.ReadInt();
 					serializePropertyVo.value = GetTranslator().GetTypeData(serializePropertyVo.valueType, reader);
 				}
-				int num3 = reader.ReadInt();
+				int linkCount = reader.ReadInt();
 				serializeEventVo.nextEventList = new List<SerializeNextEventVo>();
-				for (int k = 0; k < num3; k++)
+				for (int k = 0; k < linkCount; k++)
 				{
 					SerializeNextEventVo serializeNextEventVo = new SerializeNextEventVo();
 					serializeEventVo.nextEventList.Add(serializeNextEventVo);
@@ -163,8 +163,8 @@ public class SkillDataVersion008 : SkillDataVersionBase
 					serializeNextEventVo.foldTriggerEvents = reader.ReadBoolean();
 					// In each link, the parameters come before its list of target event names.
 					serializeNextEventVo.paramList = ReadParams(reader);
-					int num4 = reader.ReadInt();
-					for (int l = 0; l < num4; l++)
+					int targetCount = reader.ReadInt();
+					for (int l = 0; l < targetCount; l++)
 					{
 						serializeNextEventVo.nextEvents.Add(reader.ReadString());
 					}
@@ -181,8 +181,8 @@ public class SkillDataVersion008 : SkillDataVersionBase
 	protected List<SerializeParamVo> ReadParams(BytesReader reader)
 	{
 		List<SerializeParamVo> list = new List<SerializeParamVo>();
-		int num = reader.ReadInt();
-		for (int i = 0; i < num; i++)
+		int paramCount = reader.ReadInt();
+		for (int i = 0; i < paramCount; i++)
 		{
 			SerializeParamVo serializeParamVo = new SerializeParamVo();
 			list.Add(serializeParamVo);

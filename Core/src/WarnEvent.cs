@@ -323,9 +323,9 @@ public class WarnEvent : RequiredTargetEvent
                 effectTrans.localScale = Vector3.one * warnVo.sectorRadius * item.Scale * 2;
 
                 Transform trans = effectTrans;
-                Transform item1 = effectTrans.FindChild("lightsweep");
-                Transform item2 = effectTrans.FindChild("side1");
-                Transform item3 = effectTrans.FindChild("side2");
+                Transform lightSweep = effectTrans.FindChild("lightsweep");
+                Transform side1 = effectTrans.FindChild("side1");
+                Transform side2 = effectTrans.FindChild("side2");
                 Transform icon = effectTrans.FindChild("fx_warning_icon");
 
                 float u = 0;
@@ -340,32 +340,32 @@ public class WarnEvent : RequiredTargetEvent
                 Vector2 vec = new Vector2(u, v);
                 Vector2 initvec = new Vector2(vec.x - 0.041f, vec.y);//图标的offset为适配光环的offset，但图标大小没变
                 trans.gameObject.renderer.material.SetTextureOffset("_Mask", initvec);
-                item1.gameObject.renderer.material.SetTextureOffset("_Mask", vec);
+                lightSweep.gameObject.renderer.material.SetTextureOffset("_Mask", vec);
                 float leftScale = (1 - scale);
                 // Edge lines are shown only when the sector is partial; a full circle or a zero
                 // angle hides them.
                 if (!object.Equals(warnVo.sectorAngle, 360f) && !object.Equals(warnVo.sectorAngle, 0f))
                 {
-                    item2.gameObject.SetActive(true);
-                    item3.gameObject.SetActive(true);
+                    side1.gameObject.SetActive(true);
+                    side2.gameObject.SetActive(true);
 
-                    item2.gameObject.renderer.material.SetFloat("_TransVal", leftScale);
-                    item3.gameObject.renderer.material.SetFloat("_TransVal", leftScale);
+                    side1.gameObject.renderer.material.SetFloat("_TransVal", leftScale);
+                    side2.gameObject.renderer.material.SetFloat("_TransVal", leftScale);
                     //边界
-                    Vector3 angle1 = item2.localEulerAngles;
+                    Vector3 angle1 = side1.localEulerAngles;
                     // The edge lines sit half the angle to either side of the 90-degree base set
                     // on the effect.
                     angle1.y = 90f - warnVo.sectorAngle / 2;
-                    item2.localEulerAngles = angle1;
+                    side1.localEulerAngles = angle1;
 
-                    Vector3 angle2 = item3.localEulerAngles;
+                    Vector3 angle2 = side2.localEulerAngles;
                     angle2.y = 90f + warnVo.sectorAngle / 2;
-                    item3.localEulerAngles = angle2;
+                    side2.localEulerAngles = angle2;
                 }
                 else
                 {
-                    item2.gameObject.SetActive(false);
-                    item3.gameObject.SetActive(false);
+                    side1.gameObject.SetActive(false);
+                    side2.gameObject.SetActive(false);
                 }
 
                 //警戒区图标
