@@ -104,11 +104,11 @@ public class Utility
 	{
 		List<int> listInt = new List<int>();
 		string[] listStr = str.Split(',');
-		int num = 0;
+		int parsed = 0;
 		for (int i = 0; i < listStr.Length; ++i)
 		{
-			if (int.TryParse(listStr[i], out num))
-				listInt.Add(num);
+			if (int.TryParse(listStr[i], out parsed))
+				listInt.Add(parsed);
 		}
 		return listInt;
 	}

@@ -8,23 +8,23 @@ public static class Vector3DistExt
 {
 	public static float DistanceXZ(this Vector3 a, Vector3 b)
 	{
-		float num = a.x - b.x;
-		float num2 = a.z - b.z;
-		return Mathf.Sqrt(num * num + num2 * num2);
+		float dx = a.x - b.x;
+		float dz = a.z - b.z;
+		return Mathf.Sqrt(dx * dx + dz * dz);
 	}
 
 	public static float DistanceXZ(this Vector3 a, Entity b)
 	{
-		float num = a.x - b.Position.x;
-		float num2 = a.z - b.Position.z;
-		return Mathf.Sqrt(num * num + num2 * num2);
+		float dx = a.x - b.Position.x;
+		float dz = a.z - b.Position.z;
+		return Mathf.Sqrt(dx * dx + dz * dz);
 	}
 
 	public static float DistanceXZ(this Entity a, Entity b)
 	{
-		float num = a.Position.x - b.Position.x;
-		float num2 = a.Position.z - b.Position.z;
-		return Mathf.Sqrt(num * num + num2 * num2);
+		float dx = a.Position.x - b.Position.x;
+		float dz = a.Position.z - b.Position.z;
+		return Mathf.Sqrt(dx * dx + dz * dz);
 	}
 
 	/// <summary>
@@ -34,9 +34,9 @@ public static class Vector3DistExt
 	/// </summary>
 	public static bool Equals(this Vector3 a, Vector3 b)
 	{
-		float num = a.x - b.x;
-		float num2 = a.y - b.y;
-		float num3 = a.z - b.z;
-		return Mathf.Abs(num) <= 0.0001f && Mathf.Abs(num2) <= 0.0001f && Mathf.Abs(num3) <= 0.0001f;
+		float dx = a.x - b.x;
+		float dy = a.y - b.y;
+		float dz = a.z - b.z;
+		return Mathf.Abs(dx) <= 0.0001f && Mathf.Abs(dy) <= 0.0001f && Mathf.Abs(dz) <= 0.0001f;
 	}
 }

@@ -90,13 +90,13 @@ namespace Core.Manager
 				promptList.Add(item);
 			}
 			// Iterates backwards so RemoveAt does not skip the next prompt.
-			for (int num = promptList.Count - 1; num >= 0; num--)
+			for (int i = promptList.Count - 1; i >= 0; i--)
 			{
-				promptList[num].Update();
-				if (promptList[num].IsFinish())
+				promptList[i].Update();
+				if (promptList[i].IsFinish())
 				{
-					poolCache.Recycle(promptList[num]);
-					promptList.RemoveAt(num);
+					poolCache.Recycle(promptList[i]);
+					promptList.RemoveAt(i);
 				}
 			}
 		}
@@ -188,10 +188,10 @@ namespace Core.Manager
 
 		public void Update()
 		{
-			float num = Time.realtimeSinceStartup - firstStartTime;
-			if (num < firstTime)
+			float elapsed = Time.realtimeSinceStartup - firstStartTime;
+			if (elapsed < firstTime)
 			{
-				float time = RewardPromptManager.animCurve.Evaluate(num / firstTime * firstNum);
+				float time = RewardPromptManager.animCurve.Evaluate(elapsed / firstTime * firstNum);
 				var vector = (endPos - beginPos) * time;
 				promptObj.transform.localPosition = beginPos + vector;
 				// Keeps moving the fade start to now, so the fade begins when the rise ends.
