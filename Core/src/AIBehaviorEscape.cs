@@ -51,22 +51,22 @@ public class AIBehaviorEscape : IBehavior
 			this.m_lastCheckTime = Time.realtimeSinceStartup;
 			this.m_runDir = (this.m_owner.Position - this.target.Position).normalized;
 			// Goal is one second of travel at current speed straight away from the target.
-			Vector3 vector = this.m_owner.Position + this.m_runDir * this.m_owner.GetSpeed() * 1f;
-			if (!SceneRoot.Instance.CanEnter(vector))
+			Vector3 goal = this.m_owner.Position + this.m_runDir * this.m_owner.GetSpeed() * 1f;
+			if (!SceneRoot.Instance.CanEnter(goal))
 			{
-				Vector3 vector2 = vector;
-				int num = 0;
+				Vector3 candidate = goal;
+				int tries = 0;
 				// Rotates the heading in 10 degree steps, up to 36 tries covering a full circle.
 				// If none can be entered, the last candidate is used anyway.
 				do
 				{
-					vector2 = this.m_owner.Position + Quaternion.Euler(0f, this.m_owner.transform.eulerAngles.y + (float)num * 10f, 0f) * this.m_runDir * this.m_owner.GetSpeed() * this.escapeTime;
-					num++;
+					candidate = this.m_owner.Position + Quaternion.Euler(0f, this.m_owner.transform.eulerAngles.y + (float)tries * 10f, 0f) * this.m_runDir * this.m_owner.GetSpeed() * this.escapeTime;
+					tries++;
 				}
-				while (!SceneRoot.Instance.CanEnter(vector2) && num < 36);
-				vector = vector2;
+				while (!SceneRoot.Instance.CanEnter(candidate) && tries < 36);
+				goal = candidate;
 			}
-			this.m_owner.MoveTo(vector, delegate(Entity obj, MoveResult ret, object param)
+			this.m_owner.MoveTo(goal, delegate(Entity obj, MoveResult ret, object param)
 			{
 			}, null, false);
 		}

@@ -14,13 +14,13 @@ public class AIBehaviorLookAt : IBehavior
 	public override bool Reset(Entity owner, int ai, params object[] pas)
 	{
 		base.Reset(owner, ai, pas);
-		int num = (int)pas[0];
+		int mode = (int)pas[0];
 		Entity entity = (Entity)pas[1];
-		if (num == 1)
+		if (mode == 1)
 		{
 			this.m_owner.LookAt(entity);
 		}
-		else if (num == 2)
+		else if (mode == 2)
 		{
 			this.m_owner.transform.Rotate(Vector3.up, 180f);
 		}

@@ -32,8 +32,8 @@ public class CalledSpriteAiController : CharacterAiController
 			base.SwitchToState(AI_STATE.CALL_SPRIT_TELEPORT_TO_OWNER);
 			return;
 		}
-		float num = Vector3DistExt.DistanceXZ(this.tu.Position, this.tu.owner.Position);
-		if (num >= 10f)
+		float ownerDistance = Vector3DistExt.DistanceXZ(this.tu.Position, this.tu.owner.Position);
+		if (ownerDistance >= 10f)
 		{
 			base.SwitchToState(AI_STATE.CALL_SPRIT_TELEPORT_TO_OWNER);
 			return;
@@ -51,12 +51,12 @@ public class CalledSpriteAiController : CharacterAiController
 	/// </summary>
 	public override AI_STATE GetNextState()
 	{
-		float num = Vector3DistExt.DistanceXZ(this.tu.Position, this.tu.owner.Position);
-		if (num >= 10f)
+		float ownerDistance = Vector3DistExt.DistanceXZ(this.tu.Position, this.tu.owner.Position);
+		if (ownerDistance >= 10f)
 		{
 			return AI_STATE.CALL_SPRIT_TELEPORT_TO_OWNER;
 		}
-		if (num >= 8f)
+		if (ownerDistance >= 8f)
 		{
 			return AI_STATE.CALL_SPRIT_GO_BACK_TO_OWNER;
 		}
@@ -78,8 +78,8 @@ public class CalledSpriteAiController : CharacterAiController
 			return AI_STATE.CALL_SPRIT_BATTLE;
 		}
 		Vector3 callSpritStandPos = this.tu.owner.GetCallSpritStandPos(this.tu.GetItemVo());
-		float num2 = Vector3DistExt.DistanceXZ(callSpritStandPos, this.tu.Position);
-		if (num2 >= 0.5f)
+		float standDistance = Vector3DistExt.DistanceXZ(callSpritStandPos, this.tu.Position);
+		if (standDistance >= 0.5f)
 		{
 			return AI_STATE.CALL_SPRIT_FOLLOW;
 		}

@@ -235,7 +235,7 @@ public class CharacterAiController
 				this.oldX = x;
 				return;
 			}
-			float num = this.tu.transform.eulerAngles.y;
+			float face = this.tu.transform.eulerAngles.y;
 			if (this.moveRequest == null)
 			{
 				this.moveRequest = new PBMessage.Scene_move_request();
@@ -246,15 +246,15 @@ public class CharacterAiController
 			this.Oldpos.y = this.oldZ;
 			this.Newpos.x = x;
 			this.Newpos.y = z;
-			float num2 = Vector2.Distance(this.Oldpos, this.Newpos);
-			if (num2 > 0.2f || this.m_lastMoving != this.tu.GetLocalMoving())
+			float moved = Vector2.Distance(this.Oldpos, this.Newpos);
+			if (moved > 0.2f || this.m_lastMoving != this.tu.GetLocalMoving())
 			{
 				if (!ISingleton<SceneManager>.Instance.IsTeleporting)
 				{
 					this.positionCheckTime = Time.realtimeSinceStartup;
 					this.oldZ = z;
 					this.oldX = x;
-					this.faceY = num;
+					this.faceY = face;
 					this.startPosition = this.newPosition;
 					if (this.moveRequest.infos == null)
 					{
@@ -264,7 +264,7 @@ public class CharacterAiController
 					// sent in whole degrees.
 					this.moveRequest.infos.x = (int)(this.newPosition.x * 100f);
 					this.moveRequest.infos.y = (int)(this.newPosition.z * 100f);
-					this.moveRequest.infos.face = (int)num;
+					this.moveRequest.infos.face = (int)face;
 					this.moveRequest.infos.id = this.tu.GID;
 					bool localMoving = this.tu.GetLocalMoving();
 					int moveing = 0;

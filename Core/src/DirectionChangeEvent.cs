@@ -12,7 +12,7 @@ public class DirectionChangeEvent : RequiredTargetEvent
 	{
 		base.StartEvent(parent);
 		float speed = (float)GetProperty("Speed");
-		float num = (float)GetProperty("Duration");
+		float duration = (float)GetProperty("Duration");
 		RotateType rotateType = (RotateType)((int)GetProperty("RotateType"));
 		// Random rotation needs its point from a parent RandomPointEvent; under any other parent
 		// the event logs an error and ends.
@@ -21,7 +21,7 @@ public class DirectionChangeEvent : RequiredTargetEvent
 			if (Parent is RandomPointEvent)
 			{
 				RandomPointEvent randomPointEvent = Parent as RandomPointEvent;
-				item.StartDirectionChange(rotateType, speed, num, randomPointEvent.GetPoint(), DoneHandler, null);
+				item.StartDirectionChange(rotateType, speed, duration, randomPointEvent.GetPoint(), DoneHandler, null);
 			}
 			else
 			{
@@ -32,7 +32,7 @@ public class DirectionChangeEvent : RequiredTargetEvent
 		else if (targets.Count > 0)
 		{
 			// Only the first target is used.
-			item.StartDirectionChange(rotateType, speed, num, targets[0], DoneHandler, null);
+			item.StartDirectionChange(rotateType, speed, duration, targets[0], DoneHandler, null);
 		}
 		else
 		{
@@ -40,7 +40,7 @@ public class DirectionChangeEvent : RequiredTargetEvent
 		}
 		// A zero duration finishes at once, even while the turn is still running; SetDone may
 		// already have been called above.
-		if (num <= 0f)
+		if (duration <= 0f)
 		{
 			SetDone();
 		}

@@ -204,21 +204,21 @@ public class ServerRoleAiController : CharacterAiController
     {
         if (act.actionType == 2)
         {
-            Vector3 vector = new Vector3((float)act.param1[0] / 1000000f, 0f, (float)act.param1[1] / 1000000f);
+            Vector3 endPos = new Vector3((float)act.param1[0] / 1000000f, 0f, (float)act.param1[1] / 1000000f);
             float rotation = (float)act.param1[2] / 1000000f;
-            float num = Vector3DistExt.DistanceXZ(vector, this.tu.Position);
+            float distance = Vector3DistExt.DistanceXZ(endPos, this.tu.Position);
             // The entity is snapped either when it is far off or when it is already within 0.2
             // units, since a short walk there adds nothing. Only gaps in between are walked, with
             // the final facing applied when the move callback runs.
-            if (num > DISTANCE_DELTA || num <= 0.2f)
+            if (distance > DISTANCE_DELTA || distance <= 0.2f)
             {
-                tu.SetPosition(vector, ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
+                tu.SetPosition(endPos, ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
                 tu.SetRotation((float)act.param1[2] / 1000000f);
                 tu.StopMove();
             }
             else
             {
-                tu.MoveTo(vector, delegate (Entity en, MoveResult ret, object param)
+                tu.MoveTo(endPos, delegate (Entity en, MoveResult ret, object param)
                 {
                     // The rotation is passed through the move callback's param object, which is
                     // why it is cast back to float here.

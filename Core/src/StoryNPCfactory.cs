@@ -51,9 +51,9 @@ public static class StoryNPCfactory
 
         if (monsterData.npcExamples != null)
         {
-            for (int num = 0; num < monsterData.npcExamples.Count; num++)
+            for (int i = 0; i < monsterData.npcExamples.Count; i++)
             {
-                NPCExample example = monsterData.npcExamples[num];
+                NPCExample example = monsterData.npcExamples[i];
                 if (m_localModelId.Contains(example.guid))
                 {
                     ISingleton<LevelManger>.Instance.AddNpc(example);
@@ -63,9 +63,9 @@ public static class StoryNPCfactory
 
         if (monsterData.monsterExamples != null)
         {
-            for (int num = 0; num < monsterData.monsterExamples.Count; num++)
+            for (int i = 0; i < monsterData.monsterExamples.Count; i++)
             {
-                MonsterExample example = monsterData.monsterExamples[num];
+                MonsterExample example = monsterData.monsterExamples[i];
                 if (m_localModelId.Contains(example.guid))
                 {
                     ISingleton<LevelManger>.Instance.AddMon(example);

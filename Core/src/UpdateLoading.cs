@@ -156,10 +156,10 @@ public class UpdateLoading : MonoBehaviour
         ISingleton<TimerManager>.Instance.Remove(LoadingTime); 
         progressNum = value * 0.1f; 
         nowvalue = UIUtility.GetSliderValueByFloat(UILoadingSlider); 
-        float num = (progressNum - nowvalue) / 10; 
+        float step = (progressNum - nowvalue) / 10; 
         LoadingTime = ISingleton<TimerManager>.Instance.Add(0.1f, 5, (s1) =>
         { 
-            nowvalue += num; 
+            nowvalue += step; 
             UIUtility.SetProgressBarValue(UILoadingSlider, nowvalue); 
             SetLabelText((int)(nowvalue * 100) + "%"); 
         }); 
