@@ -84,42 +84,42 @@ public class TypeTranslator008 : TypeTranslatorBase
 	{
 		// Each value is preceded by an int. Only when it is positive is a payload read. Otherwise
 		// null is returned and nothing more is consumed.
-		int num = reader.ReadInt();
-		if (num > 0)
+		int present = reader.ReadInt();
+		if (present > 0)
 		{
-			System.Type value = null;
+			System.Type storedType = null;
 			// When an unknown id, or a registered type with no branch below, follows a positive
 			// flag, its payload bytes are left unread. This shifts every read that follows.
-			if (idDic.TryGetValue(id, out value))
+			if (idDic.TryGetValue(id, out storedType))
 			{
-				if (value == typeof(int))
+				if (storedType == typeof(int))
 				{
 					return reader.ReadInt();
 				}
-				if (value == typeof(float))
+				if (storedType == typeof(float))
 				{
 					return reader.ReadFloat();
 				}
-				if (value == typeof(bool))
+				if (storedType == typeof(bool))
 				{
 					return reader.ReadBoolean();
 				}
-				if (value == typeof(string))
+				if (storedType == typeof(string))
 				{
 					return reader.ReadString();
 				}
-				if (value == typeof(Vector3))
+				if (storedType == typeof(Vector3))
 				{
 					return reader.ReadVector3();
 				}
-				if (value == typeof(Color))
+				if (storedType == typeof(Color))
 				{
 					return reader.ReadColor();
 				}
 				// UnityEngine.Object is registered itself, but IsSubclassOf is false for the type
 				// itself. A value with that exact type id therefore reaches no branch. Subclasses
 				// are read as a hash and a name, not as a live object.
-				if (value.IsSubclassOf(typeof(UnityEngine.Object)))
+				if (storedType.IsSubclassOf(typeof(UnityEngine.Object)))
 				{
 					return new SerializeObjectVo
 					{
@@ -127,7 +127,7 @@ public class TypeTranslator008 : TypeTranslatorBase
 						name = reader.ReadString()
 					};
 				}
-				if (value == typeof(TargetVo))
+				if (storedType == typeof(TargetVo))
 				{
 					return new TargetVo
 					{
@@ -136,40 +136,40 @@ public class TypeTranslator008 : TypeTranslatorBase
 						type = (TargetType)reader.ReadInt()
 					};
 				}
-				if (value == typeof(AnimationCurve))
+				if (storedType == typeof(AnimationCurve))
 				{
 					return reader.ReadAnimationCurve();
 				}
-				if (value == typeof(EffectTargetType))
+				if (storedType == typeof(EffectTargetType))
 				{
 					return (EffectTargetType)reader.ReadInt();
 				}
-				if (value == typeof(MoveDirection))
+				if (storedType == typeof(MoveDirection))
 				{
 					return (MoveDirection)reader.ReadInt();
 				}
-				if (value == typeof(DamageType))
+				if (storedType == typeof(DamageType))
 				{
 					return (DamageType)reader.ReadInt();
 				}
-				if (value == typeof(SkillAnimationTag))
+				if (storedType == typeof(SkillAnimationTag))
 				{
 					return (SkillAnimationTag)reader.ReadInt();
 				}
-				if (value == typeof(CoordinateArea))
+				if (storedType == typeof(CoordinateArea))
 				{
 					return (CoordinateArea)reader.ReadInt();
 				}
-				if (value == typeof(TrackType))
+				if (storedType == typeof(TrackType))
 				{
 					return (TrackType)reader.ReadInt();
 				}
-				if (value == typeof(MountPoint))
+				if (storedType == typeof(MountPoint))
 				{
 					return (MountPoint)reader.ReadInt();
 				}
 				// The read order must match the write order in GetTypeDataBytes field for field.
-				if (value == typeof(AreaCheckVo))
+				if (storedType == typeof(AreaCheckVo))
 				{
 					return new AreaCheckVo
 					{
@@ -185,7 +185,7 @@ public class TypeTranslator008 : TypeTranslatorBase
 						sectorCleanRadius = reader.ReadFloat()
 					};
 				}
-				if (value == typeof(MoveToVo))
+				if (storedType == typeof(MoveToVo))
 				{
 					return new MoveToVo
 					{
@@ -205,7 +205,7 @@ public class TypeTranslator008 : TypeTranslatorBase
 						positionMove_YCurve = reader.ReadAnimationCurve()
 					};
 				}
-				if (value == typeof(WarnVo))
+				if (storedType == typeof(WarnVo))
 				{
 					// cubeSize is stored as a Vector2 here, unlike AreaCheckVo, which stores a
 					// Vector3.
@@ -227,47 +227,47 @@ public class TypeTranslator008 : TypeTranslatorBase
 						warnIconOffset = reader.ReadFloat()
 					};
 				}
-				if (value == typeof(RotateDirection))
+				if (storedType == typeof(RotateDirection))
 				{
 					return (RotateDirection)reader.ReadInt();
 				}
-				if (value == typeof(ChangeType))
+				if (storedType == typeof(ChangeType))
 				{
 					return (ChangeType)reader.ReadInt();
 				}
-				if (value == typeof(RotateType))
+				if (storedType == typeof(RotateType))
 				{
 					return (RotateType)reader.ReadInt();
 				}
-				if (value == typeof(Axis))
+				if (storedType == typeof(Axis))
 				{
 					return (Axis)reader.ReadInt();
 				}
-				if (value == typeof(MountTarget))
+				if (storedType == typeof(MountTarget))
 				{
 					return (MountTarget)reader.ReadInt();
 				}
-				if (value == typeof(ShakeTargetType))
+				if (storedType == typeof(ShakeTargetType))
 				{
 					return (ShakeTargetType)reader.ReadInt();
 				}
-				if (value == typeof(IgnoreRigidColliderType))
+				if (storedType == typeof(IgnoreRigidColliderType))
 				{
 					return (IgnoreRigidColliderType)reader.ReadInt();
 				}
-				if (value == typeof(UseTargetType))
+				if (storedType == typeof(UseTargetType))
 				{
 					return (UseTargetType)reader.ReadInt();
 				}
-				if (value == typeof(AttackModel))
+				if (storedType == typeof(AttackModel))
 				{
 					return (AttackModel)reader.ReadInt();
 				}
-				if (value == typeof(SummonPositionType))
+				if (storedType == typeof(SummonPositionType))
 				{
 					return (SummonPositionType)reader.ReadInt();
 				}
-				if (value == typeof(CampType))
+				if (storedType == typeof(CampType))
 				{
 					return (CampType)reader.ReadInt();
 				}
@@ -290,34 +290,34 @@ public class TypeTranslator008 : TypeTranslatorBase
 		// The bytes do not include the leading int that GetTypeData reads first. That int must be
 		// written by the caller.
 		writer.Clear();
-		System.Type value2 = null;
-		if (idDic.TryGetValue(id, out value2))
+		System.Type storedType = null;
+		if (idDic.TryGetValue(id, out storedType))
 		{
-			if (value2 == typeof(int))
+			if (storedType == typeof(int))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(float))
+			else if (storedType == typeof(float))
 			{
 				writer.WriteData((float)value);
 			}
-			else if (value2 == typeof(bool))
+			else if (storedType == typeof(bool))
 			{
 				writer.WriteData((bool)value);
 			}
-			else if (value2 == typeof(string))
+			else if (storedType == typeof(string))
 			{
 				writer.WriteData((string)value);
 			}
-			else if (value2 == typeof(Vector3))
+			else if (storedType == typeof(Vector3))
 			{
 				writer.WriteData((Vector3)value);
 			}
-			else if (value2 == typeof(Color))
+			else if (storedType == typeof(Color))
 			{
 				writer.WriteData((Color)value);
 			}
-			else if (value2.IsSubclassOf(typeof(UnityEngine.Object)))
+			else if (storedType.IsSubclassOf(typeof(UnityEngine.Object)))
 			{
 				UnityEngine.Object @object = value as UnityEngine.Object;
 				// A null object writes nothing at all.
@@ -347,79 +347,79 @@ public class TypeTranslator008 : TypeTranslatorBase
 					}
 				}
 			}
-			else if (value2 == typeof(TargetVo))
+			else if (storedType == typeof(TargetVo))
 			{
 				TargetVo targetVo = value as TargetVo;
 				writer.WriteData(targetVo.num);
 				writer.WriteData((int)targetVo.condition);
 				writer.WriteData((int)targetVo.type);
 			}
-			else if (value2 == typeof(AnimationCurve))
+			else if (storedType == typeof(AnimationCurve))
 			{
 				AnimationCurve animationCurve = value as AnimationCurve;
 				writer.WriteData(animationCurve);
 			}
-			else if (value2 == typeof(EffectTargetType))
+			else if (storedType == typeof(EffectTargetType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(MoveDirection))
+			else if (storedType == typeof(MoveDirection))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(DamageType))
+			else if (storedType == typeof(DamageType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(ShakeTargetType))
+			else if (storedType == typeof(ShakeTargetType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(IgnoreRigidColliderType))
+			else if (storedType == typeof(IgnoreRigidColliderType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(UseTargetType))
+			else if (storedType == typeof(UseTargetType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(SkillAnimationTag))
+			else if (storedType == typeof(SkillAnimationTag))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(CoordinateArea))
+			else if (storedType == typeof(CoordinateArea))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(TrackType))
+			else if (storedType == typeof(TrackType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(MountPoint))
+			else if (storedType == typeof(MountPoint))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(RotateDirection))
+			else if (storedType == typeof(RotateDirection))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(ChangeType))
+			else if (storedType == typeof(ChangeType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(Axis))
+			else if (storedType == typeof(Axis))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(RotateType))
+			else if (storedType == typeof(RotateType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(MountTarget))
+			else if (storedType == typeof(MountTarget))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(AreaCheckVo))
+			else if (storedType == typeof(AreaCheckVo))
 			{
 				AreaCheckVo areaCheckVo = value as AreaCheckVo;
 				writer.WriteData((int)areaCheckVo.area);
@@ -433,7 +433,7 @@ public class TypeTranslator008 : TypeTranslatorBase
 				writer.WriteData(areaCheckVo.sectorRadius);
 				writer.WriteData(areaCheckVo.sectorCleanRadius);
 			}
-			else if (value2 == typeof(MoveToVo))
+			else if (storedType == typeof(MoveToVo))
 			{
 				MoveToVo moveToVo = value as MoveToVo;
 				writer.WriteData((int)moveToVo.type);
@@ -451,7 +451,7 @@ public class TypeTranslator008 : TypeTranslatorBase
 				writer.WriteData(moveToVo.positionMove_YDistance);
 				writer.WriteData(moveToVo.positionMove_YCurve);
 			}
-			else if (value2 == typeof(WarnVo))
+			else if (storedType == typeof(WarnVo))
 			{
 				WarnVo warnVo = value as WarnVo;
 				writer.WriteData((int)warnVo.area);
@@ -469,15 +469,15 @@ public class TypeTranslator008 : TypeTranslatorBase
 				writer.WriteData(warnVo.warnIconScale);
 				writer.WriteData(warnVo.warnIconOffset);
 			}
-			else if (value2 == typeof(AttackModel))
+			else if (storedType == typeof(AttackModel))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(SummonPositionType))
+			else if (storedType == typeof(SummonPositionType))
 			{
 				writer.WriteData((int)value);
 			}
-			else if (value2 == typeof(CampType))
+			else if (storedType == typeof(CampType))
 			{
 				writer.WriteData((int)value);
 			}
