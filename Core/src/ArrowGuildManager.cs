@@ -215,7 +215,7 @@ public class ArrowGuildManager : ISingleton<ArrowGuildManager>
         }
         sendTime = 0;
         if (m_gjList.Count == 0)
-            ProtocolManager.Instance.SendRequest(1095, string.Empty);          
+            ProtocolManager.Instance.SendRequest(MessageCode.Find_Near_Monster, string.Empty);          
     }
 
     void MoveToList()

@@ -33,7 +33,7 @@ public class BlinkStoryEvent : ContinueStoryEvent
                 msginfo.y = (int)(targetPos.z * 100);
                 msg.infos = msginfo;
                 msg.islind = 0;
-                Core.Manager.ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(1082, msg);
+                Core.Manager.ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(MessageCode.Update_position, msg);
             }
         }
         else {

@@ -59,7 +59,7 @@ public class BuffEvent : RequiredTargetEvent
                         }
                         if (Utility.IsClientControl(item))
                         {
-                            ISingleton<ProtocolManager>.Instance.SendRequest(10851, pb, string.Empty, true);
+                            ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Trigger_Buff, pb, string.Empty, true);
                         }
                     }
                 }

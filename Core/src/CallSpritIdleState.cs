@@ -76,7 +76,7 @@ public class CallSpritIdleState : IFSMState
             action.actionType = 10;
             AI_Action_Synchronize_request msg = new AI_Action_Synchronize_request();
             msg.action = action;
-            Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(1084, msg);
+            Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.AI_Action_Synchronize, msg);
         }
     }
 }

@@ -65,7 +65,7 @@ public class CharacterAiController
 		this.m_aiType = aiType;
 		// Listens for server position corrections. Dispose must remove this listener, or the
 		// handler outlives the controller.
-		this.m_nForceMoveId = ISingleton<CommandManager>.Instance.AddListener(1082, new Action<CommandData>(this.OnForceMoveMessage));
+		this.m_nForceMoveId = ISingleton<CommandManager>.Instance.AddListener(MessageCode.Update_position, new Action<CommandData>(this.OnForceMoveMessage));
 		this.Oldpos.x = owner.Position.x;
 		this.Oldpos.y = owner.Position.z;
 		this.oldX = owner.Position.x;
@@ -279,7 +279,7 @@ public class CharacterAiController
 					}
 					this.moveRequest.infos.moveing = moveing;
 					this.m_lastMoving = this.tu.GetLocalMoving();
-					ISingleton<ProtocolManager>.Instance.SendRequest(108, this.moveRequest, string.Empty, true);
+					ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Scene_move, this.moveRequest, string.Empty, true);
 					if (this.tu.GetItemType() == EntityType.MAIN_ROLE)
 					{
 						ISingleton<CommandManager>.Instance.Notify("c262");

@@ -20,7 +20,7 @@ public class ClientMonsterAiController : CharacterAiController
 		this.m_states[AI_STATE.MONSTER_RETURN] = new MonsterReturnState(owner);
 		this.m_states[AI_STATE.MONSTER_BATTLE] = new MonsterBattleState(this.m_owner);
 		EventManager.Instance.Trigger<Event_GetMonsterHate>(new Event_GetMonsterHate(this.m_owner), -1L);
-		this.m_listenerIdList.Add(ISingleton<CommandManager>.Instance.AddListener(1081, new Action<CommandData>(this.OnMoveMessage)));
+		this.m_listenerIdList.Add(ISingleton<CommandManager>.Instance.AddListener(MessageCode.Move_broad, new Action<CommandData>(this.OnMoveMessage)));
 	}
 
 	public override void Dispose()

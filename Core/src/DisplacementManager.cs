@@ -166,7 +166,7 @@ public class DisplacementManager
                             if (request.skillId == 0)
                                 return;
 
-                            ISingleton<ProtocolManager>.Instance.SendRequest(1080, request);
+                            ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Check_Skill_Move, request);
                         }
                     }
                 }

@@ -20,7 +20,7 @@ public class DungeonStoryEvent : UncontinueStoryEvent
         int listenerId = 0;
         // Waits for command 110 and resumes on its first arrival only. The listener removes itself
         // so later scene entries leave the axis alone.
-        listenerId = ISingleton<CommandManager>.Instance.AddListener(110, delegate(CommandData data)
+        listenerId = ISingleton<CommandManager>.Instance.AddListener(MessageCode.Duplicate_Result, delegate(CommandData data)
         {
             ISingleton<CommandManager>.Instance.RemoveListener(listenerId);
             axis.isSuspended = false;
@@ -29,6 +29,6 @@ public class DungeonStoryEvent : UncontinueStoryEvent
         // The same id is sent as both scene and sceneOnlyId.
         request.scene = sceneId;
         request.sceneOnlyId = sceneId;
-        ISingleton<ProtocolManager>.Instance.SendRequest(1102, request);
+        ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.OnEnterScene, request);
     }
 }

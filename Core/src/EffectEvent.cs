@@ -117,7 +117,7 @@ public class EffectEvent : RequiredTargetEvent
 					// Only the client controlling this unit sends the request, so each area buff
 					// is reported once.
 					if (Utility.IsClientControl(item))
-						ISingleton<ProtocolManager>.Instance.SendRequest(10851, trigger);
+						ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Trigger_Buff, trigger);
 				}
 			}
 		}

@@ -33,7 +33,7 @@ public class HiddenStoryEvent : ContinueStoryEvent
                 UpdateSpriteCamp_request request = new UpdateSpriteCamp_request();
                 request.guid = entity.GetItemVo().guid;
                 request.camp = 0;
-                Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(1104, request, null, true);
+                Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.UpdateSpriteCamp, request, null, true);
             }
         }
         else

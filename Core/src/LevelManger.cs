@@ -280,7 +280,7 @@ public class LevelManger: ISingleton<LevelManger> {
         {
 			PBMessage.Duplicate_Touch_Action_request requestData = new PBMessage.Duplicate_Touch_Action_request();
 			requestData.id = 0;
-			ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(6605, requestData);
+			ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(MessageCode.Duplicate_Touch_Action, requestData);
 			return;
         }
 		

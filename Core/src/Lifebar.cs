@@ -50,8 +50,8 @@ public class Lifebar
         commander = ISingleton<CommandManager>.Instance;
         listenerIds.Add(commander.AddListener("c288", AddNPCTask));
         listenerIds.Add(commander.AddListener("c289", RemoveNpcTask));
-        listenerIds.Add(commander.AddListener(6506, AddRoleAidResurgence));
-        listenerIds.Add(commander.AddListener(6503, RemoveRoleAidResurgence));
+        listenerIds.Add(commander.AddListener(MessageCode.Reborn_Push_Other, AddRoleAidResurgence));
+        listenerIds.Add(commander.AddListener(MessageCode.Reborn_Do, RemoveRoleAidResurgence));
         listenerIds.Add(commander.AddListener("c263", OnMoveFinish));
 	}
 

@@ -43,7 +43,7 @@ public class MonsterBattleState : BattleState
                         Update_monster_target_request action = new Update_monster_target_request();
                         action.guid   = m_owner.GID;
                         action.target = m_owner.hatredList[i].Target.GID;
-                        Core.Manager.ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(1083, action);
+                        Core.Manager.ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(MessageCode.Update_monster_target, action);
                         StateEnd = true;
                         return;
                     }

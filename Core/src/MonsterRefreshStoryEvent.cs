@@ -24,6 +24,6 @@ public class MonsterRefreshStoryEvent : ContinueStoryEvent
         Create_Monster_request request = new Create_Monster_request();
         request.ids.Clear();
         request.ids.Add(refreshId);
-        Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(1027, request);
+        Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Create_Monster, request);
     }
 }

@@ -48,7 +48,7 @@ public class MonsterReturnState : IFSMState
                         // state.
                         action.guid = m_owner.GID;
                         action.target = 0;
-                        Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(1083, action);
+                        Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Update_monster_target, action);
 
                         // 转身
                         e.SetRotation(m_owner.GetItemVo().startRotation.eulerAngles);
@@ -94,7 +94,7 @@ public class MonsterReturnState : IFSMState
                                 Update_monster_target_request action = new Update_monster_target_request();
                                 action.guid = m_owner.GID;
                                 action.target = 0;
-                                Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(1083, action);
+                                Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Update_monster_target, action);
 
                                 // 转身
                                 e.SetRotation(m_owner.GetItemVo().startRotation.eulerAngles);

@@ -104,7 +104,7 @@ public class MoveStoryEventCom : MonoBehaviour
                         msginfo.y = (int)(transform.position.z * 100);
                         msg.infos = msginfo;
                         msg.islind = 0;
-                        Core.Manager.ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(1082, msg);
+                        Core.Manager.ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(MessageCode.Update_position, msg);
                     }
                 }
                 

@@ -83,7 +83,7 @@ public class PlayerAiController : CharacterAiController {
             sRole.id = EntityManager.Instance.mainRole.GID;
             sRole.moveing = 0;
             move.infos = sRole;
-            ProtocolManager.Instance.SendRequest(108, move, string.Empty, true);
+            ProtocolManager.Instance.SendRequest(MessageCode.Scene_move, move, string.Empty, true);
 
             // A position that truncates to zero on both axes triggers a scene re-enter request,
             // e.g. x 0.7, z -0.4 counts.
@@ -92,7 +92,7 @@ public class PlayerAiController : CharacterAiController {
                 OnEnterScene_request request = new OnEnterScene_request();
                 request.scene = playerModel.GetCurSceneId();
                 request.sceneOnlyId = playerModel.sceneOnlyId;
-                ProtocolManager.Instance.SendRequest(1102, request);
+                ProtocolManager.Instance.SendRequest(MessageCode.OnEnterScene, request);
             }
         }
     }

@@ -505,7 +505,7 @@ public class ProcessInput : MonoBehaviour
                 move_info.id = EntityManager.Instance.mainRole.GID;
                 move_info.moveing = 0;
                 scene_move.infos = move_info;
-                ProtocolManager.Instance.SendRequest(108, scene_move, string.Empty, true);
+                ProtocolManager.Instance.SendRequest(MessageCode.Scene_move, scene_move, string.Empty, true);
             }
         }
         catch (Exception ex)
@@ -535,7 +535,7 @@ public class ProcessInput : MonoBehaviour
                 move_info.id = EntityManager.Instance.mainRole.GID;
                 move_info.moveing = 0;
                 scene_move.infos = move_info;
-                ProtocolManager.Instance.SendRequest(108, scene_move, string.Empty, true);
+                ProtocolManager.Instance.SendRequest(MessageCode.Scene_move, scene_move, string.Empty, true);
 
                 // When the walk reaches the character, it is opened by passing the entity given to
                 // NearTo as param.

@@ -24,7 +24,7 @@ public class ServerCalledSpriteAiController : CharacterAiController
         m_states[AI_STATE.CALL_SPRIT_FOLLOW] = new CallSpriteFollowState(owner);
         m_states[AI_STATE.CALL_SPRIT_FLY_FOLLOW] = new CallSpriteFlyFollowState(owner);
 
-        m_listenerIdList.Add(CommandManager.Instance.AddListener(1084, OnAiActionSynchronizeMessage));
+        m_listenerIdList.Add(CommandManager.Instance.AddListener(MessageCode.AI_Action_Synchronize, OnAiActionSynchronizeMessage));
     }
 
     public override void OnStart()

@@ -24,8 +24,8 @@ public class ServerRoleAiController : CharacterAiController
     {
         // Listener ids are kept so Dispose can remove both handlers. Without that, the singleton
         // manager would keep calling into a disposed controller.
-        this.m_listenerIdList.Add(ISingleton<CommandManager>.Instance.AddListener(1081, new System.Action<CommandData>(this.OnMoveMessage)));
-        this.m_listenerIdList.Add(ISingleton<CommandManager>.Instance.AddListener(1084, new System.Action<CommandData>(this.OnAiActionSynchronizeMessage)));
+        this.m_listenerIdList.Add(ISingleton<CommandManager>.Instance.AddListener(MessageCode.Move_broad, new System.Action<CommandData>(this.OnMoveMessage)));
+        this.m_listenerIdList.Add(ISingleton<CommandManager>.Instance.AddListener(MessageCode.AI_Action_Synchronize, new System.Action<CommandData>(this.OnAiActionSynchronizeMessage)));
     }
 
     public override void Dispose()

@@ -38,7 +38,7 @@ public class ShowStoryEvent : ContinueStoryEvent
                 {
                     request.camp = 2;
                 }
-                Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(1104, request, null, true);
+                Core.Manager.ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.UpdateSpriteCamp, request, null, true);
             }
         }
         else

@@ -258,7 +258,7 @@ public class SkillAutoSelectTarget
 		this.skillRadio = 0f;
 		Change_Auto_request ChangeReq = new Change_Auto_request();
 		ChangeReq.is_auto = 1;
-		ISingleton<ProtocolManager>.Instance.SendRequest(1105, ChangeReq);
+		ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Change_Auto, ChangeReq);
 	}
 
 	public void EnterAutoFight()
@@ -288,7 +288,7 @@ public class SkillAutoSelectTarget
 		this.BreakLastTime = 0f;
 		Change_Auto_request ChangeReq = new Change_Auto_request();
 		ChangeReq.is_auto = 2;
-		ISingleton<ProtocolManager>.Instance.SendRequest(1105, ChangeReq);
+		ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Change_Auto, ChangeReq);
 		ClearNoPathList();
 	}
 
@@ -779,7 +779,7 @@ public class SkillAutoSelectTarget
 
 		if (m_gjList.Count == 0)
 		{
-			ISingleton<ProtocolManager>.Instance.SendRequest(1095, string.Empty);
+			ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Find_Near_Monster, string.Empty);
 		}
 	}
 

@@ -89,7 +89,7 @@ public class SummonMonsterEvent : LogicEvent
                 // as y.
                 request.x = (int)(tempVec.x*100);
                 request.y = (int)(tempVec.z*100);
-                ISingleton<ProtocolManager>.Instance.SendRequest(1109, request);
+                ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Call_Monster, request);
                 SetDone();
             }
         }

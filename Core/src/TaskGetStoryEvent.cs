@@ -19,6 +19,6 @@ public class TaskGetStoryEvent : ContinueStoryEvent
         base.Execute(axis);
         Mission_Touch_request request = new Mission_Touch_request();
         request.mission_id = taskId;
-        ISingleton<ProtocolManager>.Instance.SendRequest(6107, request);
+        ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Mission_Touch, request);
     }
 }

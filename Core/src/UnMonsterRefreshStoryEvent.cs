@@ -20,7 +20,7 @@ public class UnMonsterRefreshStoryEvent:UncontinueStoryEvent
         args.ids.Clear();
         args.ids.Add(refreshId);
         int lisnterid =  0;
-        Core.Manager.ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(1027, args);
+        Core.Manager.ISingleton<Core.Manager.ProtocolManager>.Instance.SendRequest(MessageCode.Create_Monster, args);
         lisnterid = Core.Manager.ISingleton<Core.Manager.CommandManager>.Instance.AddListener("ONCREATEMODLE", (data) =>
         {
             int id = System.Convert.ToInt32(data.GetDefaultData());

@@ -102,7 +102,7 @@ public class UniformMoveStoryEvent : ContinueStoryEvent
                     senceSprite.y = (int)(this.target.gameObject.transform.position.z * 100f);
                     request.infos = senceSprite;
                     request.islind = 0;
-                    ISingleton<ProtocolManager>.Instance.SendRequest(1082, request);
+                    ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Update_position, request);
                 }
             }
             // Unsubscribing before the final snap stops this branch from running again on a later

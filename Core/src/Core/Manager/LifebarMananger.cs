@@ -72,8 +72,8 @@ namespace Core.Manager
         }
         public void Init()
         {
-            ISingleton<CommandManager>.Instance.AddListener(1101, EnterNewScene);
-            ISingleton<CommandManager>.Instance.AddListener(1102, EnterNewScene2);
+            ISingleton<CommandManager>.Instance.AddListener(MessageCode.EnterSceneOK, EnterNewScene);
+            ISingleton<CommandManager>.Instance.AddListener(MessageCode.OnEnterScene, EnterNewScene2);
         }
        
 

@@ -258,7 +258,7 @@ namespace Core.Manager
                 info.moveing = 0;  
                 request.infos = info;
 
-                ISingleton<ProtocolManager>.Instance.SendRequest(108, request, string.Empty, true);
+                ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.Scene_move, request, string.Empty, true);
             }
             
 

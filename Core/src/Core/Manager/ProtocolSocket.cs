@@ -458,9 +458,9 @@ namespace Core.Manager
                 catch (SocketException e)
                 {
                     DebugPro.Log(DebugProPriority.SYSTEM, "Socket Error:" + e.Message);
-                    // A send failure for code 103 returns to the login screen instead of running
+                    // A send failure for Login_Role returns to the login screen instead of running
                     // the lost-connection path.
-                    if (code != 103)
+                    if (code != MessageCode.Login_Role)
                     {
                         ConnectLost();
                     }

@@ -77,7 +77,7 @@ namespace Core.Manager
 			var onEnterSceneRequest = new PBMessage.OnEnterScene_request();
 			onEnterSceneRequest.scene = Models.playerModel.GetCurSceneId();
 			onEnterSceneRequest.sceneOnlyId = Models.playerModel.GetCurSceneOnlyId();
-			ISingleton<ProtocolManager>.Instance.SendRequest(1102, onEnterSceneRequest);
+			ISingleton<ProtocolManager>.Instance.SendRequest(MessageCode.OnEnterScene, onEnterSceneRequest);
 		}
 	}
 }

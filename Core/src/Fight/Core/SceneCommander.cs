@@ -67,63 +67,63 @@ namespace Fight.Core
             CommandManager.Instance.AddListener("CreateFellow", OnCreateFellowSprite);
             CommandManager.Instance.AddListener("EleAddSkill", OnAddSpriteSkill);
             //Role_Info
-            CommandManager.Instance.AddListener(103, LoginRole);
-			CommandManager.Instance.AddListener(101, OnLogin);
-            CommandManager.Instance.AddListener(104, GetRoleInfo);
+            CommandManager.Instance.AddListener(MessageCode.Login_Role, LoginRole);
+			CommandManager.Instance.AddListener(MessageCode.Login, OnLogin);
+            CommandManager.Instance.AddListener(MessageCode.Get_role_info, GetRoleInfo);
 
             //Scene
-            CommandManager.Instance.AddListener(1101, EnterSceneOK);
-            CommandManager.Instance.AddListener(1102, OnEnterScene);
-            CommandManager.Instance.AddListener(1085, ReduceHp);
-            CommandManager.Instance.AddListener(1500, UpdateRoleExp);
-            CommandManager.Instance.AddListener(1083, OnMonsterTargetChange);
-            CommandManager.Instance.AddListener(1091, OnEnter);
-            CommandManager.Instance.AddListener(1092, OnLeaveEyeshot);
-            CommandManager.Instance.AddListener(2000, GetElementals);
-            CommandManager.Instance.AddListener(1086, AddBuff);
-            CommandManager.Instance.AddListener(1087, RemoveBuff);
-            CommandManager.Instance.AddListener(1088, AddSkill);
-            CommandManager.Instance.AddListener(1089, RemoveSkill);
-            CommandManager.Instance.AddListener(6503, OnResurgence);
+            CommandManager.Instance.AddListener(MessageCode.EnterSceneOK, EnterSceneOK);
+            CommandManager.Instance.AddListener(MessageCode.OnEnterScene, OnEnterScene);
+            CommandManager.Instance.AddListener(MessageCode.Role_useSkill_fighting, ReduceHp);
+            CommandManager.Instance.AddListener(MessageCode.Update_exp, UpdateRoleExp);
+            CommandManager.Instance.AddListener(MessageCode.Update_monster_target, OnMonsterTargetChange);
+            CommandManager.Instance.AddListener(MessageCode.EnterEyeshotMsg, OnEnter);
+            CommandManager.Instance.AddListener(MessageCode.LeaveEyeshotMsg, OnLeaveEyeshot);
+            CommandManager.Instance.AddListener(MessageCode.Get_Elementals, GetElementals);
+            CommandManager.Instance.AddListener(MessageCode.Add_Buff, AddBuff);
+            CommandManager.Instance.AddListener(MessageCode.Remove_Buff, RemoveBuff);
+            CommandManager.Instance.AddListener(MessageCode.Add_skills, AddSkill);
+            CommandManager.Instance.AddListener(MessageCode.Remove_Skills, RemoveSkill);
+            CommandManager.Instance.AddListener(MessageCode.Reborn_Do, OnResurgence);
             //Mission
-            CommandManager.Instance.AddListener(6101, OnGetMissionList);
-            CommandManager.Instance.AddListener(6105, OnMissionPush);
+            CommandManager.Instance.AddListener(MessageCode.Mission_Get_List, OnGetMissionList);
+            CommandManager.Instance.AddListener(MessageCode.Mission_Push, OnMissionPush);
             //Duplicate
-            CommandManager.Instance.AddListener(110, OnResult);
-            CommandManager.Instance.AddListener(109,OnMainRolePropertyUpdate);
+            CommandManager.Instance.AddListener(MessageCode.Duplicate_Result, OnResult);
+            CommandManager.Instance.AddListener(MessageCode.Role_property_update,OnMainRolePropertyUpdate);
             //Action
-            CommandManager.Instance.AddListener(6606, OnFightAction);
+            CommandManager.Instance.AddListener(MessageCode.FightAction, OnFightAction);
             //Chang_PkModel
-            CommandManager.Instance.AddListener(1026, OnChangPKModel);
-            CommandManager.Instance.AddListener(111, OnDropItem);
+            CommandManager.Instance.AddListener(MessageCode.Change_PkModel, OnChangPKModel);
+            CommandManager.Instance.AddListener(MessageCode.Drop_push, OnDropItem);
             //DUPLICATE_HAVING_TIME
-            CommandManager.Instance.AddListener(6604, OnDuplicate_Having_Time);        
+            CommandManager.Instance.AddListener(MessageCode.Duplicate_Having_Time, OnDuplicate_Having_Time);        
 
-            CommandManager.Instance.AddListener(98, OnLoginAgain);
+            CommandManager.Instance.AddListener(MessageCode.Login_Again, OnLoginAgain);
 
-            CommandManager.Instance.AddListener(1096, OnUpdateEffectSkillLv);
+            CommandManager.Instance.AddListener(MessageCode.Update_Effect_SkillLv, OnUpdateEffectSkillLv);
             //team
-            CommandManager.Instance.AddListener(4201, OnTeam_Hall_Create);
-            CommandManager.Instance.AddListener(4205, OnTeam_Hall_Leave);
-            CommandManager.Instance.AddListener(4207, OnTeam_Hall_Push_Del);
-            CommandManager.Instance.AddListener(4208,OnTeam_Hall_Push_Add);
-            CommandManager.Instance.AddListener(4203, OnTeam_Hall_Handle_Invite);
-            CommandManager.Instance.AddListener(4204, OnTeam_Hall_Get_TeamInfo);
+            CommandManager.Instance.AddListener(MessageCode.Team_Hall_Create, OnTeam_Hall_Create);
+            CommandManager.Instance.AddListener(MessageCode.Team_Hall_Leave, OnTeam_Hall_Leave);
+            CommandManager.Instance.AddListener(MessageCode.Team_Hall_Push_Del, OnTeam_Hall_Push_Del);
+            CommandManager.Instance.AddListener(MessageCode.Team_Hall_Push_Add,OnTeam_Hall_Push_Add);
+            CommandManager.Instance.AddListener(MessageCode.Team_Hall_Handle_Invite, OnTeam_Hall_Handle_Invite);
+            CommandManager.Instance.AddListener(MessageCode.Team_Hall_Get_Teams, OnTeam_Hall_Get_TeamInfo);
 
-            CommandManager.Instance.AddListener(4101, OnTeam_Create);
-            CommandManager.Instance.AddListener(4115, OnTeam_Push_Del);
-            CommandManager.Instance.AddListener(4110, OnTeam_Leave);
-            CommandManager.Instance.AddListener(4116, OnTeam_Push_Add);
-            CommandManager.Instance.AddListener(4122, OnTeam_Get_TeamInfo);
-            CommandManager.Instance.AddListener(4105, OnTeam_Handle_Invite);
+            CommandManager.Instance.AddListener(MessageCode.Team_Create, OnTeam_Create);
+            CommandManager.Instance.AddListener(MessageCode.Team_Push_Del, OnTeam_Push_Del);
+            CommandManager.Instance.AddListener(MessageCode.Team_Leave, OnTeam_Leave);
+            CommandManager.Instance.AddListener(MessageCode.Team_Push_Add, OnTeam_Push_Add);
+            CommandManager.Instance.AddListener(MessageCode.Team_Get_TeamInfo, OnTeam_Get_TeamInfo);
+            CommandManager.Instance.AddListener(MessageCode.Team_Handle_Invite, OnTeam_Handle_Invite);
 
-            CommandManager.Instance.AddListener(1095, OnFindNearMonster);
+            CommandManager.Instance.AddListener(MessageCode.Find_Near_Monster, OnFindNearMonster);
 
-            CommandManager.Instance.AddListener(4134, OnTeamGetHp);
-            CommandManager.Instance.AddListener(1097, OnSpriteStateSend);
+            CommandManager.Instance.AddListener(MessageCode.Team_Get_Hp, OnTeamGetHp);
+            CommandManager.Instance.AddListener(MessageCode.Sprite_state_send, OnSpriteStateSend);
 
             CommandManager.Instance.AddListener(
-            1094,
+            MessageCode.Update_Enmity,
             (CommandData cd) =>
             {
                 PBMessage.Update_Enmity_response response = cd.GetPBProtocolContent() as PBMessage.Update_Enmity_response;
@@ -162,20 +162,20 @@ namespace Fight.Core
             CommandManager.Instance.AddListener("StartGetTeamMemberInfo", IsStartSendTeamMemberHp);
              CommandManager.Instance.AddListener("ClearRobBannerdata", Cleardata);
             CommandManager.Instance.AddListener("c443", OnPanelShowOrClose);
-            CommandManager.Instance.AddListener(1093, OnAddSprite);
-            CommandManager.Instance.AddListener(6204, OnFashionUpdate);
-            CommandManager.Instance.AddListener(1104, OnUpdateSpriteCamp);
+            CommandManager.Instance.AddListener(MessageCode.UpdateRoleBanshengEle, OnAddSprite);
+            CommandManager.Instance.AddListener(MessageCode.Fashion_Update, OnFashionUpdate);
+            CommandManager.Instance.AddListener(MessageCode.UpdateSpriteCamp, OnUpdateSpriteCamp);
 
             //自动挂机
-            CommandManager.Instance.AddListener(1106, OnPushChangeAuto);
+            CommandManager.Instance.AddListener(MessageCode.Push_Change_Auto, OnPushChangeAuto);
 
-            CommandManager.Instance.AddListener(4138, OnTeamFollow);
+            CommandManager.Instance.AddListener(MessageCode.Team_Push_Follow_Change, OnTeamFollow);
 
             //军团战
-            CommandManager.Instance.AddListener(6777, SetlifebarScoreNum);
-            CommandManager.Instance.AddListener(6779, UpdatelifebarScoreNum);
-            CommandManager.Instance.AddListener(3140, SetlifebarScoreNum_);
-            CommandManager.Instance.AddListener(3141, UpdatelifebarScoreNum_);
+            CommandManager.Instance.AddListener(MessageCode.Guild_Battle_King_Fight_Info, SetlifebarScoreNum);
+            CommandManager.Instance.AddListener(MessageCode.Guild_Battle_King_Score_Update, UpdatelifebarScoreNum);
+            CommandManager.Instance.AddListener(MessageCode.War_arena_get_flag_info, SetlifebarScoreNum_);
+            CommandManager.Instance.AddListener(MessageCode.War_arena_get_flag_update, UpdatelifebarScoreNum_);
 
             CommandManager.Instance.AddListener("GetCurTeamCaptain", delegate(CommandData cd)
             {
@@ -276,7 +276,7 @@ namespace Fight.Core
             }
             if (!EntityManager.Instance.mainRole.IsDead())
             {
-                ProtocolManager.Instance.SendRequest(4134, string.Empty);
+                ProtocolManager.Instance.SendRequest(MessageCode.Team_Get_Hp, string.Empty);
                 isDeathTeam = true;
             }
             else
@@ -730,7 +730,7 @@ namespace Fight.Core
 			    Duplicate_Touch_Action_request request = new Duplicate_Touch_Action_request();
 			    request.id = 999;
                 IsLoadingMainrole = true;
-			    ProtocolManager.Instance.SendRequest(6605,request); 
+			    ProtocolManager.Instance.SendRequest(MessageCode.Duplicate_Touch_Action,request); 
 		    });
         }
         
@@ -857,7 +857,7 @@ namespace Fight.Core
                     {
                         request.pk = 3;
                     }
-                    ProtocolManager.Instance.SendRequest(1026, request);
+                    ProtocolManager.Instance.SendRequest(MessageCode.Change_PkModel, request);
                 }
             }
         }
@@ -1539,7 +1539,7 @@ namespace Fight.Core
                 {
                     Click_FuncMoveNpc_request request = new Click_FuncMoveNpc_request();
                     request.id = enityData.guid;
-                    ProtocolManager.Instance.SendRequest(1108, request);
+                    ProtocolManager.Instance.SendRequest(MessageCode.Click_FuncMoveNpc, request);
 
                     Entity ett = EntityManager.Instance.GetEntity(enityData.guid);
 
@@ -1569,7 +1569,7 @@ namespace Fight.Core
         {
             if (reduceHpList.Count > 0)
             {
-                ProtocolManager.Instance.SendRequest(1085, reduceHpList[0], string.Empty, true);
+                ProtocolManager.Instance.SendRequest(MessageCode.Role_useSkill_fighting, reduceHpList[0], string.Empty, true);
                 reduceHpList.RemoveAt(0);
             }
         }
@@ -2661,7 +2661,7 @@ namespace Fight.Core
                     OnEnterScene_request request = new OnEnterScene_request();
                     request.scene = response.role.sceneId;
                     request.sceneOnlyId = response.role.sceneOnlyId;
-                    ProtocolManager.Instance.SendRequest(1102, request);
+                    ProtocolManager.Instance.SendRequest(MessageCode.OnEnterScene, request);
                 }
                 CreateMainRole(cacheLoginRole);
                 cacheLoginRole = null;
@@ -2798,7 +2798,7 @@ namespace Fight.Core
             FlyPointManager.Instance.Init();
 
             Debug.LogWarning("Enter 1101 EnterSceneOk   ");
-            ProtocolManager.Instance.SendRequest(1101,
+            ProtocolManager.Instance.SendRequest(MessageCode.EnterSceneOK,
                 string.Empty);
         }
 
