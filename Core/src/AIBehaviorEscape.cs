@@ -60,7 +60,7 @@ public class AIBehaviorEscape : IBehavior
 				// If none can be entered, the last candidate is used anyway.
 				do
 				{
-					candidate = this.m_owner.Position + Quaternion.Euler(0f, this.m_owner.transform.eulerAngles.y + (float)tries * 10f, 0f) * this.m_runDir * this.m_owner.GetSpeed() * this.escapeTime;
+					candidate = this.m_owner.Position + Quaternion.Euler(0f, this.m_owner.transform.eulerAngles.y + tries * 10f, 0f) * this.m_runDir * this.m_owner.GetSpeed() * this.escapeTime;
 					tries++;
 				}
 				while (!SceneRoot.Instance.CanEnter(candidate) && tries < 36);

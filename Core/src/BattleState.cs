@@ -701,9 +701,9 @@ public class BattleState : IFSMState
         Vector3 urPos = ur.Position;
         // Position and yaw are sent as fixed-point values scaled by 100, so x = 12.345 goes as
         // 1234.
-        action.param1.Add((long)(int)(urPos.x * 100));
-        action.param1.Add((long)(int)(urPos.z * 100));
-        action.param1.Add((long)(int)(ur.transform.eulerAngles.y * 100));
+        action.param1.Add((int)(urPos.x * 100));
+        action.param1.Add((int)(urPos.z * 100));
+        action.param1.Add((int)(ur.transform.eulerAngles.y * 100));
         action.param1.Add(m_curExecutingAiItem == null ? 0 : m_curExecutingAiItem.id);
         action.param1.Add(m_curExecutingAiItem != null && m_curExecutingAiItem.target != null ? m_curExecutingAiItem.target.GID : 0);
 

@@ -284,7 +284,7 @@ public class Buff
                     // The modifier is keyed by value instead of modelId. Removal in
                     // RevertProperties recomputes the same value from param1, so param1 must not
                     // change while the buff is active.
-                    m_owner.BuffCom.AddresistControlActionRateTypeBuffmodifier((float)data.param1 / 10000.0f);
+                    m_owner.BuffCom.AddresistControlActionRateTypeBuffmodifier(data.param1 / 10000.0f);
                 }
                 else if (data.effectType == 27) //清除所有控制类效果
                 {
@@ -500,7 +500,7 @@ public class Buff
         }
         else if (data.effectType == 26) //控制类类型减益
         {
-            m_owner.BuffCom.RemoveresistControlActionRateTypeBuffmodifier((float) data.param1/10000.0f);
+            m_owner.BuffCom.RemoveresistControlActionRateTypeBuffmodifier(data.param1 / 10000.0f);
         }
         else if (data.effectType == 27) //清除所有控制类效果
         {

@@ -75,7 +75,7 @@ public class DpsMgr : MonoBehaviour {
                     // Skips the rate until time has accumulated, avoiding a division by zero.
                     if (stime > 0)
                     {
-                        d.shurt = d.allhurt / (float)stime;
+                        d.shurt = d.allhurt / stime;
                     }
                 }
                 else
@@ -84,7 +84,7 @@ public class DpsMgr : MonoBehaviour {
                     d.allcure += hp;
                     if (stime > 0)
                     {
-                        d.scure = d.allcure / (float)stime;
+                        d.scure = d.allcure / stime;
                     }
                 }
             }

@@ -465,7 +465,7 @@ public class EffectEvent : RequiredTargetEvent
 					return;
 				}
 				MountPoint mountPoint = (MountPoint)(int)mountObject;
-				Transform mountBone = (Transform)Bones.GetMountPoint(entity, mountPoint);
+				Transform mountBone = Bones.GetMountPoint(entity, mountPoint);
 		
 				m_skill.AddRigidCollider(instance.transform);
 				UIUtility.AddChild(mountBone, instance);
@@ -646,9 +646,9 @@ public class EffectEvent : RequiredTargetEvent
 		DefineProperty("OffPosition", typeof(Vector3), Vector3.zero);
 		DefineProperty("OffAngle", typeof(float), (float)0);
 		DefineProperty("DelayDuration", typeof(float), (float)0);
-		DefineProperty("DepatureSkillId", typeof(int), (int)0);
-		DefineProperty("DepartureRadius", typeof(float), (float)0f);
-        DefineProperty("BuffId", typeof(int), (int)0);
+		DefineProperty("DepatureSkillId", typeof(int), 0);
+		DefineProperty("DepartureRadius", typeof(float), 0f);
+        DefineProperty("BuffId", typeof(int), 0);
 		DefineProperty("Scale", typeof(Vector3), Vector3.one);
 	}
 }

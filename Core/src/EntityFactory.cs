@@ -542,7 +542,7 @@ public class EntityFactory
             // client-side AI. Otherwise the server drives it.
             if (item.GetItemVo().hateTargets.Count > 0)
             {
-                item.Target = ISingleton<EntityManager>.Instance.GetEntity((long)item.GetItemVo().hateTargets[0]);
+                item.Target = ISingleton<EntityManager>.Instance.GetEntity(item.GetItemVo().hateTargets[0]);
                 item.SetAI(AI_DEFINE.CLIENT_MONSTER);
             }
             else
@@ -1862,7 +1862,7 @@ public class EntityFactory
     {
         if (go != null)
         {
-            Entity component = (Entity)UIUtility.AddIfMissing<T>(go);
+            Entity component = UIUtility.AddIfMissing<T>(go);
             component.Init(itemVo);
             return component;
         }

@@ -345,7 +345,7 @@ public class EntityManager : ISingleton<EntityManager>
             }
             else if (at == AllyType.Enemy)
             {
-                int itemCamp =(int) item.Camp;
+                int itemCamp = item.Camp;
                 bool otherCamp = itemCamp != camp;
                 bool notAllCamp = item.Camp != (int)AllyType.ALL;
                 if (otherCamp && notAllCamp)

@@ -117,7 +117,7 @@ public class EventTriggerArea : EventTrigger
 		}
 
 		Entity role = Core.Manager.ISingleton<EntityManager>.Instance.mainRole;
-		int roley = (int)role.GetItemVo().jobId - 1;
+		int roley = role.GetItemVo().jobId - 1;
 		// jobId 1 to 4 selects stroids[0] to stroids[3]. A zero entry means that job has no story.
 		int roleStoryId = stroids[roley];
 		if(IsInArea(role.GetPosition()))

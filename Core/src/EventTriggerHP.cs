@@ -89,7 +89,7 @@ public class EventTriggerHP : EventTrigger {
 		if(cuHp <= hpm.hp)
 		{
 			Entity role = Core.Manager.ISingleton<EntityManager>.Instance.mainRole;
-			int roley = (int)role.GetItemVo().jobId - 1;
+			int roley = role.GetItemVo().jobId - 1;
 			storyId = stroids[roley];
 			// Story 1015 also ends auto skill and puts level entity 10060004 into story state,
 			// with its hatred list and target cleared.

@@ -108,7 +108,7 @@ public class EventTriggerKillMonster : EventTrigger {
 	private void triggerStory()
     {
 		Entity role = Core.Manager.ISingleton<EntityManager>.Instance.mainRole;
-		int roley = (int)role.GetItemVo().jobId - 1;
+		int roley = role.GetItemVo().jobId - 1;
 		storyId = stroids[roley];
 		if(storyId!=0)
 		{

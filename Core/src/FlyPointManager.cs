@@ -409,7 +409,7 @@ public class FlyPointManager : ISingleton<FlyPointManager> {
 
                 if (ret == MoveResult.REACH || ret == MoveResult.FAIL) {     // 到达终点了
                     Models.playerModel.IsAutoMoveing = false;
-                    (EntityManager.Instance.mainRole.GetAI().AutoSelect as SkillAutoSelectTarget).isCanAutoMove = false;
+                    EntityManager.Instance.mainRole.GetAI().AutoSelect.isCanAutoMove = false;
                     ISingleton<FlyPointManager>.Instance.Finish();
                 }
             });

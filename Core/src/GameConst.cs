@@ -1,8 +1,8 @@
 public class GameConst
 {
-    public const short LUA_MSG_ARG = (short)2;
+    public const short LUA_MSG_ARG = 2;
 
-    public const short LUA_END_ARG = (short)3;
+    public const short LUA_END_ARG = 3;
 
-    public const short LUA_LIST_ARG = (short)4;
+    public const short LUA_LIST_ARG = 4;
 }

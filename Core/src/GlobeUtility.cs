@@ -41,7 +41,7 @@ public class GlobeUtility
     public static void SetAllTransFormLayer(GameObject go, int layer)
     {
         // The array includes go itself and inactive children.
-        Transform []trans = (Transform[])go.GetComponentsInChildren<Transform>();
+        Transform []trans = go.GetComponentsInChildren<Transform>();
         foreach (Transform tran in trans)
         {
             tran.gameObject.layer = layer;

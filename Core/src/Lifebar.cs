@@ -372,7 +372,7 @@ public class Lifebar
                     {
                         if (last["iconName"] == null)
                         {
-                            UIUtility.SetActive((GameObject)roleIcon, false);
+                            UIUtility.SetActive(roleIcon, false);
                         }
                         else
                         {
@@ -385,7 +385,7 @@ public class Lifebar
                 {
                     if (info["iconName"] == null)
                     {
-                        UIUtility.SetActive((GameObject)roleIcon, false);
+                        UIUtility.SetActive(roleIcon, false);
                     }
                     else
                     {
@@ -417,7 +417,7 @@ public class Lifebar
                     {
                         if (last["iconName"] == null)
                         {
-                            UIUtility.SetActive((GameObject)roleIcon, false);
+                            UIUtility.SetActive(roleIcon, false);
                         }
                         else
                         {
@@ -433,7 +433,7 @@ public class Lifebar
                     {
                         if (cur["iconName"] == null)
                         {
-                            UIUtility.SetActive((GameObject)roleIcon, false);
+                            UIUtility.SetActive(roleIcon, false);
                         }
                         else
                         {

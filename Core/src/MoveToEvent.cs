@@ -152,6 +152,6 @@ public class MoveToEvent : RequiredTargetEvent
 		DefineProperty("MoveTo", typeof(MoveToVo), new MoveToVo());
 		DefineProperty("IgnoreRigidColliderType", typeof(IgnoreRigidColliderType), IgnoreRigidColliderType.None);
 		DefineProperty("UseTargetType", typeof(UseTargetType), UseTargetType.TargetTransform);
-		DefineProperty("RotateToTarget", typeof(bool), (bool)false);
+		DefineProperty("RotateToTarget", typeof(bool), false);
 	}
 }

@@ -46,7 +46,7 @@ public class PMaterialColorCurve : PCurveBase
         if (propertyName != null && material != null)
         {
             // main color has the highest priority
-            Color changeColor = (Vector4)curveInfo.secondVector4 - (Vector4)saveInitValColor;
+            Color changeColor = curveInfo.secondVector4 - (Vector4)saveInitValColor;
             Color color = material.GetColor(propertyName);
             for (int i = 0; i < (int)BaseVector.Vector4Count; ++i)
             {

@@ -72,7 +72,7 @@ public class PSpriteEffectFunc : PEffectFunc
 
         if (alreadyPlayCount < frameCount + startFrame - 1)
         {
-            int frameRow = Mathf.FloorToInt((float)alreadyPlayCount / (float)col);
+            int frameRow = Mathf.FloorToInt(alreadyPlayCount / (float)col);
             int frameCol = alreadyPlayCount - frameRow * this.col;
             float texOffsetX = frameCol * xOffsetDelta;
             // The rows are flipped because the UV origin is at the bottom left while frames run

@@ -283,7 +283,7 @@ public class PlayerModel : ModelBase{
     {
         // The guid is widened from int to long to reach the shared builder. The speed argument
         // overrides the table speed: for example, 250 gives 2.5.
-        EntityData vo = CreateRoleVo(type, jobId, (long)guid, startX, startY, roleName, face_y, name);
+        EntityData vo = CreateRoleVo(type, jobId, guid, startX, startY, roleName, face_y, name);
 		vo.runSpeed = speed / 100f;
         return vo;
     }

@@ -543,7 +543,7 @@ public class SceneItemModel : ModelBase
                     item.id = ai_chain.id;
                     item.monsterId = ai_chain.id;
                     // order is kept as a float so that chains can be ordered by it.
-                    item.order = (float)ai_chain.order_id;
+                    item.order = ai_chain.order_id;
                     item.maxRadius = ai_chain.range_max / 100f;
                     item.minRadius = ai_chain.range_min / 100f;
                     item.type = (AIType)ai_chain.symbol;
@@ -689,7 +689,7 @@ public class SceneItemModel : ModelBase
         item.id = ai_chain.id;
         // monsterId is set to the chain id, not to a monster id.
         item.monsterId = ai_chain.id;
-        item.order = (float)ai_chain.order_id;
+        item.order = ai_chain.order_id;
         item.maxRadius = ai_chain.range_max / 100f;
         item.minRadius = ai_chain.range_min / 100f;
         item.type = (AIType)ai_chain.symbol;

@@ -51,7 +51,7 @@ public  class ServerMonsterAiController : ServerRoleAiController {
             m_monster.m_moveState = (GlobeDefine.Entity_Moving_State)sRole.moveing;
 			// Server x and y map to world x and z in centimetres; the height stays at the current
 			// value.
-			Vector3 v3 = new Vector3((float)sRole.x / 100f, tu.Position.y, (float)sRole.y / 100f);
+			Vector3 v3 = new Vector3(sRole.x / 100f, tu.Position.y, sRole.y / 100f);
 			tu.MoveTo(v3, (en, ret, p) => { }, (float)sRole.face, false);
 		}
 	}

@@ -156,12 +156,12 @@ public class ServerRoleAiController : CharacterAiController
             // AI action parameters use millionths of a unit. For example, 2500000 becomes 2.5.
             // Elements 0 and 1 are the start point, and 2 and 3 are the destination. Y is zeroed
             // here.
-            Vector3 position = new Vector3((float)act.param1[0] / 1000000f, 0f, (float)act.param1[1] / 1000000f);
+            Vector3 position = new Vector3(act.param1[0] / 1000000f, 0f, act.param1[1] / 1000000f);
             if (Vector3DistExt.DistanceXZ(position, this.tu.Position) > DISTANCE_DELTA)
             {
                 tu.SetPosition(position, ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
             }
-            tu.MoveTo(new Vector3((float)act.param1[2] / 1000000f, 0f, (float)act.param1[3] / 1000000f), null, null, false);
+            tu.MoveTo(new Vector3(act.param1[2] / 1000000f, 0f, act.param1[3] / 1000000f), null, null, false);
         }
     }
 
@@ -171,18 +171,18 @@ public class ServerRoleAiController : CharacterAiController
         {
             // param1 layout: 0 and 1 are the start point, 2 is the facing, 3 is the target entity
             // id, and 4 is the approach distance.
-            Vector3 position = new Vector3((float)act.param1[0] / 1000000f, 0f, (float)act.param1[1] / 1000000f);
+            Vector3 position = new Vector3(act.param1[0] / 1000000f, 0f, act.param1[1] / 1000000f);
             if (Vector3DistExt.DistanceXZ(position, this.tu.Position) > DISTANCE_DELTA)
             {
                 tu.SetPosition(position, ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
             }
-            tu.SetRotation((float)act.param1[2] / 1000000f);
+            tu.SetRotation(act.param1[2] / 1000000f);
             Entity entity = ISingleton<EntityManager>.Instance.GetEntity(act.param1[3]);
             // If the target entity is not known locally, only the start position and facing are
             // applied.
             if (entity != null)
             {
-                tu.NearTo(entity, (float)act.param1[4] / 1000000f, null, null);
+                tu.NearTo(entity, act.param1[4] / 1000000f, null, null);
             }
         }
     }
@@ -191,12 +191,12 @@ public class ServerRoleAiController : CharacterAiController
     {
         if (act.actionType == 5)
         {
-            Vector3 position = new Vector3((float)act.param1[0] / 1000000f, 0f, (float)act.param1[1] / 1000000f);
+            Vector3 position = new Vector3(act.param1[0] / 1000000f, 0f, act.param1[1] / 1000000f);
             if (Vector3DistExt.DistanceXZ(position, this.tu.Position) > DISTANCE_DELTA)
             {
                 tu.SetPosition(position, ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
             }
-            tu.SimpleMoveTo(new Vector3((float)act.param1[2] / 1000000f, 0f, (float)act.param1[3] / 1000000f), null, null);
+            tu.SimpleMoveTo(new Vector3(act.param1[2] / 1000000f, 0f, act.param1[3] / 1000000f), null, null);
         }
     }
 
@@ -204,8 +204,8 @@ public class ServerRoleAiController : CharacterAiController
     {
         if (act.actionType == 2)
         {
-            Vector3 endPos = new Vector3((float)act.param1[0] / 1000000f, 0f, (float)act.param1[1] / 1000000f);
-            float rotation = (float)act.param1[2] / 1000000f;
+            Vector3 endPos = new Vector3(act.param1[0] / 1000000f, 0f, act.param1[1] / 1000000f);
+            float rotation = act.param1[2] / 1000000f;
             float distance = Vector3DistExt.DistanceXZ(endPos, this.tu.Position);
             // The entity is snapped either when it is far off or when it is already within 0.2
             // units, since a short walk there adds nothing. Only gaps in between are walked, with
@@ -213,7 +213,7 @@ public class ServerRoleAiController : CharacterAiController
             if (distance > DISTANCE_DELTA || distance <= 0.2f)
             {
                 tu.SetPosition(endPos, ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
-                tu.SetRotation((float)act.param1[2] / 1000000f);
+                tu.SetRotation(act.param1[2] / 1000000f);
                 tu.StopMove();
             }
             else
@@ -233,11 +233,11 @@ public class ServerRoleAiController : CharacterAiController
         // Types 4 and 6 both mean "stop here", so NearToEnd and TowardToEnd share this handler.
         if (act.actionType == 4 || act.actionType == 6)
         {
-            Vector3 position = new Vector3((float)act.param1[0] / 1000000f, 0f, (float)act.param1[1] / 1000000f);
+            Vector3 position = new Vector3(act.param1[0] / 1000000f, 0f, act.param1[1] / 1000000f);
             if (Vector3DistExt.DistanceXZ(position, this.tu.Position) > DISTANCE_DELTA)
             {
                 tu.SetPosition(position, ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
-                tu.SetRotation((float)act.param1[2] / 1000000f);
+                tu.SetRotation(act.param1[2] / 1000000f);
             }
             tu.StopMove();
         }
@@ -249,10 +249,10 @@ public class ServerRoleAiController : CharacterAiController
         {
             // Skill casts use hundredths, not millionths. Position is set without a teleport, and
             // fewer colliders are ignored than in the move handlers.
-            tu.SetPosition(new Vector3((float)act.param1[0] / 100f, 0f, (float)act.param1[1] / 100f), ChangePositionType.None, true, IgnoreRigidColliderType.UnrealRigidColliderSenior);
+            tu.SetPosition(new Vector3(act.param1[0] / 100f, 0f, act.param1[1] / 100f), ChangePositionType.None, true, IgnoreRigidColliderType.UnrealRigidColliderSenior);
             // Integer division by 100 happens before the float cast, so a facing of 4550 becomes
             // 45, not 45.5.
-            tu.SetRotation((float)(act.param1[2] / 100L));
+            tu.SetRotation(act.param1[2] / 100L);
             // param1 layout: 3 is the skill id, 4 is the target id, 5 is a flag where 1 sets both
             // bool arguments, and 6 is passed as the last int.
             tu.PlaySkill((int)act.param1[3], ISingleton<EntityManager>.Instance.GetEntity(act.param1[4]), delegate (Entity item, SkillData vo)

@@ -66,7 +66,7 @@ public class SkillDataVersion005 : SkillDataVersionBase
                     // Type 7 has its old "Distance" and "MoveCurve" values copied into
                     // "Z_Distance" and "Z_MoveCurve", but only when the fresh event defines those
                     // properties.
-                    if ((int)itemData.eventItemType == 7)
+                    if (itemData.eventItemType == 7)
                     {
                         List<SerializePropertyVo> list = GetPropertiesList(item.GetProperties());
                         for (int j = 0; j < list.Count; j++)

@@ -395,7 +395,7 @@ public class SkillModel : ModelBase
     {
         
         SkillData skillData = null;
-        skill skillProp = ISingleton<ConfigManager>.Instance.CReadItem<skill>("skill", "id", (int)skillId);
+        skill skillProp = ISingleton<ConfigManager>.Instance.CReadItem<skill>("skill", "id", skillId);
         if (skillProp != null)
         {
             skillData = new SkillData();

@@ -125,11 +125,11 @@ public class TargetAreaDraw {
             float diff = angleDegree - this.angleDegree;
             // Changes below 1/precision are ignored: with 1000, a change of 0.0005 degrees keeps
             // the cache.
-            if ((int)(diff * angleDegreePrecision) != (int)0)
+            if ((int)(diff * angleDegreePrecision) != 0)
                 return true;
 
             diff = radius - this.radius;
-            if ((int)(diff * radiusPrecision) != (int)0)
+            if ((int)(diff * radiusPrecision) != 0)
                 return true;
             if (offAngle != this.offAngle)
                 return true;

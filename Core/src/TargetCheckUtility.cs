@@ -107,7 +107,7 @@ public class TargetCheckUtility
 				{
 					for (int i = 0; i < needToAddTargets.Count; i++)
 					{
-						needToAddTargets[i].sortParam = (float)needToAddTargets[i].HP;
+						needToAddTargets[i].sortParam = needToAddTargets[i].HP;
 					}
 					needToAddTargets.Sort(TargetCheckUtility.compatator);
 					// Sorted ascending, so taking from the end yields the highest HP first. For
@@ -123,7 +123,7 @@ public class TargetCheckUtility
 				{
 					for (int j = 0; j < needToAddTargets.Count; j++)
 					{
-						needToAddTargets[j].sortParam = (float)needToAddTargets[j].HP;
+						needToAddTargets[j].sortParam = needToAddTargets[j].HP;
 					}
 					needToAddTargets.Sort(TargetCheckUtility.compatator);
 					while (list.Count < maxNum)

@@ -136,7 +136,7 @@ public class TeamRobotAiController : RobotAiController
         List<AIChainItem> curChain = tu.GetItemVo().aiItem.currentAIChainList;
         for (int j = 0; j < curChain.Count; j++)
         {
-            AIChainItem chain = ((AIChainItem)curChain[j]);
+            AIChainItem chain = curChain[j];
             if (listRemoveAiId.Contains(chain.id))
             {
                 // An int.MaxValue cooldown started now keeps these chains from coming off cooldown

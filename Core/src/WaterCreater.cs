@@ -600,7 +600,7 @@ public class WaterCreater : MonoBehaviour
 				Terrain terrain = gameObject.GetComponent<Terrain>();
 				Vector3 size = terrain.terrainData.size;
 				Vector3 position = terrain.GetPosition();
-				float cells = (float)terrain.terrainData.heightmapResolution - 1f;
+				float cells = terrain.terrainData.heightmapResolution - 1f;
 				// Grid spacing. Example: size 512 and resolution 513 give 1 unit per cell.
 				float cellWidth = size.x / cells;
 				float cellDepth = size.z / cells;
@@ -608,34 +608,34 @@ public class WaterCreater : MonoBehaviour
 				float maxX = m_waterCenter.x + m_waterSize.x - position.x;
 				float minZ = m_waterCenter.y - m_waterSize.y - position.z;
 				float maxZ = m_waterCenter.y + m_waterSize.y - position.z;
-				for (int j = 0; (float)j < cells; j++)
+				for (int j = 0; j < cells; j++)
 				{
 					// Only cells that lie wholly inside the water rectangle are scanned. Positions
 					// are terrain-local here; the terrain's own position is added before intersection.
-					if (!((float)j * cellWidth >= minX) || !((float)(j + 1) * cellWidth <= maxX))
+					if (!(j * cellWidth >= minX) || !((j + 1) * cellWidth <= maxX))
 					{
 						continue;
 					}
-					for (int k = 0; (float)k < cells; k++)
+					for (int k = 0; k < cells; k++)
 					{
-						if ((float)k * cellDepth >= minZ && (float)(k + 1) * cellDepth <= maxZ)
+						if (k * cellDepth >= minZ && (k + 1) * cellDepth <= maxZ)
 						{
 							Vector3 triangleP = default(Vector3);
-							triangleP.x = (float)j * cellWidth;
+							triangleP.x = j * cellWidth;
 							triangleP.y = terrain.terrainData.GetHeight(j, k);
-							triangleP.z = (float)k * cellDepth;
+							triangleP.z = k * cellDepth;
 							Vector3 triangleP2 = default(Vector3);
-							triangleP2.x = (float)(j + 1) * cellWidth;
+							triangleP2.x = (j + 1) * cellWidth;
 							triangleP2.y = terrain.terrainData.GetHeight(j + 1, k);
-							triangleP2.z = (float)k * cellDepth;
+							triangleP2.z = k * cellDepth;
 							Vector3 triangleP3 = default(Vector3);
-							triangleP3.x = (float)j * cellWidth;
+							triangleP3.x = j * cellWidth;
 							triangleP3.y = terrain.terrainData.GetHeight(j, k + 1);
-							triangleP3.z = (float)(k + 1) * cellDepth;
+							triangleP3.z = (k + 1) * cellDepth;
 							Vector3 triangleP4 = default(Vector3);
-							triangleP4.x = (float)(j + 1) * cellWidth;
+							triangleP4.x = (j + 1) * cellWidth;
 							triangleP4.y = terrain.terrainData.GetHeight(j + 1, k + 1);
-							triangleP4.z = (float)(k + 1) * cellDepth;
+							triangleP4.z = (k + 1) * cellDepth;
 							// Each cell is split into two triangles along the diagonal from corner
 							// (j, k) to (j+1, k+1).
 							triangleIntersection(triangleP + position, triangleP3 + position, triangleP4 + position, plane);

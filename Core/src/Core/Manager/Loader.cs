@@ -352,7 +352,7 @@ namespace Core.Manager
 
 				if(count>0)
 				{
-					onProgress (((float)loadedCount) / ((float)count));
+					onProgress (loadedCount / ((float)count));
 				}
 				else
 				{
@@ -365,7 +365,7 @@ namespace Core.Manager
                 int count = loadList.Count;
                 if (count > 0)
                 {
-                    luaOnProgress.Call(((float)loadedCount) / ((float)count));
+                    luaOnProgress.Call(loadedCount / ((float)count));
                 }
                 else
                 {

@@ -976,7 +976,7 @@ namespace Fight.Core
             float sourceRadius = (this.GetItemVo().isRigidBody ? this.rigidCollider.radius : this.BodyRadius + 1) * Scale;
             for (int i = 0; i < entities.Count; ++i)
             {
-                Entity entity = entities[i] as Entity;
+                Entity entity = entities[i];
                 if (entity == this)
                 {
                     continue;
@@ -2822,7 +2822,7 @@ namespace Fight.Core
             ISingleton<CommandManager>.Instance.Notify("UpdateSceneItemHp", vo);
             if (lifeBar != null)
             {
-                lifeBar.SetValue((float)hp, vo.maxHp);
+                lifeBar.SetValue(hp, vo.maxHp);
             }
             // Death runs BeKilled before the die event, and the pending damage pop-ups are
             // dropped.
@@ -3075,7 +3075,7 @@ namespace Fight.Core
 
             if (base.gameObject == null) return;
 
-            VisableObect temp = (VisableObect)base.gameObject.GetComponentInChildren<VisableObect>();
+            VisableObect temp = base.gameObject.GetComponentInChildren<VisableObect>();
             if (!temp) return;
 
             if (isdie)

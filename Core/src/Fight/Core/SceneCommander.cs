@@ -2689,7 +2689,7 @@ namespace Fight.Core
 			EntityData vo = Models.playerModel.GetMainRoleVo();
 			vo.hp =1000000;
 			vo.maxHp =vo.hp;
-			vo.camp = (int)response.role.camp;
+			vo.camp = response.role.camp;
 			Models.skillModel.LoadSkillSet(ESpritType.player, response.role.jobId);
             OnLogicInitData();
 		}
@@ -2871,7 +2871,7 @@ namespace Fight.Core
             {
                 return;
             }
-            float range = (float)skill.range;
+            float range = skill.range;
             if (skill.dash > 0)
             {
                 range += 2.5f;
@@ -3012,7 +3012,7 @@ namespace Fight.Core
                     Entity entity = EntityManager.Instance.GetEntity(response.guid);
                     if (entity != null && entity.lifeBar != null)
                     {
-                        entity.lifeBar.SetValue((float)response.attrs[0].value, entity.GetItemVo().maxHp);
+                        entity.lifeBar.SetValue(response.attrs[0].value, entity.GetItemVo().maxHp);
                     }
                 }
                 else

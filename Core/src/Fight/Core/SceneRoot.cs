@@ -142,14 +142,14 @@ namespace Fight.Core {
         public void switchslect() {
             // Searches range 10 from the main role; the chosen target, possibly null, is applied
             // to selection, the AI, the current target and the front of the hatred list.
-            Entity item = (ISingleton<EntityManager>.Instance.mainRole as Entity);
+            Entity item = ISingleton<EntityManager>.Instance.mainRole;
 
             Entity targetitem = ISingleton<SwitchSeleceManager>.Instance.GetCanAttackTarforFar(item, 10, 0);
 
             ProcessInput.Instance().OnSelect(targetitem, true); ;
-            ((ISingleton<EntityManager>.Instance.mainRole as Entity)).GetAI().selectTarget = targetitem;
-            ((ISingleton<EntityManager>.Instance.mainRole as Entity)).Target = targetitem;
-            ((ISingleton<EntityManager>.Instance.mainRole as Entity)).hatredList.AddHartedTargetToFirst(targetitem);
+            ISingleton<EntityManager>.Instance.mainRole.GetAI().selectTarget = targetitem;
+            ISingleton<EntityManager>.Instance.mainRole.Target = targetitem;
+            ISingleton<EntityManager>.Instance.mainRole.hatredList.AddHartedTargetToFirst(targetitem);
 
         }
         public void RemoveSkill(long gid, int skillid)
@@ -157,7 +157,7 @@ namespace Fight.Core {
             Entity item = ISingleton<EntityManager>.Instance.GetEntity(gid);
             if (item != null)
             {
-                (item.GetItemVo() as EntityData).skillList.Remove(skillid);
+                item.GetItemVo().skillList.Remove(skillid);
             }
         }
         public void RemoveUpdate(Action updateHandler) {
@@ -166,7 +166,7 @@ namespace Fight.Core {
         public static string GetAPKUrl()
         {
             string url = "http://app.mi.com/detail/504441";
-            int channelid = (int)UIUtility.Getchannel();
+            int channelid = UIUtility.Getchannel();
 
             // The channel-specific store URL wins; without a mapping for the channel the default
             // store page is used.
@@ -327,7 +327,7 @@ namespace Fight.Core {
         /// <param name="y"></param>
         /// <param name="cb"></param>
         public void MoveTo(int x, int y, MoveCallBack cb = null) {
-            Entity item = (ISingleton<EntityManager>.Instance.mainRole as Entity);
+            Entity item = ISingleton<EntityManager>.Instance.mainRole;
 
             if (item != null) {
                 // While the main role refuses move commands the request is dropped and cb is never
@@ -347,8 +347,8 @@ namespace Fight.Core {
         /// <returns></returns>
         public bool GetIsAutoFight()
         {
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null)
-                return (ISingleton<EntityManager>.Instance.mainRole as Entity).GetAI().AutoSelect.IsAutoFightOpen;
+            if (ISingleton<EntityManager>.Instance.mainRole != null)
+                return ISingleton<EntityManager>.Instance.mainRole.GetAI().AutoSelect.IsAutoFightOpen;
             else
                 return false;
         }
@@ -718,8 +718,8 @@ namespace Fight.Core {
         public LuaPosition GetMainRolePosition() {
             // The same LuaPosition is reused on each call, so earlier returned values change too;
             // with no main role the last known position is returned.
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null) {
-                Vector3 pos = (ISingleton<EntityManager>.Instance.mainRole as Entity).Position;
+            if (ISingleton<EntityManager>.Instance.mainRole != null) {
+                Vector3 pos = ISingleton<EntityManager>.Instance.mainRole.Position;
                 luaPosition.x = pos.x;
                 luaPosition.y = pos.y;
                 luaPosition.z = pos.z;
@@ -729,8 +729,8 @@ namespace Fight.Core {
 
 
         public LuaPosition GetMainRoleRotation() {
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null) {
-                Vector3 euler = (ISingleton<EntityManager>.Instance.mainRole as Entity).transform.eulerAngles;
+            if (ISingleton<EntityManager>.Instance.mainRole != null) {
+                Vector3 euler = ISingleton<EntityManager>.Instance.mainRole.transform.eulerAngles;
                 luaRotation.x = euler.x;
                 luaRotation.y = euler.y;
                 luaRotation.z = euler.z;
@@ -739,14 +739,14 @@ namespace Fight.Core {
         }
 
         public EntityData GetMainSceneItemVo() {
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null)
-                return (ISingleton<EntityManager>.Instance.mainRole as Entity).GetItemVo();
+            if (ISingleton<EntityManager>.Instance.mainRole != null)
+                return ISingleton<EntityManager>.Instance.mainRole.GetItemVo();
             return null;
         }
 
         public SkillCD GetSkillCD(int skillID) {
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null) {
-                return (ISingleton<EntityManager>.Instance.mainRole as Entity).GetSkillCD(skillID);
+            if (ISingleton<EntityManager>.Instance.mainRole != null) {
+                return ISingleton<EntityManager>.Instance.mainRole.GetSkillCD(skillID);
             }
             return null;
         }
@@ -757,16 +757,16 @@ namespace Fight.Core {
         }
 
         public bool IsMainRoleDeath() {
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null) {
-                return (ISingleton<EntityManager>.Instance.mainRole as Entity).IsDead();
+            if (ISingleton<EntityManager>.Instance.mainRole != null) {
+                return ISingleton<EntityManager>.Instance.mainRole.IsDead();
             }
             // No main role is treated as dead.
             return true;
         }
 
         public bool IsMainRoleFly() {
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null) {
-                return (ISingleton<EntityManager>.Instance.mainRole as Entity).FlyState;
+            if (ISingleton<EntityManager>.Instance.mainRole != null) {
+                return ISingleton<EntityManager>.Instance.mainRole.FlyState;
             }
             // No main role is also reported as flying.
             return true;
@@ -821,16 +821,16 @@ namespace Fight.Core {
         public void CloseScene() {
             SceneCamera.GetInstance().rippleEffect.SetActive(true);
             LifebarMananger.parentObj.SetActive(false);
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null && (ISingleton<EntityManager>.Instance.mainRole as Entity).lifeBar != null) {
-                (ISingleton<EntityManager>.Instance.mainRole as Entity).lifeBar.SetTitleActive(false);
+            if (ISingleton<EntityManager>.Instance.mainRole != null && ISingleton<EntityManager>.Instance.mainRole.lifeBar != null) {
+                ISingleton<EntityManager>.Instance.mainRole.lifeBar.SetTitleActive(false);
             }
         }
 
         public void OpenScene() {
             SceneCamera.GetInstance().rippleEffect.SetActive(false);
             LifebarMananger.parentObj.SetActive(true);
-            if ((ISingleton<EntityManager>.Instance.mainRole as Entity) != null && (ISingleton<EntityManager>.Instance.mainRole as Entity).lifeBar != null) {
-                (ISingleton<EntityManager>.Instance.mainRole as Entity).lifeBar.SetTitleActive(true);
+            if (ISingleton<EntityManager>.Instance.mainRole != null && ISingleton<EntityManager>.Instance.mainRole.lifeBar != null) {
+                ISingleton<EntityManager>.Instance.mainRole.lifeBar.SetTitleActive(true);
             }
         }
 

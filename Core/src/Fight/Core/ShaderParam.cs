@@ -129,7 +129,7 @@ namespace Fight.Core
                                 break;
                             case "int":
                                 {
-                                    int value = (int) Utility.ParseInt(paramValueString);
+                                    int value = Utility.ParseInt(paramValueString);
                                     kv.Key.material.SetInt(paramName, value);
                                 }
                                 break;
@@ -256,7 +256,7 @@ namespace Fight.Core
                                     break;
                                 case "int":
                                     {
-                                        int value = (int)Utility.ParseInt(paramValueString1);
+                                        int value = Utility.ParseInt(paramValueString1);
 
                                         PropertyInfo pi1 = component.GetType().GetProperty(paramName1);
                                         if (pi1 != null)
