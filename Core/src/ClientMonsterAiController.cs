@@ -52,8 +52,8 @@ public class ClientMonsterAiController : CharacterAiController
 			{
 				this.m_owner.IsServerMoving = true;
 			}
-			Vector3 vector = new Vector3(infos.x / 100f, this.m_owner.Position.y, infos.y / 100f);
-			if (Vector3DistExt.DistanceXZ(vector, this.m_owner.Position) > ClientMonsterAiController.DISTANCE_DELTA)
+			Vector3 serverPos = new Vector3(infos.x / 100f, this.m_owner.Position.y, infos.y / 100f);
+			if (Vector3DistExt.DistanceXZ(serverPos, this.m_owner.Position) > ClientMonsterAiController.DISTANCE_DELTA)
 			{
 				this.m_owner.SetRotation(infos.face * 1f);
 				this.m_owner.SetPosition(new Vector3(infos.x / 100f, this.m_owner.Position.y, infos.y / 100f), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
@@ -61,7 +61,7 @@ public class ClientMonsterAiController : CharacterAiController
 			}
 			else
 			{
-				this.m_owner.MoveTo(vector, delegate(Entity en, MoveResult ret, object p)
+				this.m_owner.MoveTo(serverPos, delegate(Entity en, MoveResult ret, object p)
 				{
 				}, (float)infos.face, false);
 			}

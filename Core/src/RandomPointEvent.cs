@@ -64,8 +64,8 @@ public class RandomPointEvent : LogicEvent
                 break;
             }
 
-            Vector2 up = new Vector2(UnityEngine.Random.Range(position.x - size.x, position.x + size.x), UnityEngine.Random.Range(position.z - size.z, position.z + size.z));
-            Vector3 point = new Vector3(up.x, position.y, up.y);
+            Vector2 sample = new Vector2(UnityEngine.Random.Range(position.x - size.x, position.x + size.x), UnityEngine.Random.Range(position.z - size.z, position.z + size.z));
+            Vector3 point = new Vector3(sample.x, position.y, sample.y);
             float mag = (point - position).magnitude;
             // Turns the sampled offset around the area centre by the owner's facing plus
             // sectorOffAngle.

@@ -439,7 +439,7 @@ public class SkillAutoSelectTarget
 	{
 		List<Entity> checkList = new List<Entity>();
 		checkList = ISingleton<EntityManager>.Instance.GetEntitiesByAllyType(item, AllyType.Enemy);
-		Vector3 forward = item.GetPosition();
+		Vector3 ownerPos = item.GetPosition();
 		if (checkList.Count == 1)
 		{
 			this.isOneMonster = true;
@@ -496,7 +496,7 @@ public class SkillAutoSelectTarget
 	public Entity GetCanAttackTar(Entity item, float searchdis = 0f)
 	{
 		checkList = ISingleton<EntityManager>.Instance.GetEntitiesByAllyType(item, AllyType.Enemy);
-		Vector3 forward = item.GetPosition();
+		Vector3 ownerPos = item.GetPosition();
 		if (checkList.Count == 1)
 		{
 			this.isOneMonster = true;
