@@ -81,8 +81,8 @@ public class ClientMonsterAiController : CharacterAiController
 		}
 		// Leaving the field radius around the spawn point triggers a return, but only when the
 		// monster can move and is not being displaced.
-		float num = Vector3DistExt.DistanceXZ(this.m_owner.Position, this.m_owner.GetItemVo().startPosition);
-		if (num >= this.m_owner.GetItemVo().aiItem.fieldRadius && this.m_owner.CanMove && this.m_owner.DisplacementCom.currentMove == null)
+		float homeDistance = Vector3DistExt.DistanceXZ(this.m_owner.Position, this.m_owner.GetItemVo().startPosition);
+		if (homeDistance >= this.m_owner.GetItemVo().aiItem.fieldRadius && this.m_owner.CanMove && this.m_owner.DisplacementCom.currentMove == null)
 		{
 			return AI_STATE.MONSTER_RETURN;
 		}

@@ -1266,7 +1266,7 @@ public class SkillAutoSelectTarget
 		// stays -1. The first owned skill is then returned without a cooldown check.
 		if (index != -1)
 		{
-			int num = 0;
+			int candidateCount = 0;
 			// Candidates come only from the last used skill onward. With [A(0), B(0), C(1)] and
 			// last = A, C wins on priority. With last = C nothing qualifies, max stays -1, and A
 			// is returned, which restarts the rotation.
@@ -1282,9 +1282,9 @@ public class SkillAutoSelectTarget
 						{
 							if (m_OwnSkills[i].PriorityAutoCombat != -1)
 							{
-								// At most 15 candidates fit into m_CanSelectSkill, and num is not
+								// At most 15 candidates fit into m_CanSelectSkill, and candidateCount is not
 								// bounded.
-								m_CanSelectSkill[num++] = m_OwnSkills[i];
+								m_CanSelectSkill[candidateCount++] = m_OwnSkills[i];
 							}
 						}
 					}

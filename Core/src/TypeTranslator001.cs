@@ -129,16 +129,16 @@ public class TypeTranslator001 : TypeTranslatorBase
                     curve.preWrapMode = (WrapMode)reader.ReadInt();
                     curve.postWrapMode = (WrapMode)reader.ReadInt();
 
-                    int num = reader.ReadInt();
+                    int keyCount = reader.ReadInt();
                     // Keys are read as value, time, tangentMode, outTangent, inTangent, the same
                     // order they are written.
-                    if (num > 0)
+                    if (keyCount > 0)
                     {
                         // One Keyframe is reused; AddKey takes a struct copy, so each key stays
                         // separate.
                         Keyframe keyframe = new Keyframe();
                         int i;
-                        for (i = 0; i < num; i++)
+                        for (i = 0; i < keyCount; i++)
                         {
                             keyframe.value = reader.ReadFloat();
                             keyframe.time = reader.ReadFloat();
