@@ -84,10 +84,9 @@ public class CharacterAiController
 		if (pBProtocolContent != null && pBProtocolContent.infos.id == this.tu.GID)
 		{
 			PBMessage.SceneSpriteMove infos = pBProtocolContent.infos;
-			Vector3 serverPos = Vector3.zero;
 			// Server coordinates are in hundredths of a unit, for example x = 1250 gives 12.5.
 			// Height is kept from the client.
-			serverPos = new Vector3(infos.x / 100f, this.tu.Position.y, infos.y / 100f);
+			Vector3 serverPos = new Vector3(infos.x / 100f, this.tu.Position.y, infos.y / 100f);
 			this.tu.SetRotation(infos.face / 100f);
 			this.tu.SetPosition(new Vector3(infos.x / 100f, this.tu.Position.y, infos.y / 100f), ChangePositionType.Teleport, true, IgnoreRigidColliderType.All);
 			this.tu.CheckPathPoint();

@@ -315,8 +315,7 @@ public class FileUtility
     /// <returns></returns>
     public static string GetCacheAssetPath()
     {
-        string path = string.Empty;
-        path = Application.persistentDataPath + "/documents/";
+        string path = Application.persistentDataPath + "/documents/";
         return path;
     }
 
@@ -326,8 +325,7 @@ public class FileUtility
     /// <returns></returns>
     public static string GetCacheVoicePath()
     {
-        string path = string.Empty;
-        path = Application.persistentDataPath + "/yunva_audio";
+        string path = Application.persistentDataPath + "/yunva_audio";
         return path;
     }
 
@@ -337,8 +335,7 @@ public class FileUtility
     /// <returns></returns>
     public static string GetPrivateChatPath()
     {
-        string path = string.Empty;
-        path = Application.persistentDataPath + "/private_chat";
+        string path = Application.persistentDataPath + "/private_chat";
         return path;
     }
 

@@ -45,10 +45,9 @@ public class SkillDataVersion001 : SkillDataVersionBase
             for (index = 0; index < sList.Count; index++)
             {
                 SerializeEventVo item = sList[index];
-                BaseEvent baseEvent = null;
                 // Built from the factory first so the event's own default start params and
                 // properties exist before saved values are laid over them.
-                baseEvent = SkillEventFactory.CreateItem((SkillEventTypeDefine)item.eventItemType);
+                BaseEvent baseEvent = SkillEventFactory.CreateItem((SkillEventTypeDefine)item.eventItemType);
                 baseEvent.fold = item.fold;
                 baseEvent.foldTriggerParams = item.foldTriggerParams;
                 baseEvent.foldProperties = item.foldProperties;

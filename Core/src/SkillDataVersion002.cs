@@ -43,9 +43,8 @@ public class SkillDataVersion002 : SkillDataVersionBase
             for (index = 0; index < sList.Count; index++)
             {
                 SerializeEventVo item = sList[index];
-                BaseEvent baseEvent = null;
                 // Factory defaults come first so saved values can be merged over them.
-                baseEvent = SkillEventFactory.CreateItem((SkillEventTypeDefine)item.eventItemType);
+                BaseEvent baseEvent = SkillEventFactory.CreateItem((SkillEventTypeDefine)item.eventItemType);
                 baseEvent.fold = item.fold;
                 baseEvent.foldTriggerParams = item.foldTriggerParams;
                 baseEvent.foldProperties = item.foldProperties;

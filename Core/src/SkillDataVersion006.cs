@@ -50,8 +50,7 @@ public class SkillDataVersion006 : SkillDataVersionBase
             {
                 //初始化节点
                 SerializeEventVo itemData = eventDataList[i];
-                BaseEvent item = null;
-                item = SkillEventFactory.CreateItem((SkillEventTypeDefine)itemData.eventItemType);
+                BaseEvent item = SkillEventFactory.CreateItem((SkillEventTypeDefine)itemData.eventItemType);
                 item.fold = itemData.fold;
                 item.foldTriggerParams = itemData.foldTriggerParams;
                 item.foldProperties = itemData.foldProperties;

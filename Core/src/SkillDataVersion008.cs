@@ -41,8 +41,7 @@ public class SkillDataVersion008 : SkillDataVersionBase
 			for (int i = 0; i < list.Count; i++)
 			{
 				SerializeEventVo serializeEventVo = list[i];
-				BaseEvent baseEvent = null;
-				baseEvent = SkillEventFactory.CreateItem((SkillEventTypeDefine)serializeEventVo.eventItemType);
+				BaseEvent baseEvent = SkillEventFactory.CreateItem((SkillEventTypeDefine)serializeEventVo.eventItemType);
 				baseEvent.fold = serializeEventVo.fold;
 				baseEvent.foldTriggerParams = serializeEventVo.foldTriggerParams;
 				baseEvent.foldProperties = serializeEventVo.foldProperties;

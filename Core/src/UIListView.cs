@@ -941,8 +941,7 @@ public class UIListView : MonoBehaviour {
                 }
             }
             else{
-                UIListItem item = null;
-                item = mDynamicSizeItem.GetComponent<UIListItem>();
+                UIListItem item = mDynamicSizeItem.GetComponent<UIListItem>();
                 if ( item != null )
                 {
                     for ( int i = 0; i < index; i++ )

@@ -59,8 +59,7 @@ namespace Core.Manager
         /// </summary>
         public static List<string> GetFileContentList(byte[] bytes)
         {
-            List<string> list = null;
-            list = new List<string>();
+            List<string> list = new List<string>();
             int index = 0;
             int fileCount = BitConverter.ToInt32(bytes, index);
             index += 4;
