@@ -26,8 +26,8 @@ public class EventTriggerNewHandTaskArea : EventTrigger
         AreaId = Convert.ToInt32(item.finishValue);
         MapId = 19901;
         
-        var item1 = ConfigManager.Instance.CReadItem<DBTables.moveArea>("moveArea","areaId",AreaId);
-        var pos = item1.centralPoint.Split(',');
+        var area = ConfigManager.Instance.CReadItem<DBTables.moveArea>("moveArea","areaId",AreaId);
+        var pos = area.centralPoint.Split(',');
         // Table coordinates are stored in hundredths, so "1250,-300" gives x 12.5 and z -3.
         float x =Convert.ToInt32(pos[0])/100f;
         float z = Convert.ToInt32(pos[1])/100f;
@@ -35,7 +35,7 @@ public class EventTriggerNewHandTaskArea : EventTrigger
         // Only x and z come from the table; height is snapped to the ground.
         vec = Fight.Core.SceneRoot.Instance.GetPointOnGround(vec);
         m_PointTransform.localPosition = vec;
-        radius = item1.radius / 100f;
+        radius = area.radius / 100f;
     }
     void Update()
     {

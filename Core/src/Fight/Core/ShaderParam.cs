@@ -158,13 +158,13 @@ namespace Fight.Core
                                         ISingleton<CacheManager>.Instance.LoadAsset(imagePath,
                                             2,
                                             AssetType.IMAGE_ASSET_BUNDLE, CacheType.UNLOAD_ON_SCENE_CHANGE,
-                                            (loadData, obj2) =>
+                                            (loadData, state) =>
                                             {
-                                                ShaderParam.RenderTextureParam param2 = obj2 as ShaderParam.RenderTextureParam;
+                                                ShaderParam.RenderTextureParam target = state as ShaderParam.RenderTextureParam;
                                                 Texture texture = loadData.data as Texture;
                                                 if (texture != null)
                                                 {
-                                                    param2.render.material.SetTexture(param2.propertyName, texture);
+                                                    target.render.material.SetTexture(target.propertyName, texture);
                                                 }
                                             }, new RenderTextureParam(kv.Key, paramName));
                                     }
