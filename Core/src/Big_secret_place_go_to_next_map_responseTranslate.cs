@@ -45,12 +45,12 @@ public class Big_secret_place_go_to_next_map_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

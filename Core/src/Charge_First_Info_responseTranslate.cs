@@ -32,7 +32,7 @@ public class Charge_First_Info_responseTranslate:ResponseTranslate
         {
             // Code 4 opens a list and code 3 closes it under the same name. Entries go in with an
             // empty field name, so the script side appends them in order rather than keying them.
-            commandFunc.Call((short)4, "rewards");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "rewards");
 
             for (int i = 0; i < target.rewards.Count; i++)
             {
@@ -47,7 +47,7 @@ public class Charge_First_Info_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "rewards");
+            commandFunc.Call(GameConst.LUA_END_ARG, "rewards");
         }
 
     }
@@ -58,12 +58,12 @@ public class Charge_First_Info_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

@@ -31,7 +31,7 @@ public class Charge_activity_responseTranslate:ResponseTranslate
         // straight away by a close. The script side can therefore tell "absent" from "empty".
         if (target.rechareges != null)
         {
-            commandFunc.Call((short)4, "rechareges");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "rechareges");
 
             for (int i = 0; i < target.rechareges.Count; i++)
             {
@@ -45,33 +45,33 @@ public class Charge_activity_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "rechareges");
+            commandFunc.Call(GameConst.LUA_END_ARG, "rechareges");
         }
 
     }
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// One reward tier: price, then its goods pairs, wrapped as an object under fieldName.
     /// </summary>
     private void ParsePBRechargeActivityRewardObj(PBMessage.PBRechargeActivityReward obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("price", obj.price,commandFunc);
 
         if (obj.goods != null)
         {
-            commandFunc.Call((short)4, "goods");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "goods");
 
             for (int i = 0; i < obj.goods.Count; i++)
             {
@@ -84,11 +84,11 @@ public class Charge_activity_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "goods");
+            commandFunc.Call(GameConst.LUA_END_ARG, "goods");
         }
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// Emits charge, the drawAward ints, then the reward_info tiers, inside one object. The order
@@ -96,13 +96,13 @@ public class Charge_activity_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParsePBRechargeInfoObj(PBMessage.PBRechargeInfo obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("charge", obj.charge,commandFunc);
 
         if (obj.drawAward != null)
         {
-            commandFunc.Call((short)4, "drawAward");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "drawAward");
 
             for (int i = 0; i < obj.drawAward.Count; i++)
             {
@@ -114,13 +114,13 @@ public class Charge_activity_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "drawAward");
+            commandFunc.Call(GameConst.LUA_END_ARG, "drawAward");
         }
 
 
         if (obj.reward_info != null)
         {
-            commandFunc.Call((short)4, "reward_info");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "reward_info");
 
             for (int i = 0; i < obj.reward_info.Count; i++)
             {
@@ -133,24 +133,24 @@ public class Charge_activity_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "reward_info");
+            commandFunc.Call(GameConst.LUA_END_ARG, "reward_info");
         }
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// Order matters to the event stream: sort, then goods, then product, maxNum and num.
     /// </summary>
     private void ParsePBExchangeCollectionObj(PBMessage.PBExchangeCollection obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("sort", obj.sort,commandFunc);
 
         if (obj.goods != null)
         {
-            commandFunc.Call((short)4, "goods");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "goods");
 
             for (int i = 0; i < obj.goods.Count; i++)
             {
@@ -163,7 +163,7 @@ public class Charge_activity_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "goods");
+            commandFunc.Call(GameConst.LUA_END_ARG, "goods");
         }
 
 
@@ -174,7 +174,7 @@ public class Charge_activity_responseTranslate:ResponseTranslate
         ExecuteValueType("num", obj.num,commandFunc);
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// chargeInfo is emitted as a named object only when present. exchange is a list of unnamed
@@ -182,7 +182,7 @@ public class Charge_activity_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParsePBRechargeActivityObj(PBMessage.PBRechargeActivity obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("huodongId", obj.huodongId,commandFunc);
 
@@ -195,7 +195,7 @@ public class Charge_activity_responseTranslate:ResponseTranslate
 
         if (obj.exchange != null)
         {
-            commandFunc.Call((short)4, "exchange");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "exchange");
 
             for (int i = 0; i < obj.exchange.Count; i++)
             {
@@ -208,10 +208,10 @@ public class Charge_activity_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "exchange");
+            commandFunc.Call(GameConst.LUA_END_ARG, "exchange");
         }
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

@@ -35,13 +35,13 @@ public class Chat_Get_Info_responseTranslate:ResponseTranslate
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// Emits id and modelId, then the two pair lists, then the xilian and skill values. Each list
@@ -49,7 +49,7 @@ public class Chat_Get_Info_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParsePBEquipObj(PBMessage.PBEquip obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("id", obj.id,commandFunc);
 
@@ -57,7 +57,7 @@ public class Chat_Get_Info_responseTranslate:ResponseTranslate
 
         if (obj.property != null)
         {
-            commandFunc.Call((short)4, "property");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "property");
 
             for (int i = 0; i < obj.property.Count; i++)
             {
@@ -72,13 +72,13 @@ public class Chat_Get_Info_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "property");
+            commandFunc.Call(GameConst.LUA_END_ARG, "property");
         }
 
 
         if (obj.second_property != null)
         {
-            commandFunc.Call((short)4, "second_property");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "second_property");
 
             for (int i = 0; i < obj.second_property.Count; i++)
             {
@@ -91,7 +91,7 @@ public class Chat_Get_Info_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "second_property");
+            commandFunc.Call(GameConst.LUA_END_ARG, "second_property");
         }
 
 
@@ -108,6 +108,6 @@ public class Chat_Get_Info_responseTranslate:ResponseTranslate
         ExecuteValueType("skillQuality", obj.skillQuality,commandFunc);
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

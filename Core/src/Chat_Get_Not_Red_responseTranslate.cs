@@ -29,7 +29,7 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
     {
         if (target.chats != null)
         {
-            commandFunc.Call((short)4, "chats");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "chats");
 
             for (int i = 0; i < target.chats.Count; i++)
             {
@@ -44,20 +44,20 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "chats");
+            commandFunc.Call(GameConst.LUA_END_ARG, "chats");
         }
 
     }
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// Emits key, then name only when non-null, then value. A null name therefore leaves the key
@@ -65,7 +65,7 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParsePBStringObj(PBMessage.PBString obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
@@ -77,7 +77,7 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
         ExecuteValueType("value", obj.value,commandFunc);
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// One chat message as an object: the same fields and order as
@@ -85,7 +85,7 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParseChat_Send_responseObj(PBMessage.Chat_Send_response obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("role_id", obj.role_id,commandFunc);
 
@@ -101,7 +101,7 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
         if (obj.ids != null)
         {
-            commandFunc.Call((short)4, "ids");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "ids");
 
             for (int i = 0; i < obj.ids.Count; i++)
             {
@@ -114,7 +114,7 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "ids");
+            commandFunc.Call(GameConst.LUA_END_ARG, "ids");
         }
 
 
@@ -131,7 +131,7 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
         if (obj.concerns != null)
         {
-            commandFunc.Call((short)4, "concerns");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "concerns");
 
             for (int i = 0; i < obj.concerns.Count; i++)
             {
@@ -144,13 +144,13 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "concerns");
+            commandFunc.Call(GameConst.LUA_END_ARG, "concerns");
         }
 
 
         if (obj.team_infos != null)
         {
-            commandFunc.Call((short)4, "team_infos");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "team_infos");
 
             for (int i = 0; i < obj.team_infos.Count; i++)
             {
@@ -161,13 +161,13 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "team_infos");
+            commandFunc.Call(GameConst.LUA_END_ARG, "team_infos");
         }
 
 
         if (obj.system_infos != null)
         {
-            commandFunc.Call((short)4, "system_infos");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "system_infos");
 
             for (int i = 0; i < obj.system_infos.Count; i++)
             {
@@ -182,7 +182,7 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "system_infos");
+            commandFunc.Call(GameConst.LUA_END_ARG, "system_infos");
         }
 
 
@@ -194,20 +194,20 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
         // Closes the object opened at the start of this method; every return path must reach this
         // line to keep the nesting balanced.
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// Emits role_id, then each non-null message in "infos" as an unnamed object.
     /// </summary>
     private void ParsePBChatNotRedObj(PBMessage.PBChatNotRed obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("role_id", obj.role_id,commandFunc);
 
         if (obj.infos != null)
         {
-            commandFunc.Call((short)4, "infos");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "infos");
 
             for (int i = 0; i < obj.infos.Count; i++)
             {
@@ -220,10 +220,10 @@ public class Chat_Get_Not_Red_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "infos");
+            commandFunc.Call(GameConst.LUA_END_ARG, "infos");
         }
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

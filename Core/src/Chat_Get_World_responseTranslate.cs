@@ -28,7 +28,7 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
     {
         if (target.chats != null)
         {
-            commandFunc.Call((short)4, "chats");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "chats");
 
             for (int i = 0; i < target.chats.Count; i++)
             {
@@ -43,27 +43,27 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "chats");
+            commandFunc.Call(GameConst.LUA_END_ARG, "chats");
         }
 
     }
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// The name field is optional and is sent only when non-null. key and value are always sent.
     /// </summary>
     private void ParsePBStringObj(PBMessage.PBString obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
@@ -75,7 +75,7 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
         ExecuteValueType("value", obj.value,commandFunc);
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// Wraps every message field in one object, so that the fields of one message stay grouped in a
@@ -83,7 +83,7 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParseChat_Send_responseObj(PBMessage.Chat_Send_response obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("role_id", obj.role_id,commandFunc);
 
@@ -98,7 +98,7 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
 
         if (obj.ids != null)
         {
-            commandFunc.Call((short)4, "ids");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "ids");
 
             for (int i = 0; i < obj.ids.Count; i++)
             {
@@ -111,7 +111,7 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "ids");
+            commandFunc.Call(GameConst.LUA_END_ARG, "ids");
         }
 
 
@@ -128,7 +128,7 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
 
         if (obj.concerns != null)
         {
-            commandFunc.Call((short)4, "concerns");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "concerns");
 
             for (int i = 0; i < obj.concerns.Count; i++)
             {
@@ -141,14 +141,14 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "concerns");
+            commandFunc.Call(GameConst.LUA_END_ARG, "concerns");
         }
 
 
         // Ints are never null, so there is no per-entry check here.
         if (obj.team_infos != null)
         {
-            commandFunc.Call((short)4, "team_infos");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "team_infos");
 
             for (int i = 0; i < obj.team_infos.Count; i++)
             {
@@ -158,13 +158,13 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "team_infos");
+            commandFunc.Call(GameConst.LUA_END_ARG, "team_infos");
         }
 
 
         if (obj.system_infos != null)
         {
-            commandFunc.Call((short)4, "system_infos");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "system_infos");
 
             for (int i = 0; i < obj.system_infos.Count; i++)
             {
@@ -178,7 +178,7 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "system_infos");
+            commandFunc.Call(GameConst.LUA_END_ARG, "system_infos");
         }
 
 
@@ -189,6 +189,6 @@ public class Chat_Get_World_responseTranslate:ResponseTranslate
 
 
         // Must match the open event at the start of the method.
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

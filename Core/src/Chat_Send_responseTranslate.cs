@@ -43,7 +43,7 @@ public class Chat_Send_responseTranslate:ResponseTranslate
         // ids is a list of unnamed key/value objects, opened with 4 and closed with 3.
         if (target.ids != null)
         {
-            commandFunc.Call((short)4, "ids");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "ids");
 
             for (int i = 0; i < target.ids.Count; i++)
             {
@@ -56,7 +56,7 @@ public class Chat_Send_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "ids");
+            commandFunc.Call(GameConst.LUA_END_ARG, "ids");
         }
 
 
@@ -74,7 +74,7 @@ public class Chat_Send_responseTranslate:ResponseTranslate
         // Each concern is a key/name/value object; its name is sent only when non-null.
         if (target.concerns != null)
         {
-            commandFunc.Call((short)4, "concerns");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "concerns");
 
             for (int i = 0; i < target.concerns.Count; i++)
             {
@@ -87,13 +87,13 @@ public class Chat_Send_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "concerns");
+            commandFunc.Call(GameConst.LUA_END_ARG, "concerns");
         }
 
 
         if (target.team_infos != null)
         {
-            commandFunc.Call((short)4, "team_infos");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "team_infos");
 
             for (int i = 0; i < target.team_infos.Count; i++)
             {
@@ -104,13 +104,13 @@ public class Chat_Send_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "team_infos");
+            commandFunc.Call(GameConst.LUA_END_ARG, "team_infos");
         }
 
 
         if (target.system_infos != null)
         {
-            commandFunc.Call((short)4, "system_infos");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "system_infos");
 
             for (int i = 0; i < target.system_infos.Count; i++)
             {
@@ -124,7 +124,7 @@ public class Chat_Send_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "system_infos");
+            commandFunc.Call(GameConst.LUA_END_ARG, "system_infos");
         }
 
 
@@ -141,17 +141,17 @@ public class Chat_Send_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     private void ParsePBStringObj(PBMessage.PBString obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
@@ -163,6 +163,6 @@ public class Chat_Send_responseTranslate:ResponseTranslate
         ExecuteValueType("value", obj.value,commandFunc);
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

@@ -32,7 +32,7 @@ public class Container_refresh_responseTranslate:ResponseTranslate
 
         if (target.equip != null)
         {
-            commandFunc.Call((short)4, "equip");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "equip");
 
             for (int i = 0; i < target.equip.Count; i++)
             {
@@ -46,13 +46,13 @@ public class Container_refresh_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "equip");
+            commandFunc.Call(GameConst.LUA_END_ARG, "equip");
         }
 
 
         if (target.item != null)
         {
-            commandFunc.Call((short)4, "item");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "item");
 
             for (int i = 0; i < target.item.Count; i++)
             {
@@ -65,27 +65,27 @@ public class Container_refresh_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "item");
+            commandFunc.Call(GameConst.LUA_END_ARG, "item");
         }
 
     }
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// Nested pair lists are balanced inside the equipment object, before its value fields.
     /// </summary>
     private void ParsePBEquipObj(PBMessage.PBEquip obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("id", obj.id,commandFunc);
 
@@ -93,7 +93,7 @@ public class Container_refresh_responseTranslate:ResponseTranslate
 
         if (obj.property != null)
         {
-            commandFunc.Call((short)4, "property");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "property");
 
             for (int i = 0; i < obj.property.Count; i++)
             {
@@ -106,13 +106,13 @@ public class Container_refresh_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "property");
+            commandFunc.Call(GameConst.LUA_END_ARG, "property");
         }
 
 
         if (obj.second_property != null)
         {
-            commandFunc.Call((short)4, "second_property");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "second_property");
 
             for (int i = 0; i < obj.second_property.Count; i++)
             {
@@ -125,7 +125,7 @@ public class Container_refresh_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "second_property");
+            commandFunc.Call(GameConst.LUA_END_ARG, "second_property");
         }
 
 
@@ -140,14 +140,14 @@ public class Container_refresh_responseTranslate:ResponseTranslate
         ExecuteValueType("skillQuality", obj.skillQuality,commandFunc);
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     /// <summary>
     /// info is sent only when non-null; id, modelId and num are always sent.
     /// </summary>
     private void ParsePBItemObj(PBMessage.PBItem obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("id", obj.id,commandFunc);
 
@@ -161,6 +161,6 @@ public class Container_refresh_responseTranslate:ResponseTranslate
         }
 
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

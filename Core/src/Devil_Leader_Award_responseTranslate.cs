@@ -28,7 +28,7 @@ public class Devil_Leader_Award_responseTranslate:ResponseTranslate
     {
         if (target.award != null)
         {
-            commandFunc.Call((short)4, "award");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "award");
 
             for (int i = 0; i < target.award.Count; i++)
             {
@@ -42,7 +42,7 @@ public class Devil_Leader_Award_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "award");
+            commandFunc.Call(GameConst.LUA_END_ARG, "award");
         }
 
     }
@@ -52,12 +52,12 @@ public class Devil_Leader_Award_responseTranslate:ResponseTranslate
     /// </summary>
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
     {
-        commandFunc.Call((short)2, fieldName);
+        commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 
         ExecuteValueType("key", obj.key,commandFunc);
 
         ExecuteValueType("value", obj.value,commandFunc);
 
-        commandFunc.Call((short)3, fieldName);
+        commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }

@@ -29,7 +29,7 @@ public class Dia_to_gold_responseTranslate:ResponseTranslate
         // A null list sends nothing; an empty list sends an open followed directly by a close.
         if (target.times != null)
         {
-            commandFunc.Call((short)4, "times");
+            commandFunc.Call(GameConst.LUA_LIST_ARG, "times");
 
             for (int i = 0; i < target.times.Count; i++)
             {
@@ -40,7 +40,7 @@ public class Dia_to_gold_responseTranslate:ResponseTranslate
 
             }
 
-            commandFunc.Call((short)3, "times");
+            commandFunc.Call(GameConst.LUA_END_ARG, "times");
         }
 
     }

@@ -28,7 +28,7 @@ public class Do_draw_responseTranslate : ResponseTranslate
 		// Items are sent before mail_items, so scripts receive them in that order.
 		if (target.items != null)
 		{
-			commandFunc.Call((short) 4, "items");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "items");
 			for (int indexitems = 0; indexitems < target.items.Count; indexitems++)
 			{
 				PBMessage.PBPair objitems = target.items[indexitems];
@@ -38,7 +38,7 @@ public class Do_draw_responseTranslate : ResponseTranslate
 				}
 			}
 
-			commandFunc.Call((short) 3, "items");
+			commandFunc.Call(GameConst.LUA_END_ARG, "items");
 		}
 
 		ExecuteValueType("mail_items", target.mail_items, commandFunc);
@@ -49,9 +49,9 @@ public class Do_draw_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short) 2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("key", obj.key, commandFunc);
 		ExecuteValueType("value", obj.value, commandFunc);
-		commandFunc.Call((short) 3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -29,13 +29,13 @@ public class Main_Function_Push_responseTranslate : ResponseTranslate
 			{
 				// Opcode 4 opens a list named "ids" and opcode 3 closes it; every id in between is
 				// sent with an empty name, so the script side appends it instead of keying it.
-				commandFunc.Call((short)4, "ids");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "ids");
 				for (int i = 0; i < target.ids.Count; i++)
 				{
 					Int32 val = target.ids[i];
 					ExecuteValueType(string.Empty, val, commandFunc);
 				}
-				commandFunc.Call((short)3, "ids");
+				commandFunc.Call(GameConst.LUA_END_ARG, "ids");
 			}
 		}
 	}
@@ -69,13 +69,13 @@ public class Main_Function_Push_responseTranslate : ResponseTranslate
 		{
 			if (target.ids != null)
 			{
-				commandFunc.Call((short)4, "ids");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "ids");
 				for (int i = 0; i < target.ids.Count; i++)
 				{
 					Int32 val = target.ids[i];
 					ExecuteValueType(string.Empty, val, commandFunc);
 				}
-				commandFunc.Call((short)3, "ids");
+				commandFunc.Call(GameConst.LUA_END_ARG, "ids");
 			}
 		}
 	}

@@ -27,7 +27,7 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 			{
 				// Each mission inside the list goes out as a record with an empty name, so it
 				// becomes a list element rather than a named field.
-				commandFunc.Call((short)4, "mission");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "mission");
 				for (int i = 0; i < target.mission.Count; i++)
 				{
 					PBMessage.PBMission val = target.mission[i];
@@ -38,18 +38,18 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 						ParsePBMissionObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "mission");
+				commandFunc.Call(GameConst.LUA_END_ARG, "mission");
 			}
 
 			if (target.can_mission_id != null)
 			{
-				commandFunc.Call((short)4, "can_mission_id");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "can_mission_id");
 				for (int i = 0; i < target.can_mission_id.Count; i++)
 				{
 					Int32 val = target.can_mission_id[i];
 					ExecuteValueType(string.Empty, val, commandFunc);
 				}
-				commandFunc.Call((short)3, "can_mission_id");
+				commandFunc.Call(GameConst.LUA_END_ARG, "can_mission_id");
 			}
 		}
 	    /// <summary>
@@ -58,11 +58,11 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 	    /// </summary>
 	    private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("key", obj.key, commandFunc);
 			ExecuteValueType("value", obj.value, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 
 	    /// <summary>
@@ -71,13 +71,13 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 	    /// </summary>
 	    private void ParsePBMissionObj(PBMessage.PBMission obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("mission_id", obj.mission_id, commandFunc);
 			ExecuteValueType("status", obj.status, commandFunc);
 			// A null detail list is left out entirely, not sent as an empty list.
 			if (obj.detail != null)
 			{
-				commandFunc.Call((short)4, "detail");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "detail");
 				for (int i = 0; i < obj.detail.Count; i++)
 				{
 					PBMessage.PBPair val = obj.detail[i];
@@ -86,12 +86,12 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 						ParsePBPairObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "detail");
+				commandFunc.Call(GameConst.LUA_END_ARG, "detail");
 			}
 			ExecuteValueType("des", obj.des, commandFunc);
 			ExecuteValueType("wanted_id", obj.wanted_id, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}
 	
@@ -128,11 +128,11 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 		}
 	    private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("key", obj.key, commandFunc);
 			ExecuteValueType("value", obj.value, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 
 	    /// <summary>
@@ -141,12 +141,12 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 	    /// </summary>
 	    private void ParsePBMissionObj(PBMessage.PBMission obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("mission_id", obj.mission_id, commandFunc);
 			ExecuteValueType("status", obj.status, commandFunc);
 			if (obj.detail != null)
 			{
-				commandFunc.Call((short)4, "detail");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "detail");
 				for (int i = 0; i < obj.detail.Count; i++)
 				{
 					PBMessage.PBPair val = obj.detail[i];
@@ -155,12 +155,12 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 						ParsePBPairObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "detail");
+				commandFunc.Call(GameConst.LUA_END_ARG, "detail");
 			}
 			ExecuteValueType("des", obj.des, commandFunc);
 			ExecuteValueType("wanted_id", obj.wanted_id, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}
 	
@@ -192,7 +192,7 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 			ExecuteValueType("next_refresh_time", target.next_refresh_time, commandFunc);
 			if (target.wanted != null)
 			{
-				commandFunc.Call((short)4, "wanted");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "wanted");
 				for (int i = 0; i < target.wanted.Count; i++)
 				{
 					PBMessage.PBMissionWanted val = target.wanted[i];
@@ -203,30 +203,30 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 						ParsePBMissionWantedObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "wanted");
+				commandFunc.Call(GameConst.LUA_END_ARG, "wanted");
 			}
 
 			if (target.reward != null)
 			{
-				commandFunc.Call((short)4, "reward");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "reward");
 				for (int i = 0; i < target.reward.Count; i++)
 				{
 					Int32 val = target.reward[i];
 					ExecuteValueType(string.Empty, val, commandFunc);
 				}
-				commandFunc.Call((short)3, "reward");
+				commandFunc.Call(GameConst.LUA_END_ARG, "reward");
 			}
 			ExecuteValueType("reward_today", target.reward_today, commandFunc);
 		}
 	    private void ParsePBMissionWantedObj(PBMessage.PBMissionWanted obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("loc", obj.loc, commandFunc);
 			ExecuteValueType("mission_id", obj.mission_id, commandFunc);
 			ExecuteValueType("status", obj.status, commandFunc);
 			ExecuteValueType("quality", obj.quality, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}
 	
@@ -255,7 +255,7 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 		{
 			if (target.rewards != null)
 			{
-				commandFunc.Call((short)4, "rewards");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "rewards");
 				for (int i = 0; i < target.rewards.Count; i++)
 				{
 					PBMessage.PBPair val = target.rewards[i];
@@ -264,16 +264,16 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 						ParsePBPairObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "rewards");
+				commandFunc.Call(GameConst.LUA_END_ARG, "rewards");
 			}
 		}
 	    private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("key", obj.key, commandFunc);
 			ExecuteValueType("value", obj.value, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}
 	
@@ -302,7 +302,7 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 		{
 			if (target.rewards != null)
 			{
-				commandFunc.Call((short)4, "rewards");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "rewards");
 				for (int i = 0; i < target.rewards.Count; i++)
 				{
 					PBMessage.PBPair val = target.rewards[i];
@@ -311,15 +311,15 @@ public class Mission_Get_List_responseTranslate : ResponseTranslate
 						ParsePBPairObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "rewards");
+				commandFunc.Call(GameConst.LUA_END_ARG, "rewards");
 			}
 		}
 	    private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("key", obj.key, commandFunc);
 			ExecuteValueType("value", obj.value, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}

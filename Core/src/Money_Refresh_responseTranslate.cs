@@ -23,7 +23,7 @@ public class Money_Refresh_responseTranslate : ResponseTranslate
 		{
 			if (target.items != null)
 			{
-				commandFunc.Call((short)4, "items");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "items");
 				for (int i = 0; i < target.items.Count; i++)
 				{
 					PBMessage.PBPair val = target.items[i];
@@ -32,17 +32,17 @@ public class Money_Refresh_responseTranslate : ResponseTranslate
 						ParsePBPairObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "items");
+				commandFunc.Call(GameConst.LUA_END_ARG, "items");
 			}
 			// Sent even when items is null, so the script always receives "from".
 			ExecuteValueType("from", target.from, commandFunc);
 		}
 	    private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("key", obj.key, commandFunc);
 			ExecuteValueType("value", obj.value, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}

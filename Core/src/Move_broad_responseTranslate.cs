@@ -28,7 +28,7 @@ public class Move_broad_responseTranslate : ResponseTranslate
 		}
 	    private void ParseSceneSpriteMoveObj(PBMessage.SceneSpriteMove obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("id", obj.id, commandFunc);
 			ExecuteValueType("x", obj.x, commandFunc);
 			ExecuteValueType("y", obj.y, commandFunc);
@@ -37,6 +37,6 @@ public class Move_broad_responseTranslate : ResponseTranslate
 			// under that spelling.
 			ExecuteValueType("moveing", obj.moveing, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}

@@ -23,7 +23,7 @@ public class Personal_Boss_Look_Rank_responseTranslate : ResponseTranslate
 		{
 			if (target.no1 != null)
 			{
-				commandFunc.Call((short)4, "no1");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "no1");
 				for (int i = 0; i < target.no1.Count; i++)
 				{
 					PBMessage.PBString val = target.no1[i];
@@ -32,12 +32,12 @@ public class Personal_Boss_Look_Rank_responseTranslate : ResponseTranslate
 						ParsePBStringObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "no1");
+				commandFunc.Call(GameConst.LUA_END_ARG, "no1");
 			}
 		}
 	    private void ParsePBStringObj(PBMessage.PBString obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("key", obj.key, commandFunc);
 			// A null name is left out, so script code must allow "name" to be absent while key and
 			// value are always present.
@@ -47,6 +47,6 @@ public class Personal_Boss_Look_Rank_responseTranslate : ResponseTranslate
 			}
 			ExecuteValueType("value", obj.value, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}

@@ -24,7 +24,7 @@ public class Push_Item_Add_ResponseTranslate : ResponseTranslate
 		{
 			if (target.item != null)
 			{
-				commandFunc.Call((short)4, "item");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "item");
 				for (int i = 0; i < target.item.Count; i++)
 				{
 					PBMessage.PBPair val = target.item[i];
@@ -33,16 +33,16 @@ public class Push_Item_Add_ResponseTranslate : ResponseTranslate
 						ParsePBPairObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "item");
+				commandFunc.Call(GameConst.LUA_END_ARG, "item");
 			}
 			ExecuteValueType("type", target.type, commandFunc);
 		}
 	    private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("key", obj.key, commandFunc);
 			ExecuteValueType("value", obj.value, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}

@@ -23,7 +23,7 @@ public class Rank_responseTranslate : ResponseTranslate
 		{
 			if (target.info != null)
 			{
-				commandFunc.Call((short)4, "info");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "info");
 				for (int i = 0; i < target.info.Count; i++)
 				{
 					PBMessage.Rank_info val = target.info[i];
@@ -32,7 +32,7 @@ public class Rank_responseTranslate : ResponseTranslate
 						ParseRank_infoObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "info");
+				commandFunc.Call(GameConst.LUA_END_ARG, "info");
 			}
 			ExecuteValueType("my_rank", target.my_rank, commandFunc);
 			ExecuteValueType("best_ele", target.best_ele, commandFunc);
@@ -50,7 +50,7 @@ public class Rank_responseTranslate : ResponseTranslate
 	    /// </summary>
 	    private void ParseRank_infoObj(PBMessage.Rank_info obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("type", obj.type, commandFunc);
 			ExecuteValueType("rank", obj.rank, commandFunc);
 			ExecuteValueType("guid", obj.guid, commandFunc);
@@ -70,6 +70,6 @@ public class Rank_responseTranslate : ResponseTranslate
 			ExecuteValueType("fashion_cloth", obj.fashion_cloth, commandFunc);
 			ExecuteValueType("guild_logo", obj.guild_logo, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}

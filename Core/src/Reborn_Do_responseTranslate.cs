@@ -23,7 +23,7 @@ public class Reborn_Do_responseTranslate : ResponseTranslate
 		{
 			if (target.reborn != null)
 			{
-				commandFunc.Call((short)4, "reborn");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "reborn");
 				for (int i = 0; i < target.reborn.Count; i++)
 				{
 					PBMessage.PBReborn val = target.reborn[i];
@@ -32,19 +32,19 @@ public class Reborn_Do_responseTranslate : ResponseTranslate
 						ParsePBRebornObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "reborn");
+				commandFunc.Call(GameConst.LUA_END_ARG, "reborn");
 			}
 		}
 	    private void ParsePBRebornObj(PBMessage.PBReborn obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("id", obj.id, commandFunc);
 			ExecuteValueType("x", obj.x, commandFunc);
 			ExecuteValueType("y", obj.y, commandFunc);
 			ExecuteValueType("face", obj.face, commandFunc);
 			ExecuteValueType("hp", obj.hp, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}
 	

@@ -34,7 +34,7 @@ public class Red_Bag_Info_responseTranslate : ResponseTranslate
 			}
 			if (target.items != null)
 			{
-				commandFunc.Call((short)4, "items");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "items");
 				for (int i = 0; i < target.items.Count; i++)
 				{
 					PBMessage.PBRedBagItem val = target.items[i];
@@ -43,7 +43,7 @@ public class Red_Bag_Info_responseTranslate : ResponseTranslate
 						ParsePBRedBagItemObj(val, string.Empty, commandFunc);
 					}
 				}
-				commandFunc.Call((short)3, "items");
+				commandFunc.Call(GameConst.LUA_END_ARG, "items");
 			}
 			ExecuteValueType("reset", target.reset, commandFunc);
 			ExecuteValueType("status", target.status, commandFunc);
@@ -55,7 +55,7 @@ public class Red_Bag_Info_responseTranslate : ResponseTranslate
 	    /// </summary>
 	    private void ParsePBRedBagItemObj(PBMessage.PBRedBagItem obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("role_id", obj.role_id, commandFunc);
 			ExecuteValueType("job", obj.job, commandFunc);
 			ExecuteValueType("vip", obj.vip, commandFunc);
@@ -67,7 +67,7 @@ public class Red_Bag_Info_responseTranslate : ResponseTranslate
 			ExecuteValueType("time", obj.time, commandFunc);
 			ExecuteValueType("num", obj.num, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}
 	
@@ -103,7 +103,7 @@ public class Red_Bag_Info_responseTranslate : ResponseTranslate
 		}
 	    private void ParsePBRedBagObj(PBMessage.PBRedBag obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-			commandFunc.Call((short)2, fieldName);
+			commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 			ExecuteValueType("role_id", obj.role_id, commandFunc);
 			ExecuteValueType("job", obj.job, commandFunc);
 			ExecuteValueType("vip", obj.vip, commandFunc);
@@ -116,6 +116,6 @@ public class Red_Bag_Info_responseTranslate : ResponseTranslate
 			ExecuteValueType("itemId", obj.itemId, commandFunc);
 			ExecuteValueType("is_first", obj.is_first, commandFunc);
 
-			commandFunc.Call((short)3, fieldName);
+			commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 		}
 	}

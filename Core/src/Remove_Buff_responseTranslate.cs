@@ -27,13 +27,13 @@ public class Remove_Buff_responseTranslate : ResponseTranslate
 			// A null list is left out, so the script sees only "id".
 			if (target.remBuffs != null)
 			{
-				commandFunc.Call((short)4, "remBuffs");
+				commandFunc.Call(GameConst.LUA_LIST_ARG, "remBuffs");
 				for (int i = 0; i < target.remBuffs.Count; i++)
 				{
 					Int32 val = target.remBuffs[i];
 					ExecuteValueType(string.Empty, val, commandFunc);
 				}
-				commandFunc.Call((short)3, "remBuffs");
+				commandFunc.Call(GameConst.LUA_END_ARG, "remBuffs");
 			}
 		}
 	}

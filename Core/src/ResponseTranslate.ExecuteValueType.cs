@@ -13,7 +13,7 @@ public abstract partial class ResponseTranslate
 	{
 		if (value != null)
 		{
-			commandFunc.Call((short) 1, name, value);
+			commandFunc.Call(Core.Manager.ProtocolOperateType.ADD_VALUE, name, value);
 		}
 	}
 }

@@ -33,7 +33,7 @@ public class Team_Boss_Push_Score_responseTranslate : ResponseTranslate
 		// A null pair list sends nothing. An empty list still sends code 4 then code 3, so the
 		// script sees an empty list.
 		if(target.pair!=null)
-		{	commandFunc.Call((short)4, "pair");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "pair");
 			for(int i=0;i<target.pair.Count;i++)
             {
 				PBPairStr obj=target.pair[i];
@@ -42,7 +42,7 @@ public class Team_Boss_Push_Score_responseTranslate : ResponseTranslate
 				if(obj != null)
 					ParsePBPairStrObj(obj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "pair");
+			commandFunc.Call(GameConst.LUA_END_ARG, "pair");
 		}
     }
 
@@ -50,13 +50,13 @@ public class Team_Boss_Push_Score_responseTranslate : ResponseTranslate
 	{
 		// Each record is bracketed by code 2 and code 3 with the same name. List items use an
 		// empty name.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		// key is only sent when non-null. value is always sent, even at its default.
 		if(obj.key!=null)
 		{
 			ExecuteValueType("key", obj.key, commandFunc);
 		}
 		ExecuteValueType("value", obj.value, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

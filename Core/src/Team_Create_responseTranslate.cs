@@ -38,7 +38,7 @@ public class Team_Create_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBMemberObj(PBMember obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if(obj.name!=null)
 		{
@@ -52,7 +52,7 @@ public class Team_Create_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	/// <summary>
@@ -61,13 +61,13 @@ public class Team_Create_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBTeamObj(PBTeam obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		ExecuteValueType("levelMin", obj.levelMin, commandFunc);
 		ExecuteValueType("levelMax", obj.levelMax, commandFunc);
 		// A null member list sends nothing. An empty list sends code 4 and code 3 back to back.
 		if(obj.member!=null)
-		{	commandFunc.Call((short)4, "member");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "member");
 			for(int i=0;i<obj.member.Count;i++)
 			{
 				PBMember item=obj.member[i];
@@ -75,11 +75,11 @@ public class Team_Create_responseTranslate : ResponseTranslate
 				if(item != null)
 					ParsePBMemberObj(item, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "member");
+			commandFunc.Call(GameConst.LUA_END_ARG, "member");
 		}
 		ExecuteValueType("roleNum", obj.roleNum, commandFunc);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("team_boss_id", obj.team_boss_id, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -27,7 +27,7 @@ public class Team_Get_Applys_responseTranslate : ResponseTranslate
     {
 		// A null list produces no calls. An empty list still produces the code 4 and code 3 pair.
 		if(target.member!=null)
-		{	commandFunc.Call((short)4, "member");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "member");
 			for(int i=0;i<target.member.Count;i++)
             {
 				PBMember obj=target.member[i];
@@ -36,7 +36,7 @@ public class Team_Get_Applys_responseTranslate : ResponseTranslate
 				if(obj != null)
 					ParsePBMemberObj(obj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "member");
+			commandFunc.Call(GameConst.LUA_END_ARG, "member");
 		}
     }
 
@@ -44,7 +44,7 @@ public class Team_Get_Applys_responseTranslate : ResponseTranslate
 	{
 		// Same member layout as in the other team replies. The script reads the fields in this
 		// order, and only name can be absent.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if(obj.name!=null)
 		{
@@ -58,6 +58,6 @@ public class Team_Get_Applys_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

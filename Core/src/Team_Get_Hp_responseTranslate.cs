@@ -27,7 +27,7 @@ public class Team_Get_Hp_responseTranslate : ResponseTranslate
     {
 		// A null hps list sends nothing. An empty list sends only code 4 and code 3.
 		if(target.hps!=null)
-		{	commandFunc.Call((short)4, "hps");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "hps");
 			for(int i=0;i<target.hps.Count;i++)
             {
 				PBPair64 obj=target.hps[i];
@@ -35,16 +35,16 @@ public class Team_Get_Hp_responseTranslate : ResponseTranslate
 				if(obj != null)
 					ParsePBPair64Obj(obj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "hps");
+			commandFunc.Call(GameConst.LUA_END_ARG, "hps");
 		}
     }
 
 	private void ParsePBPair64Obj(PBPair64 obj, string fieldName, LuaFunction commandFunc)
 	{
 		// Both key and value are always sent, so there is no optional field here.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("key", obj.key, commandFunc);
 		ExecuteValueType("value", obj.value, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

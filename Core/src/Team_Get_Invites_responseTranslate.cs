@@ -27,7 +27,7 @@ public class Team_Get_Invites_responseTranslate : ResponseTranslate
     {
 		// A null list sends nothing. An empty list sends just code 4 and code 3.
 		if(target.invites!=null)
-		{	commandFunc.Call((short)4, "invites");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "invites");
 			for(int i=0;i<target.invites.Count;i++)
             {
 				PBTeamInvite obj=target.invites[i];
@@ -35,14 +35,14 @@ public class Team_Get_Invites_responseTranslate : ResponseTranslate
 				if(obj != null)
 					ParsePBTeamInviteObj(obj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "invites");
+			commandFunc.Call(GameConst.LUA_END_ARG, "invites");
 		}
     }
 
 	private void ParsePBMemberObj(PBMember obj, string fieldName, LuaFunction commandFunc)
 	{
 		// Member fields go out in a fixed order. name is only sent when non-null.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if(obj.name!=null)
 		{
@@ -56,14 +56,14 @@ public class Team_Get_Invites_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	private void ParsePBTeamInviteObj(PBTeamInvite obj, string fieldName, LuaFunction commandFunc)
 	{
 		// The nested member is named "member" rather than empty, because it is a field and not a
 		// list item.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("teamId", obj.teamId, commandFunc);
 		ExecuteValueType("teamType", obj.teamType, commandFunc);
 		// When there is no member, its whole bracket is omitted, and inviteType follows teamType
@@ -74,6 +74,6 @@ public class Team_Get_Invites_responseTranslate : ResponseTranslate
 		}
 		ExecuteValueType("inviteType", obj.inviteType, commandFunc);
 		ExecuteValueType("num", obj.num, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

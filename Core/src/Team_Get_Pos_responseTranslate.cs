@@ -27,7 +27,7 @@ public class Team_Get_Pos_responseTranslate : ResponseTranslate
     {
 		// A null pos list sends nothing. An empty list sends code 4 and code 3 only.
 		if(target.pos!=null)
-		{	commandFunc.Call((short)4, "pos");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "pos");
 			for(int i=0;i<target.pos.Count;i++)
             {
 				PBPos obj=target.pos[i];
@@ -35,13 +35,13 @@ public class Team_Get_Pos_responseTranslate : ResponseTranslate
 				if(obj != null)
 					ParsePBPosObj(obj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "pos");
+			commandFunc.Call(GameConst.LUA_END_ARG, "pos");
 		}
     }
 
 	private void ParsePBPosObj(PBPos obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("x", obj.x, commandFunc);
 		ExecuteValueType("y", obj.y, commandFunc);
 		// x and y are always sent. name is only sent when non-null.
@@ -49,6 +49,6 @@ public class Team_Get_Pos_responseTranslate : ResponseTranslate
 		{
 			ExecuteValueType("name", obj.name, commandFunc);
 		}
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

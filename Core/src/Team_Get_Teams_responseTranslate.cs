@@ -28,7 +28,7 @@ public class Team_Get_Teams_responseTranslate : ResponseTranslate
 		// A null teams list sends nothing. An empty list sends code 4 and code 3 with nothing
 		// between them.
 		if(target.teams!=null)
-		{	commandFunc.Call((short)4, "teams");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "teams");
 			for(int i=0;i<target.teams.Count;i++)
             {
 				PBTeam obj=target.teams[i];
@@ -36,7 +36,7 @@ public class Team_Get_Teams_responseTranslate : ResponseTranslate
 				if(obj != null)
 					ParsePBTeamObj(obj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "teams");
+			commandFunc.Call(GameConst.LUA_END_ARG, "teams");
 		}
     }
 
@@ -44,7 +44,7 @@ public class Team_Get_Teams_responseTranslate : ResponseTranslate
 	{
 		// Member layout shared with the other team replies. Keep the field order, because the
 		// script depends on it.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if(obj.name!=null)
 		{
@@ -58,20 +58,20 @@ public class Team_Get_Teams_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	private void ParsePBTeamObj(PBTeam obj, string fieldName, LuaFunction commandFunc)
 	{
 		// Team record. A team inside the list sits two levels deep: the list, then the team, then
 		// its member list.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		ExecuteValueType("levelMin", obj.levelMin, commandFunc);
 		ExecuteValueType("levelMax", obj.levelMax, commandFunc);
 		// A null member list is omitted entirely. An empty list sends only its bracket.
 		if(obj.member!=null)
-		{	commandFunc.Call((short)4, "member");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "member");
 			for(int i=0;i<obj.member.Count;i++)
 			{
 				PBMember item=obj.member[i];
@@ -79,11 +79,11 @@ public class Team_Get_Teams_responseTranslate : ResponseTranslate
 				if(item != null)
 					ParsePBMemberObj(item, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "member");
+			commandFunc.Call(GameConst.LUA_END_ARG, "member");
 		}
 		ExecuteValueType("roleNum", obj.roleNum, commandFunc);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("team_boss_id", obj.team_boss_id, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -35,7 +35,7 @@ public class Team_Hall_Create_responseTranslate : ResponseTranslate
 	private void ParsePBMemberObj(PBMember obj, string fieldName, LuaFunction commandFunc)
 	{
 		// Member fields are sent in a fixed order. Only name may be left out.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if(obj.name!=null)
 		{
@@ -49,19 +49,19 @@ public class Team_Hall_Create_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	private void ParsePBTeamObj(PBTeam obj, string fieldName, LuaFunction commandFunc)
 	{
 		// Team record under the name "teamInfo". Members sit between levelMax and roleNum.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		ExecuteValueType("levelMin", obj.levelMin, commandFunc);
 		ExecuteValueType("levelMax", obj.levelMax, commandFunc);
 		// A null member list sends nothing. An empty list sends only code 4 and code 3.
 		if(obj.member!=null)
-		{	commandFunc.Call((short)4, "member");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "member");
 			for(int i=0;i<obj.member.Count;i++)
 			{
 				PBMember item=obj.member[i];
@@ -69,11 +69,11 @@ public class Team_Hall_Create_responseTranslate : ResponseTranslate
 				if(item != null)
 					ParsePBMemberObj(item, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "member");
+			commandFunc.Call(GameConst.LUA_END_ARG, "member");
 		}
 		ExecuteValueType("roleNum", obj.roleNum, commandFunc);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("team_boss_id", obj.team_boss_id, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

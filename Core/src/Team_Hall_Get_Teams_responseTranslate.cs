@@ -28,7 +28,7 @@ public class Team_Hall_Get_Teams_responseTranslate : ResponseTranslate
     {
 		// The list name "tesms" is passed exactly as spelled. The script must use the same string.
 		if(target.tesms!=null)
-		{	commandFunc.Call((short)4, "tesms");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "tesms");
 			for(int i=0;i<target.tesms.Count;i++)
             {
 				PBTeam obj=target.tesms[i];
@@ -36,7 +36,7 @@ public class Team_Hall_Get_Teams_responseTranslate : ResponseTranslate
 				if(obj != null)
 					ParsePBTeamObj(obj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "tesms");
+			commandFunc.Call(GameConst.LUA_END_ARG, "tesms");
 		}
 		// times and boss_id are always sent, whether or not the list exists.
 		ExecuteValueType("times", target.times, commandFunc);
@@ -51,7 +51,7 @@ public class Team_Hall_Get_Teams_responseTranslate : ResponseTranslate
 	private void ParsePBMemberObj(PBMember obj, string fieldName, LuaFunction commandFunc)
 	{
 		// Member fields are sent in a fixed order. Only name is optional.
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if(obj.name!=null)
 		{
@@ -65,19 +65,19 @@ public class Team_Hall_Get_Teams_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	private void ParsePBTeamObj(PBTeam obj, string fieldName, LuaFunction commandFunc)
 	{
 		// Team record, used both for list items and for the named "team".
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		ExecuteValueType("levelMin", obj.levelMin, commandFunc);
 		ExecuteValueType("levelMax", obj.levelMax, commandFunc);
 		// A null member list sends nothing. An empty list sends code 4 and code 3 only.
 		if(obj.member!=null)
-		{	commandFunc.Call((short)4, "member");
+		{	commandFunc.Call(GameConst.LUA_LIST_ARG, "member");
 			for(int i=0;i<obj.member.Count;i++)
 			{
 				PBMember item=obj.member[i];
@@ -85,11 +85,11 @@ public class Team_Hall_Get_Teams_responseTranslate : ResponseTranslate
 				if(item != null)
 					ParsePBMemberObj(item, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "member");
+			commandFunc.Call(GameConst.LUA_END_ARG, "member");
 		}
 		ExecuteValueType("roleNum", obj.roleNum, commandFunc);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("team_boss_id", obj.team_boss_id, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -41,7 +41,7 @@ public class Team_Hall_Match_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBMemberObj(PBMessage.PBMember obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		// A null name is left out, so the script sees no "name" key rather than an empty value.
 		if (obj.name != null)
@@ -54,7 +54,7 @@ public class Team_Hall_Match_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	/// <summary>
@@ -63,7 +63,7 @@ public class Team_Hall_Match_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBTeamObj(PBMessage.PBTeam obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		ExecuteValueType("levelMin", obj.levelMin, commandFunc);
 		ExecuteValueType("levelMax", obj.levelMax, commandFunc);
@@ -71,7 +71,7 @@ public class Team_Hall_Match_responseTranslate : ResponseTranslate
 		{
 			// Code 4 opens a list. Each member is then opened with an empty name, which makes it a
 			// list element rather than a keyed field.
-			commandFunc.Call((short)4, "member");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "member");
 			for (int i = 0; i < obj.member.Count; i++)
 			{
 				PBMessage.PBMember tempObj = obj.member[i];
@@ -83,11 +83,11 @@ public class Team_Hall_Match_responseTranslate : ResponseTranslate
 			}
 			// Closes the list with the same name it was opened under. The remaining team fields
 			// after this belong to the team table again.
-			commandFunc.Call((short)3, "member");
+			commandFunc.Call(GameConst.LUA_END_ARG, "member");
 		}
 		ExecuteValueType("roleNum", obj.roleNum, commandFunc);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("team_boss_id", obj.team_boss_id, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

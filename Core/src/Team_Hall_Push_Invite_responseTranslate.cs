@@ -36,7 +36,7 @@ public class Team_Hall_Push_Invite_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBMemberObj(PBMessage.PBMember obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if (obj.name != null)
 			ExecuteValueType("name", obj.name, commandFunc);
@@ -48,7 +48,7 @@ public class Team_Hall_Push_Invite_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	/// <summary>
@@ -57,7 +57,7 @@ public class Team_Hall_Push_Invite_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBTeamInviteObj(PBMessage.PBTeamInvite obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("teamId", obj.teamId, commandFunc);
 		ExecuteValueType("teamType", obj.teamType, commandFunc);
 		// A null member means the invite table has no "member" key. The fields after it are still
@@ -66,6 +66,6 @@ public class Team_Hall_Push_Invite_responseTranslate : ResponseTranslate
 			ParsePBMemberObj(obj.member, "member", commandFunc);
 		ExecuteValueType("inviteType", obj.inviteType, commandFunc);
 		ExecuteValueType("num", obj.num, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -35,7 +35,7 @@ public class Team_Handle_Invite_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBMemberObj(PBMessage.PBMember obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if (obj.name != null)
 			ExecuteValueType("name", obj.name, commandFunc);
@@ -47,7 +47,7 @@ public class Team_Handle_Invite_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	/// <summary>
@@ -56,14 +56,14 @@ public class Team_Handle_Invite_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBTeamObj(PBMessage.PBTeam obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		ExecuteValueType("levelMin", obj.levelMin, commandFunc);
 		ExecuteValueType("levelMax", obj.levelMax, commandFunc);
 		if (obj.member != null)
 		{
 			// List elements are opened with an empty name under this code 4 call.
-			commandFunc.Call((short)4, "member");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "member");
 			for (int i = 0; i < obj.member.Count; i++)
 			{
 				PBMessage.PBMember tempObj = obj.member[i];
@@ -73,11 +73,11 @@ public class Team_Handle_Invite_responseTranslate : ResponseTranslate
 					continue;
 				ParsePBMemberObj(tempObj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "member");
+			commandFunc.Call(GameConst.LUA_END_ARG, "member");
 		}
 		ExecuteValueType("roleNum", obj.roleNum, commandFunc);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("team_boss_id", obj.team_boss_id, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

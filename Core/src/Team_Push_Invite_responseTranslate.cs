@@ -36,7 +36,7 @@ public class Team_Push_Invite_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBMemberObj(PBMessage.PBMember obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		if (obj.name != null)
 			ExecuteValueType("name", obj.name, commandFunc);
@@ -48,7 +48,7 @@ public class Team_Push_Invite_responseTranslate : ResponseTranslate
 		ExecuteValueType("is_player", obj.is_player, commandFunc);
 		ExecuteValueType("status", obj.status, commandFunc);
 		ExecuteValueType("is_follow", obj.is_follow, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 
 	/// <summary>
@@ -57,7 +57,7 @@ public class Team_Push_Invite_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBTeamInviteObj(PBMessage.PBTeamInvite obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("teamId", obj.teamId, commandFunc);
 		ExecuteValueType("teamType", obj.teamType, commandFunc);
 		// A null member removes the "member" key, but inviteType and num are still sent.
@@ -65,6 +65,6 @@ public class Team_Push_Invite_responseTranslate : ResponseTranslate
 			ParsePBMemberObj(obj.member, "member", commandFunc);
 		ExecuteValueType("inviteType", obj.inviteType, commandFunc);
 		ExecuteValueType("num", obj.num, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -27,7 +27,7 @@ public class Treasure_reward_responseTranslate : ResponseTranslate
         // A null items list sends no list at all, but "mark" is still sent after it.
         if (target.items != null)
         {
-			commandFunc.Call((short)4, "items");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "items");
 			for (int i = 0; i < target.items.Count; i++)
 			{
 				PBMessage.PBPair tempObj = target.items[i];
@@ -37,7 +37,7 @@ public class Treasure_reward_responseTranslate : ResponseTranslate
 					continue;
 				ParsePBPairObj(tempObj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "items");
+			commandFunc.Call(GameConst.LUA_END_ARG, "items");
         }
 		ExecuteValueType("mark", target.mark, commandFunc);
     }
@@ -47,9 +47,9 @@ public class Treasure_reward_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("key", obj.key, commandFunc);
 		ExecuteValueType("value", obj.value, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

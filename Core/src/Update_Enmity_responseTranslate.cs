@@ -28,7 +28,7 @@ public class Update_Enmity_responseTranslate : ResponseTranslate
         // A null list is left out entirely, but the id is still sent before this check.
         if (target.enmity != null)
         {
-			commandFunc.Call((short)4, "enmity");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "enmity");
 			for (int i = 0; i < target.enmity.Count; i++)
 			{
 				PBMessage.PBPair64 tempObj = target.enmity[i];
@@ -37,7 +37,7 @@ public class Update_Enmity_responseTranslate : ResponseTranslate
 					continue;
 				ParsePBPair64Obj(tempObj, string.Empty, commandFunc);
 			}
-			commandFunc.Call((short)3, "enmity");
+			commandFunc.Call(GameConst.LUA_END_ARG, "enmity");
         }
     }
 
@@ -46,9 +46,9 @@ public class Update_Enmity_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBPair64Obj(PBMessage.PBPair64 obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("key", obj.key, commandFunc);
 		ExecuteValueType("value", obj.value, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -36,12 +36,12 @@ public class Update_position_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParseSceneSpriteMoveObj(PBMessage.SceneSpriteMove obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 	{
-		commandFunc.Call((short)2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("id", obj.id, commandFunc);
 		ExecuteValueType("x", obj.x, commandFunc);
 		ExecuteValueType("y", obj.y, commandFunc);
 		ExecuteValueType("face", obj.face, commandFunc);
 		ExecuteValueType("moveing", obj.moveing, commandFunc);
-		commandFunc.Call((short)3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

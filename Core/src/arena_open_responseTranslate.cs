@@ -44,7 +44,7 @@ public class arena_open_responseTranslate : ResponseTranslate
 		ExecuteValueType("battle_num", target.battle_num, commandFunc);
 		if (target.can_worship != null)
 		{
-			commandFunc.Call((short) 4, "can_worship");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "can_worship");
 			for (int indexcan_worship = 0; indexcan_worship < target.can_worship.Count; indexcan_worship++)
 			{
 				int objcan_worship = target.can_worship[indexcan_worship];
@@ -52,12 +52,12 @@ public class arena_open_responseTranslate : ResponseTranslate
 				ExecuteValueType(string.Empty, objcan_worship, commandFunc);
 			}
 
-			commandFunc.Call((short) 3, "can_worship");
+			commandFunc.Call(GameConst.LUA_END_ARG, "can_worship");
 		}
 
 		if (target.object10 != null)
 		{
-			commandFunc.Call((short) 4, "object10");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "object10");
 			for (int indexobject10 = 0; indexobject10 < target.object10.Count; indexobject10++)
 			{
 				PBMessage.Rank_info objobject10 = target.object10[indexobject10];
@@ -69,12 +69,12 @@ public class arena_open_responseTranslate : ResponseTranslate
 				}
 			}
 
-			commandFunc.Call((short) 3, "object10");
+			commandFunc.Call(GameConst.LUA_END_ARG, "object10");
 		}
 
 		if (target.object4 != null)
 		{
-			commandFunc.Call((short) 4, "object4");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "object4");
 			for (int indexobject4 = 0; indexobject4 < target.object4.Count; indexobject4++)
 			{
 				PBMessage.Rank_info objobject4 = target.object4[indexobject4];
@@ -84,32 +84,32 @@ public class arena_open_responseTranslate : ResponseTranslate
 				}
 			}
 
-			commandFunc.Call((short) 3, "object4");
+			commandFunc.Call(GameConst.LUA_END_ARG, "object4");
 		}
 
 		ExecuteValueType("score", target.score, commandFunc);
 		if (target.got_score != null)
 		{
-			commandFunc.Call((short) 4, "got_score");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "got_score");
 			for (int indexgot_score = 0; indexgot_score < target.got_score.Count; indexgot_score++)
 			{
 				int objgot_score = target.got_score[indexgot_score];
 				ExecuteValueType(string.Empty, objgot_score, commandFunc);
 			}
 
-			commandFunc.Call((short) 3, "got_score");
+			commandFunc.Call(GameConst.LUA_END_ARG, "got_score");
 		}
 
 		if (target.got_top_reward != null)
 		{
-			commandFunc.Call((short) 4, "got_top_reward");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "got_top_reward");
 			for (int indexgot_top_reward = 0; indexgot_top_reward < target.got_top_reward.Count; indexgot_top_reward++)
 			{
 				int objgot_top_reward = target.got_top_reward[indexgot_top_reward];
 				ExecuteValueType(string.Empty, objgot_top_reward, commandFunc);
 			}
 
-			commandFunc.Call((short) 3, "got_top_reward");
+			commandFunc.Call(GameConst.LUA_END_ARG, "got_top_reward");
 		}
 
 		ExecuteValueType("buyed_battle_num", target.buyed_battle_num, commandFunc);
@@ -122,7 +122,7 @@ public class arena_open_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParseRank_infoObj(PBMessage.Rank_info obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short) 2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("rank", obj.rank, commandFunc);
 		ExecuteValueType("guid", obj.guid, commandFunc);
@@ -143,6 +143,6 @@ public class arena_open_responseTranslate : ResponseTranslate
 		ExecuteValueType("fashion_equip", obj.fashion_equip, commandFunc);
 		ExecuteValueType("fashion_cloth", obj.fashion_cloth, commandFunc);
 		ExecuteValueType("guild_logo", obj.guild_logo, commandFunc);
-		commandFunc.Call((short) 3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -31,7 +31,7 @@ public class arena_rank_responseTranslate : ResponseTranslate
 	{
 		if (target.object50 != null)
 		{
-			commandFunc.Call((short) 4, "object50");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "object50");
 			for (int indexobject50 = 0; indexobject50 < target.object50.Count; indexobject50++)
 			{
 				PBMessage.Rank_info objobject50 = target.object50[indexobject50];
@@ -41,7 +41,7 @@ public class arena_rank_responseTranslate : ResponseTranslate
 				}
 			}
 
-			commandFunc.Call((short) 3, "object50");
+			commandFunc.Call(GameConst.LUA_END_ARG, "object50");
 		}
 	}
 
@@ -51,7 +51,7 @@ public class arena_rank_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParseRank_infoObj(PBMessage.Rank_info obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short) 2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("rank", obj.rank, commandFunc);
 		ExecuteValueType("guid", obj.guid, commandFunc);
@@ -72,6 +72,6 @@ public class arena_rank_responseTranslate : ResponseTranslate
 		ExecuteValueType("fashion_equip", obj.fashion_equip, commandFunc);
 		ExecuteValueType("fashion_cloth", obj.fashion_cloth, commandFunc);
 		ExecuteValueType("guild_logo", obj.guild_logo, commandFunc);
-		commandFunc.Call((short) 3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

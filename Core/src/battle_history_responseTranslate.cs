@@ -28,7 +28,7 @@ public class battle_history_responseTranslate : ResponseTranslate
 		// A null list sends no calls, so the receiver cannot tell it apart from an empty reply.
 		if (target.object4 != null)
 		{
-			commandFunc.Call((short) 4, "object4");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "object4");
 			for (int indexobject4 = 0; indexobject4 < target.object4.Count; indexobject4++)
 			{
 				PBMessage.Rank_info objobject4 = target.object4[indexobject4];
@@ -38,7 +38,7 @@ public class battle_history_responseTranslate : ResponseTranslate
 				}
 			}
 
-			commandFunc.Call((short) 3, "object4");
+			commandFunc.Call(GameConst.LUA_END_ARG, "object4");
 		}
 	}
 
@@ -48,7 +48,7 @@ public class battle_history_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParseRank_infoObj(PBMessage.Rank_info obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short) 2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("rank", obj.rank, commandFunc);
 		ExecuteValueType("guid", obj.guid, commandFunc);
@@ -69,6 +69,6 @@ public class battle_history_responseTranslate : ResponseTranslate
 		ExecuteValueType("fashion_equip", obj.fashion_equip, commandFunc);
 		ExecuteValueType("fashion_cloth", obj.fashion_cloth, commandFunc);
 		ExecuteValueType("guild_logo", obj.guild_logo, commandFunc);
-		commandFunc.Call((short) 3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

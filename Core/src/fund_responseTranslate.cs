@@ -30,7 +30,7 @@ public class fund_responseTranslate : ResponseTranslate
 		ExecuteValueType("boughtGot", target.boughtGot, commandFunc);
 		if (target.reward != null)
 		{
-			commandFunc.Call((short) 4, "reward");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "reward");
 			for (int indexreward = 0; indexreward < target.reward.Count; indexreward++)
 			{
 				PBMessage.PBPair objreward = target.reward[indexreward];
@@ -40,14 +40,14 @@ public class fund_responseTranslate : ResponseTranslate
 				}
 			}
 
-			commandFunc.Call((short) 3, "reward");
+			commandFunc.Call(GameConst.LUA_END_ARG, "reward");
 		}
 
 		// has_got_reward elements are sent as unnamed values in message order. Duplicates are
 		// passed through unchanged.
 		if (target.has_got_reward != null)
 		{
-			commandFunc.Call((short) 4, "has_got_reward");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "has_got_reward");
 			for (int indexhas_got_reward = 0; indexhas_got_reward < target.has_got_reward.Count;
 				indexhas_got_reward++)
 			{
@@ -55,7 +55,7 @@ public class fund_responseTranslate : ResponseTranslate
 				ExecuteValueType(string.Empty, objhas_got_reward, commandFunc);
 			}
 
-			commandFunc.Call((short) 3, "has_got_reward");
+			commandFunc.Call(GameConst.LUA_END_ARG, "has_got_reward");
 		}
 
 		ExecuteValueType("state", target.state, commandFunc);
@@ -66,9 +66,9 @@ public class fund_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short) 2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("key", obj.key, commandFunc);
 		ExecuteValueType("value", obj.value, commandFunc);
-		commandFunc.Call((short) 3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

@@ -38,7 +38,7 @@ public class login_Role_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParsePBRoleSimpInfoObj(PBMessage.PBRoleSimpInfo obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short) 2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("guid", obj.guid, commandFunc);
 		ExecuteValueType("jobId", obj.jobId, commandFunc);
 		if (obj.name != null)
@@ -54,6 +54,6 @@ public class login_Role_responseTranslate : ResponseTranslate
 		ExecuteValueType("sceneId", obj.sceneId, commandFunc);
 		ExecuteValueType("sceneOnlyId", obj.sceneOnlyId, commandFunc);
 		ExecuteValueType("title", obj.title, commandFunc);
-		commandFunc.Call((short) 3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }

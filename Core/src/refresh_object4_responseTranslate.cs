@@ -32,7 +32,7 @@ public class refresh_object4_responseTranslate : ResponseTranslate
 	{
 		if (target.object4 != null)
 		{
-			commandFunc.Call((short) 4, "object4");
+			commandFunc.Call(GameConst.LUA_LIST_ARG, "object4");
 			for (int indexobject4 = 0; indexobject4 < target.object4.Count; indexobject4++)
 			{
 				PBMessage.Rank_info objobject4 = target.object4[indexobject4];
@@ -42,7 +42,7 @@ public class refresh_object4_responseTranslate : ResponseTranslate
 				}
 			}
 
-			commandFunc.Call((short) 3, "object4");
+			commandFunc.Call(GameConst.LUA_END_ARG, "object4");
 		}
 	}
 
@@ -51,7 +51,7 @@ public class refresh_object4_responseTranslate : ResponseTranslate
 	/// </summary>
 	private void ParseRank_infoObj(PBMessage.Rank_info obj, string fieldName, LuaFunction commandFunc)
 	{
-		commandFunc.Call((short) 2, fieldName);
+		commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
 		ExecuteValueType("type", obj.type, commandFunc);
 		ExecuteValueType("rank", obj.rank, commandFunc);
 		ExecuteValueType("guid", obj.guid, commandFunc);
@@ -72,6 +72,6 @@ public class refresh_object4_responseTranslate : ResponseTranslate
 		ExecuteValueType("fashion_equip", obj.fashion_equip, commandFunc);
 		ExecuteValueType("fashion_cloth", obj.fashion_cloth, commandFunc);
 		ExecuteValueType("guild_logo", obj.guild_logo, commandFunc);
-		commandFunc.Call((short) 3, fieldName);
+		commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
 	}
 }
