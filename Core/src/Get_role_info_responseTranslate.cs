@@ -38,7 +38,7 @@ public override void Execute(LuaFunction commandFunc)
 	// element is reported with an empty name, so the script places it by position.
 	if(target.attrs != null)
 	{
-		commandFunc.Call(4, "attrs");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "attrs");
 		
 		for(int i=0;i<target.attrs.Count;++i)
 		{
@@ -51,11 +51,11 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"attrs");
+		commandFunc.Call(GameConst.LUA_END_ARG,"attrs");
 	}
 	if(target.equipSlot != null)
 	{
-		commandFunc.Call(4, "equipSlot");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "equipSlot");
 		
 		for(int i=0;i<target.equipSlot.Count;++i)
 		{
@@ -66,7 +66,7 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"equipSlot");
+		commandFunc.Call(GameConst.LUA_END_ARG,"equipSlot");
 	}
 	if(target.bag != null)
 	{
@@ -85,7 +85,7 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("today_online_time", target.today_online_time, commandFunc);
 	if(target.closed_page != null)
 	{
-		commandFunc.Call(4, "closed_page");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "closed_page");
 		
 		for(int i=0;i<target.closed_page.Count;++i)
 		{
@@ -95,12 +95,12 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType(string.Empty, item, commandFunc);
 		}
 		
-		commandFunc.Call(3,"closed_page");
+		commandFunc.Call(GameConst.LUA_END_ARG,"closed_page");
 	}
 				ExecuteValueType("select_skill_group", target.select_skill_group, commandFunc);
 	if(target.skills != null)
 	{
-		commandFunc.Call(4, "skills");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "skills");
 		
 		for(int i=0;i<target.skills.Count;++i)
 		{
@@ -111,11 +111,11 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"skills");
+		commandFunc.Call(GameConst.LUA_END_ARG,"skills");
 	}
 	if(target.skillGroup != null)
 	{
-		commandFunc.Call(4, "skillGroup");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "skillGroup");
 		
 		for(int i=0;i<target.skillGroup.Count;++i)
 		{
@@ -126,12 +126,12 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"skillGroup");
+		commandFunc.Call(GameConst.LUA_END_ARG,"skillGroup");
 	}
 				ExecuteValueType("up_job", target.up_job, commandFunc);
 	if(target.train_propertys != null)
 	{
-		commandFunc.Call(4, "train_propertys");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "train_propertys");
 		
 		for(int i=0;i<target.train_propertys.Count;++i)
 		{
@@ -142,11 +142,11 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"train_propertys");
+		commandFunc.Call(GameConst.LUA_END_ARG,"train_propertys");
 	}
 	if(target.boss_time != null)
 	{
-		commandFunc.Call(4, "boss_time");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "boss_time");
 		
 		for(int i=0;i<target.boss_time.Count;++i)
 		{
@@ -157,7 +157,7 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"boss_time");
+		commandFunc.Call(GameConst.LUA_END_ARG,"boss_time");
 	}
 				ExecuteValueType("boss_times", target.boss_times, commandFunc);
 				ExecuteValueType("ap", target.ap, commandFunc);
@@ -166,7 +166,7 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("can_sign", target.can_sign, commandFunc);
 	if(target.has_got_online_reward != null)
 	{
-		commandFunc.Call(4, "has_got_online_reward");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "has_got_online_reward");
 		
 		for(int i=0;i<target.has_got_online_reward.Count;++i)
 		{
@@ -174,11 +174,11 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType(string.Empty, item, commandFunc);
 		}
 		
-		commandFunc.Call(3,"has_got_online_reward");
+		commandFunc.Call(GameConst.LUA_END_ARG,"has_got_online_reward");
 	}
 	if(target.close_id != null)
 	{
-		commandFunc.Call(4, "close_id");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "close_id");
 		
 		for(int i=0;i<target.close_id.Count;++i)
 		{
@@ -186,11 +186,11 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType(string.Empty, item, commandFunc);
 		}
 		
-		commandFunc.Call(3,"close_id");
+		commandFunc.Call(GameConst.LUA_END_ARG,"close_id");
 	}
 	if(target.buffs != null)
 	{
-		commandFunc.Call(4, "buffs");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "buffs");
 		
 		for(int i=0;i<target.buffs.Count;++i)
 		{
@@ -201,11 +201,11 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"buffs");
+		commandFunc.Call(GameConst.LUA_END_ARG,"buffs");
 	}
 	if(target.trigger_skills != null)
 	{
-		commandFunc.Call(4, "trigger_skills");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "trigger_skills");
 		
 		for(int i=0;i<target.trigger_skills.Count;++i)
 		{
@@ -216,12 +216,12 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"trigger_skills");
+		commandFunc.Call(GameConst.LUA_END_ARG,"trigger_skills");
 	}
 				ExecuteValueType("team_boss_times", target.team_boss_times, commandFunc);
 	if(target.shopRefreshTimes != null)
 	{
-		commandFunc.Call(4, "shopRefreshTimes");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "shopRefreshTimes");
 		
 		for(int i=0;i<target.shopRefreshTimes.Count;++i)
 		{
@@ -229,11 +229,11 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType(string.Empty, item, commandFunc);
 		}
 		
-		commandFunc.Call(3,"shopRefreshTimes");
+		commandFunc.Call(GameConst.LUA_END_ARG,"shopRefreshTimes");
 	}
 	if(target.has_got_welfare_level_reward != null)
 	{
-		commandFunc.Call(4, "has_got_welfare_level_reward");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "has_got_welfare_level_reward");
 		
 		for(int i=0;i<target.has_got_welfare_level_reward.Count;++i)
 		{
@@ -241,7 +241,7 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType(string.Empty, item, commandFunc);
 		}
 		
-		commandFunc.Call(3,"has_got_welfare_level_reward");
+		commandFunc.Call(GameConst.LUA_END_ARG,"has_got_welfare_level_reward");
 	}
 				ExecuteValueType("can_welfare_dia_to_gold_free", target.can_welfare_dia_to_gold_free, commandFunc);
 				ExecuteValueType("welfare_get_ap_last_hour", target.welfare_get_ap_last_hour, commandFunc);
@@ -254,7 +254,7 @@ public override void Execute(LuaFunction commandFunc)
 	}
 	if(target.mission_id != null)
 	{
-		commandFunc.Call(4, "mission_id");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "mission_id");
 		
 		for(int i=0;i<target.mission_id.Count;++i)
 		{
@@ -262,11 +262,11 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType(string.Empty, item, commandFunc);
 		}
 		
-		commandFunc.Call(3,"mission_id");
+		commandFunc.Call(GameConst.LUA_END_ARG,"mission_id");
 	}
 	if(target.guides != null)
 	{
-		commandFunc.Call(4, "guides");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "guides");
 		
 		for(int i=0;i<target.guides.Count;++i)
 		{
@@ -274,7 +274,7 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType(string.Empty, item, commandFunc);
 		}
 		
-		commandFunc.Call(3,"guides");
+		commandFunc.Call(GameConst.LUA_END_ARG,"guides");
 	}
 				ExecuteValueType("pk", target.pk, commandFunc);
 				ExecuteValueType("guide_doing", target.guide_doing, commandFunc);
@@ -284,7 +284,7 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("guild_id", target.guild_id, commandFunc);
 	if(target.activitys != null)
 	{
-		commandFunc.Call(4, "activitys");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "activitys");
 		
 		for(int i=0;i<target.activitys.Count;++i)
 		{
@@ -295,7 +295,7 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"activitys");
+		commandFunc.Call(GameConst.LUA_END_ARG,"activitys");
 	}
 				ExecuteValueType("fashion_cloth", target.fashion_cloth, commandFunc);
 				ExecuteValueType("fashion_equip", target.fashion_equip, commandFunc);
@@ -315,22 +315,22 @@ public override void Execute(LuaFunction commandFunc)
 		/// </summary>
 		private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("key", obj.key, commandFunc);
 				ExecuteValueType("value", obj.value, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		/// <summary>
 		/// Reports one equipment record, with its two property lists nested inside its own frame.
 		/// </summary>
 		private void ParsePBEquipObj(PBMessage.PBEquip obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("id", obj.id, commandFunc);
 				ExecuteValueType("modelId", obj.modelId, commandFunc);
 	if(obj.property != null)
 	{
-		commandFunc.Call(4, "property");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "property");
 		
 		for(int i=0;i<obj.property.Count;++i)
 		{
@@ -341,11 +341,11 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"property");
+		commandFunc.Call(GameConst.LUA_END_ARG,"property");
 	}
 	if(obj.second_property != null)
 	{
-		commandFunc.Call(4, "second_property");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "second_property");
 		
 		for(int i=0;i<obj.second_property.Count;++i)
 		{
@@ -356,14 +356,14 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"second_property");
+		commandFunc.Call(GameConst.LUA_END_ARG,"second_property");
 	}
 				ExecuteValueType("xilian_num", obj.xilian_num, commandFunc);
 				ExecuteValueType("xilian_key", obj.xilian_key, commandFunc);
 				ExecuteValueType("skillId", obj.skillId, commandFunc);
 				ExecuteValueType("skillLevel", obj.skillLevel, commandFunc);
 				ExecuteValueType("skillQuality", obj.skillQuality, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		/// <summary>
 		/// The equip record is nested under "equip" only when it is present; the index and hole
@@ -371,7 +371,7 @@ public override void Execute(LuaFunction commandFunc)
 		/// </summary>
 		private void ParsePBEquipSlotObj(PBMessage.PBEquipSlot obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 	if(obj.equip != null)
 	{
 				ParsePBEquipObj(obj.equip,"equip", commandFunc);
@@ -385,11 +385,11 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("hole3", obj.hole3, commandFunc);
 				ExecuteValueType("hole4", obj.hole4, commandFunc);
 				ExecuteValueType("hole5", obj.hole5, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		private void ParsePBItemObj(PBMessage.PBItem obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("id", obj.id, commandFunc);
 				ExecuteValueType("modelId", obj.modelId, commandFunc);
 				ExecuteValueType("num", obj.num, commandFunc);
@@ -397,7 +397,7 @@ public override void Execute(LuaFunction commandFunc)
 	{
 				ExecuteValueType("info", obj.info, commandFunc);
 	}
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		/// <summary>
 		/// Reports a container; bag and depot share this layout of a size followed by equip and
@@ -405,11 +405,11 @@ public override void Execute(LuaFunction commandFunc)
 		/// </summary>
 		private void ParsePBContainerObj(PBMessage.PBContainer obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("size", obj.size, commandFunc);
 	if(obj.equip != null)
 	{
-		commandFunc.Call(4, "equip");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "equip");
 		
 		for(int i=0;i<obj.equip.Count;++i)
 		{
@@ -420,11 +420,11 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"equip");
+		commandFunc.Call(GameConst.LUA_END_ARG,"equip");
 	}
 	if(obj.item != null)
 	{
-		commandFunc.Call(4, "item");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "item");
 		
 		for(int i=0;i<obj.item.Count;++i)
 		{
@@ -435,13 +435,13 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"item");
+		commandFunc.Call(GameConst.LUA_END_ARG,"item");
 	}
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		private void ParsePBMoneyObj(PBMessage.PBMoney obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("gold", obj.gold, commandFunc);
 				ExecuteValueType("dia", obj.dia, commandFunc);
 				ExecuteValueType("rongyu", obj.rongyu, commandFunc);
@@ -449,7 +449,7 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("yongzhe", obj.yongzhe, commandFunc);
 				ExecuteValueType("xueyan", obj.xueyan, commandFunc);
 				ExecuteValueType("guild_money", obj.guild_money, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		/// <summary>
 		/// A skill group carries pair-valued skills and plain integer pass_skills, so the two lists
@@ -457,11 +457,11 @@ public override void Execute(LuaFunction commandFunc)
 		/// </summary>
 		private void ParsePBRoleSkillGroupObj(PBMessage.PBRoleSkillGroup obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("type", obj.type, commandFunc);
 	if(obj.skills != null)
 	{
-		commandFunc.Call(4, "skills");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "skills");
 		
 		for(int i=0;i<obj.skills.Count;++i)
 		{
@@ -472,11 +472,11 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"skills");
+		commandFunc.Call(GameConst.LUA_END_ARG,"skills");
 	}
 	if(obj.pass_skills != null)
 	{
-		commandFunc.Call(4, "pass_skills");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "pass_skills");
 		
 		for(int i=0;i<obj.pass_skills.Count;++i)
 		{
@@ -484,22 +484,22 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType(string.Empty, item, commandFunc);
 		}
 		
-		commandFunc.Call(3,"pass_skills");
+		commandFunc.Call(GameConst.LUA_END_ARG,"pass_skills");
 	}
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		private void ParsePBBuffObj(PBMessage.PBBuff obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("buffId", obj.buffId, commandFunc);
 				ExecuteValueType("overTime", obj.overTime, commandFunc);
 				ExecuteValueType("level", obj.level, commandFunc);
 				ExecuteValueType("guid", obj.guid, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		private void ParseRoleSysTemSet_requestObj(PBMessage.RoleSysTemSet_request obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("music", obj.music, commandFunc);
 				ExecuteValueType("sound", obj.sound, commandFunc);
 				ExecuteValueType("withScreen", obj.withScreen, commandFunc);
@@ -513,14 +513,14 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("skillSprint", obj.skillSprint, commandFunc);
 				ExecuteValueType("showExp", obj.showExp, commandFunc);
 				ExecuteValueType("showHurt", obj.showHurt, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		private void ParsePBThreeObj(PBMessage.PBThree obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("id", obj.id, commandFunc);
 				ExecuteValueType("type", obj.type, commandFunc);
 				ExecuteValueType("value", obj.value, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 }

@@ -30,7 +30,7 @@ public override void Execute(LuaFunction commandFunc)
 {
 	if(target.armys != null)
 	{
-		commandFunc.Call(4, "armys");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "armys");
 		
 		for(int i=0;i<target.armys.Count;++i)
 		{
@@ -41,13 +41,13 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"armys");
+		commandFunc.Call(GameConst.LUA_END_ARG,"armys");
 	}
 }
 
 		private void ParseGuild_Battle_Army_InfoObj(PBMessage.Guild_Battle_Army_Info obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("role_id", obj.role_id, commandFunc);
 	// A null name is left out, so the script cannot rely on the key being present.
 	if(obj.name != null)
@@ -58,6 +58,6 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("battle", obj.battle, commandFunc);
 				ExecuteValueType("job", obj.job, commandFunc);
 				ExecuteValueType("status", obj.status, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 }

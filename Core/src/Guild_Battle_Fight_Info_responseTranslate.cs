@@ -27,7 +27,7 @@ public override void Execute(LuaFunction commandFunc)
 {
 	if(target.info != null)
 	{
-		commandFunc.Call(4, "info");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "info");
 		
 		for(int i=0;i<target.info.Count;++i)
 		{
@@ -38,13 +38,13 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"info");
+		commandFunc.Call(GameConst.LUA_END_ARG,"info");
 	}
 }
 
 		private void ParsePBGuildBattleCampInfoObj(PBMessage.PBGuildBattleCampInfo obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("id", obj.id, commandFunc);
 	// The name is optional here too, while the id, job, camp and counts are always sent.
 	if(obj.name != null)
@@ -55,6 +55,6 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("camp", obj.camp, commandFunc);
 				ExecuteValueType("kill_num", obj.kill_num, commandFunc);
 				ExecuteValueType("dead_num", obj.dead_num, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 }

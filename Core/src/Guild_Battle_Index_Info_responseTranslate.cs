@@ -29,7 +29,7 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("battle_status", target.battle_status, commandFunc);
 	if(target.guild_list != null)
 	{
-		commandFunc.Call(4, "guild_list");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "guild_list");
 		
 		for(int i=0;i<target.guild_list.Count;++i)
 		{
@@ -40,7 +40,7 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"guild_list");
+		commandFunc.Call(GameConst.LUA_END_ARG,"guild_list");
 	}
 				// The reward is sent after the list closes, so it lands at the top level and not
 				// inside the last list element.
@@ -53,7 +53,7 @@ public override void Execute(LuaFunction commandFunc)
 		/// </summary>
 		private void ParseGuild_BattleObj(PBMessage.Guild_Battle obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("id", obj.id, commandFunc);
 	if(obj.name != null)
 	{
@@ -68,6 +68,6 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("other_log", obj.other_log, commandFunc);
 				ExecuteValueType("type", obj.type, commandFunc);
 				ExecuteValueType("status", obj.status, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 }

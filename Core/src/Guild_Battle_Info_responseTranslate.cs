@@ -28,7 +28,7 @@ public override void Execute(LuaFunction commandFunc)
 	// When guild_list is null, nothing at all is reported for this reply.
 	if(target.guild_list != null)
 	{
-		commandFunc.Call(4, "guild_list");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "guild_list");
 		
 		for(int i=0;i<target.guild_list.Count;++i)
 		{
@@ -39,7 +39,7 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"guild_list");
+		commandFunc.Call(GameConst.LUA_END_ARG,"guild_list");
 	}
 }
 
@@ -49,7 +49,7 @@ public override void Execute(LuaFunction commandFunc)
 		/// </summary>
 		private void ParseGuild_BattleObj(PBMessage.Guild_Battle obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("id", obj.id, commandFunc);
 	if(obj.name != null)
 	{
@@ -64,6 +64,6 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("other_log", obj.other_log, commandFunc);
 				ExecuteValueType("type", obj.type, commandFunc);
 				ExecuteValueType("status", obj.status, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 }

@@ -31,7 +31,7 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("enemy_total_score", target.enemy_total_score, commandFunc);
 	if(target.scores != null)
 	{
-		commandFunc.Call(4, "scores");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "scores");
 		
 		for(int i=0;i<target.scores.Count;++i)
 		{
@@ -44,11 +44,11 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"scores");
+		commandFunc.Call(GameConst.LUA_END_ARG,"scores");
 	}
 	if(target.camp_info != null)
 	{
-		commandFunc.Call(4, "camp_info");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "camp_info");
 		
 		for(int i=0;i<target.camp_info.Count;++i)
 		{
@@ -59,13 +59,13 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"camp_info");
+		commandFunc.Call(GameConst.LUA_END_ARG,"camp_info");
 	}
 }
 
 		private void ParsePBString64Obj(PBMessage.PBString64 obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("key", obj.key, commandFunc);
 	// The name is optional; key and value are always sent.
 	if(obj.name != null)
@@ -73,13 +73,13 @@ public override void Execute(LuaFunction commandFunc)
 				ExecuteValueType("name", obj.name, commandFunc);
 	}
 				ExecuteValueType("value", obj.value, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 		private void ParsePBPair64Obj(PBMessage.PBPair64 obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("key", obj.key, commandFunc);
 				ExecuteValueType("value", obj.value, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 }

@@ -27,7 +27,7 @@ public override void Execute(LuaFunction commandFunc)
 {
 	if(target.scores != null)
 	{
-		commandFunc.Call(4, "scores");
+		commandFunc.Call(GameConst.LUA_LIST_ARG, "scores");
 		
 		for(int i=0;i<target.scores.Count;++i)
 		{
@@ -38,7 +38,7 @@ public override void Execute(LuaFunction commandFunc)
 			}
 		}
 		
-		commandFunc.Call(3,"scores");
+		commandFunc.Call(GameConst.LUA_END_ARG,"scores");
 	}
 				// The totals follow the list's closing frame, so they are top-level fields.
 				ExecuteValueType("total_score", target.total_score, commandFunc);
@@ -47,9 +47,9 @@ public override void Execute(LuaFunction commandFunc)
 
 		private void ParsePBPair64Obj(PBMessage.PBPair64 obj, string fieldName, LuaInterface.LuaFunction commandFunc)
 		{
-				commandFunc.Call(2,fieldName);
+				commandFunc.Call(GameConst.LUA_MSG_ARG,fieldName);
 				ExecuteValueType("key", obj.key, commandFunc);
 				ExecuteValueType("value", obj.value, commandFunc);
-				commandFunc.Call(3,fieldName);
+				commandFunc.Call(GameConst.LUA_END_ARG,fieldName);
 		}
 }

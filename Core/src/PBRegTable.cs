@@ -33,7 +33,7 @@ public class Guild_Hope_Record_responseTranslate : ResponseTranslate
             // The list is opened even when it holds zero items, so the script still receives an
             // empty list for "info" rather than a missing field. Only a null list is left out
             // altogether.
-            object[] genericLuaRetVals = commandFunc.Call(4, "info");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "info");
             for (int i = 0; i < target.info.Count; i++)
             {
                 PBMessage.PBGuildHopeInfo item = target.info[i];
@@ -46,7 +46,7 @@ public class Guild_Hope_Record_responseTranslate : ResponseTranslate
                 // empty name too.
                 ParsePBGuildHopeInfoObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "info");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "info");
         }
     }
 
@@ -54,7 +54,7 @@ public class Guild_Hope_Record_responseTranslate : ResponseTranslate
     {
         // The nested table is opened under fieldName, which is empty when called from a list loop.
         // The matching close at the end of this method must use the same fieldName.
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("role_id", obj.role_id, commandFunc);
         ExecuteValueType("guild_job", obj.guild_job, commandFunc);
         ExecuteValueType("job", obj.job, commandFunc);
@@ -70,7 +70,7 @@ public class Guild_Hope_Record_responseTranslate : ResponseTranslate
         ExecuteValueType("ele_id", obj.ele_id, commandFunc);
         // Closes the table opened at the top of this method. Any field added to this record must
         // be sent before this line.
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -101,11 +101,11 @@ public class Guild_Push_Log_responseTranslate : ResponseTranslate
 
     private void ParsePBGuildLogObj(PBMessage.PBGuildLog obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("type", obj.type, commandFunc);
         if (obj.values != null)
         {
-            genericLuaRetVals = commandFunc.Call(4, "values");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "values");
             for (int i = 0; i < obj.values.Count; i++)
             {
                 string item = obj.values[i];
@@ -114,12 +114,12 @@ public class Guild_Push_Log_responseTranslate : ResponseTranslate
                 if (item == null) continue;
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "values");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "values");
         }
         // "time" is sent after the "values" list is closed, so it lands on the log table and not
         // inside the list.
         ExecuteValueType("time", obj.time, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -169,20 +169,20 @@ public class Guild_Search_responseTranslate : ResponseTranslate
     {
         if (target.info != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "info");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "info");
             for (int i = 0; i < target.info.Count; i++)
             {
                 PBMessage.PBGuildSimpleInfo item = target.info[i];
                 if (item == null) continue;
                 ParsePBGuildSimpleInfoObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "info");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "info");
         }
     }
 
     private void ParsePBGuildSimpleInfoObj(PBMessage.PBGuildSimpleInfo obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("id", obj.id, commandFunc);
         ExecuteValueType("rank", obj.rank, commandFunc);
         ExecuteValueType("logo", obj.logo, commandFunc);
@@ -202,7 +202,7 @@ public class Guild_Search_responseTranslate : ResponseTranslate
             ExecuteValueType("leader_name", obj.leader_name, commandFunc);
         }
         ExecuteValueType("leader_id", obj.leader_id, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -225,18 +225,18 @@ public class Handbook_achievement_open_responseTranslate : ResponseTranslate
     {
         if (target.achievement != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "achievement");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "achievement");
             for (int i = 0; i < target.achievement.Count; i++)
             {
                 PBMessage.PBPair item = target.achievement[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "achievement");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "achievement");
         }
         if (target.complete_achievement != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "complete_achievement");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "complete_achievement");
             for (int i = 0; i < target.complete_achievement.Count; i++)
             {
                 // Repeated int lists hold value types, so there is no per-item null check. Every
@@ -244,16 +244,16 @@ public class Handbook_achievement_open_responseTranslate : ResponseTranslate
                 int item = target.complete_achievement[i];
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "complete_achievement");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "complete_achievement");
         }
     }
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("key", obj.key, commandFunc);
         ExecuteValueType("value", obj.value, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -279,46 +279,46 @@ public class Handbook_daily_open_responseTranslate : ResponseTranslate
         ExecuteValueType("score", target.score, commandFunc);
         if (target.schedule != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "schedule");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "schedule");
             for (int i = 0; i < target.schedule.Count; i++)
             {
                 PBMessage.PBPair item = target.schedule[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "schedule");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "schedule");
         }
         // Each repeated field gets its own open/close pair under its own name. An empty list is
         // still sent, but a null list is not.
         if (target.can_get_schedule_reward != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "can_get_schedule_reward");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "can_get_schedule_reward");
             for (int i = 0; i < target.can_get_schedule_reward.Count; i++)
             {
                 int item = target.can_get_schedule_reward[i];
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "can_get_schedule_reward");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "can_get_schedule_reward");
         }
         if (target.today_score_reward != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "today_score_reward");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "today_score_reward");
             for (int i = 0; i < target.today_score_reward.Count; i++)
             {
                 int item = target.today_score_reward[i];
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "today_score_reward");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "today_score_reward");
         }
         if (target.has_score_reward != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "has_score_reward");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "has_score_reward");
             for (int i = 0; i < target.has_score_reward.Count; i++)
             {
                 int item = target.has_score_reward[i];
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "has_score_reward");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "has_score_reward");
         }
     }
 
@@ -328,10 +328,10 @@ public class Handbook_daily_open_responseTranslate : ResponseTranslate
     /// </summary>
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("key", obj.key, commandFunc);
         ExecuteValueType("value", obj.value, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -356,34 +356,34 @@ public class Handbook_info_responseTranslate : ResponseTranslate
         // "value" inside a named list.
         if (target.score != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "score");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "score");
             for (int i = 0; i < target.score.Count; i++)
             {
                 PBMessage.PBPair item = target.score[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "score");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "score");
         }
         if (target.info_times != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "info_times");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "info_times");
             for (int i = 0; i < target.info_times.Count; i++)
             {
                 PBMessage.PBPair item = target.info_times[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "info_times");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "info_times");
         }
     }
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("key", obj.key, commandFunc);
         ExecuteValueType("value", obj.value, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -433,14 +433,14 @@ public class Holytotem_auto_battle_responseTranslate : ResponseTranslate
         // has to look it up with the same case.
         if (target.Sweep_round != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "Sweep_round");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "Sweep_round");
             for (int i = 0; i < target.Sweep_round.Count; i++)
             {
                 PBMessage.PBTotemSweep item = target.Sweep_round[i];
                 if (item == null) continue;
                 ParsePBTotemSweepObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "Sweep_round");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "Sweep_round");
         }
         // "type" is sent after the Sweep_round list has been closed, so it belongs to the
         // top-level table.
@@ -449,10 +449,10 @@ public class Holytotem_auto_battle_responseTranslate : ResponseTranslate
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("key", obj.key, commandFunc);
         ExecuteValueType("value", obj.value, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 
     /// <summary>
@@ -461,21 +461,21 @@ public class Holytotem_auto_battle_responseTranslate : ResponseTranslate
     /// </summary>
     private void ParsePBTotemSweepObj(PBMessage.PBTotemSweep obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         if (obj.reward != null)
         {
             // The return value is stored back into genericLuaRetVals but never read. The calls are
             // made only for their side effects on the script.
-            genericLuaRetVals = commandFunc.Call(4, "reward");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "reward");
             for (int i = 0; i < obj.reward.Count; i++)
             {
                 PBMessage.PBPair item = obj.reward[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "reward");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "reward");
         }
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -498,25 +498,25 @@ public class Holytotem_open_responseTranslate : ResponseTranslate
     {
         if (target.gold_star != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "gold_star");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "gold_star");
             for (int i = 0; i < target.gold_star.Count; i++)
             {
                 PBMessage.PBPair item = target.gold_star[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "gold_star");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "gold_star");
         }
         if (target.exp_star != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "exp_star");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "exp_star");
             for (int i = 0; i < target.exp_star.Count; i++)
             {
                 PBMessage.PBPair item = target.exp_star[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "exp_star");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "exp_star");
         }
         ExecuteValueType("gold_times", target.gold_times, commandFunc);
         ExecuteValueType("exp_times", target.exp_times, commandFunc);
@@ -524,14 +524,14 @@ public class Holytotem_open_responseTranslate : ResponseTranslate
         // list → table → list. That means three open/close levels have to be balanced.
         if (target.totem_element != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "totem_element");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "totem_element");
             for (int i = 0; i < target.totem_element.Count; i++)
             {
                 PBMessage.PBTotemEle item = target.totem_element[i];
                 if (item == null) continue;
                 ParsePBTotemEleObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "totem_element");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "totem_element");
         }
         // The buy counts are sent after the totem_element list is closed, so they sit on the
         // top-level table.
@@ -541,27 +541,27 @@ public class Holytotem_open_responseTranslate : ResponseTranslate
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("key", obj.key, commandFunc);
         ExecuteValueType("value", obj.value, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 
     private void ParsePBTotemEleObj(PBMessage.PBTotemEle obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("diff", obj.diff, commandFunc);
         if (obj.element != null)
         {
-            genericLuaRetVals = commandFunc.Call(4, "element");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "element");
             for (int i = 0; i < obj.element.Count; i++)
             {
                 int item = obj.element[i];
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "element");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "element");
         }
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -614,25 +614,25 @@ public class King_Get_Info_responseTranslate : ResponseTranslate
         // follows is a list of tables.
         if (target.rewards != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "rewards");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "rewards");
             for (int i = 0; i < target.rewards.Count; i++)
             {
                 int item = target.rewards[i];
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "rewards");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "rewards");
         }
         ExecuteValueType("my_rank", target.my_rank, commandFunc);
         if (target.rank_infos != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "rank_infos");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "rank_infos");
             for (int i = 0; i < target.rank_infos.Count; i++)
             {
                 PBMessage.PBKingRankInfo item = target.rank_infos[i];
                 if (item == null) continue;
                 ParsePBKingRankInfoObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "rank_infos");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "rank_infos");
         }
         ExecuteValueType("status", target.status, commandFunc);
         // The key keeps its camel-case spelling "isOpen" as it stands on the message, unlike the
@@ -643,7 +643,7 @@ public class King_Get_Info_responseTranslate : ResponseTranslate
 
     private void ParsePBKingRankInfoObj(PBMessage.PBKingRankInfo obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("rank", obj.rank, commandFunc);
         ExecuteValueType("role_id", obj.role_id, commandFunc);
         if (obj.name != null)
@@ -652,7 +652,7 @@ public class King_Get_Info_responseTranslate : ResponseTranslate
         }
         ExecuteValueType("job", obj.job, commandFunc);
         ExecuteValueType("score", obj.score, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -675,14 +675,14 @@ public class King_Get_Rank_responseTranslate : ResponseTranslate
     {
         if (target.rank_infos != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "rank_infos");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "rank_infos");
             for (int i = 0; i < target.rank_infos.Count; i++)
             {
                 PBMessage.PBKingRankInfo item = target.rank_infos[i];
                 if (item == null) continue;
                 ParsePBKingRankInfoObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "rank_infos");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "rank_infos");
         }
     }
 
@@ -692,7 +692,7 @@ public class King_Get_Rank_responseTranslate : ResponseTranslate
     /// </summary>
     private void ParsePBKingRankInfoObj(PBMessage.PBKingRankInfo obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("rank", obj.rank, commandFunc);
         ExecuteValueType("role_id", obj.role_id, commandFunc);
         if (obj.name != null)
@@ -701,7 +701,7 @@ public class King_Get_Rank_responseTranslate : ResponseTranslate
         }
         ExecuteValueType("job", obj.job, commandFunc);
         ExecuteValueType("score", obj.score, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -767,7 +767,7 @@ public class LeaveEyeshotMsg_responseTranslate : ResponseTranslate
     {
         if (target.guids != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "guids");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "guids");
             for (int i = 0; i < target.guids.Count; i++)
             {
                 // The guids are 64-bit values passed straight through. Whether large values keep
@@ -775,7 +775,7 @@ public class LeaveEyeshotMsg_responseTranslate : ResponseTranslate
                 long item = target.guids[i];
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "guids");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "guids");
         }
     }
 }
@@ -799,14 +799,14 @@ public class Login_responseTranslate : ResponseTranslate
     {
         if (target.role_list != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "role_list");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "role_list");
             for (int i = 0; i < target.role_list.Count; i++)
             {
                 PBMessage.PBRoleInfo item = target.role_list[i];
                 if (item == null) continue;
                 ParsePBRoleInfoObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "role_list");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "role_list");
         }
     }
 
@@ -814,7 +814,7 @@ public class Login_responseTranslate : ResponseTranslate
     {
         // Role records always send guid, jobId, level and both fashion slots. Only name is
         // conditional.
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("guid", obj.guid, commandFunc);
         ExecuteValueType("jobId", obj.jobId, commandFunc);
         if (obj.name != null)
@@ -824,7 +824,7 @@ public class Login_responseTranslate : ResponseTranslate
         ExecuteValueType("level", obj.level, commandFunc);
         ExecuteValueType("fashion_pos_1", obj.fashion_pos_1, commandFunc);
         ExecuteValueType("fashion_pos_2", obj.fashion_pos_2, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -849,13 +849,13 @@ public class Lost_title_responseTranslate : ResponseTranslate
         // strings. The script handler must not assume one type for the key.
         if (target.id != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "id");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "id");
             for (int i = 0; i < target.id.Count; i++)
             {
                 int item = target.id[i];
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "id");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "id");
         }
     }
 }
@@ -879,7 +879,7 @@ public class Mail_Delete_responseTranslate : ResponseTranslate
     {
         if (target.id != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "id");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "id");
             for (int i = 0; i < target.id.Count; i++)
             {
                 string item = target.id[i];
@@ -888,7 +888,7 @@ public class Mail_Delete_responseTranslate : ResponseTranslate
                 if (item == null) continue;
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "id");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "id");
         }
     }
 }
@@ -912,14 +912,14 @@ public class Mail_Get_responseTranslate : ResponseTranslate
     {
         if (target.mail != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "mail");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "mail");
             for (int i = 0; i < target.mail.Count; i++)
             {
                 PBMessage.PBMail item = target.mail[i];
                 if (item == null) continue;
                 ParsePBMailObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "mail");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "mail");
         }
         // "state" is sent once after the whole mail list has been closed, not per mail.
         ExecuteValueType("state", target.state, commandFunc);
@@ -927,15 +927,15 @@ public class Mail_Get_responseTranslate : ResponseTranslate
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("key", obj.key, commandFunc);
         ExecuteValueType("value", obj.value, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
     
     private void ParsePBMailObj(PBMessage.PBMail obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         // Each string field is sent only when non-null. A mail with no title therefore reaches the
         // script without a "title" key at all.
         if (obj.id != null)
@@ -957,32 +957,32 @@ public class Mail_Get_responseTranslate : ResponseTranslate
         {
             // Attached items are PBPair records, each turned into a key/value table inside the
             // "items" list.
-            genericLuaRetVals = commandFunc.Call(4, "items");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "items");
             for (int i = 0; i < obj.items.Count; i++)
             {
                 PBMessage.PBPair item = obj.items[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "items");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "items");
         }
         ExecuteValueType("time", obj.time, commandFunc);
         ExecuteValueType("type", obj.type, commandFunc);
         if (obj.wildcard != null)
         {
             // Null wildcard strings are dropped, which shortens the list the script receives.
-            genericLuaRetVals = commandFunc.Call(4, "wildcard");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "wildcard");
             for (int i = 0; i < obj.wildcard.Count; i++)
             {
                 string item = obj.wildcard[i];
                 if (item == null) continue;
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "wildcard");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "wildcard");
         }
         // Closes the mail table opened at the top of this method. It must come after every list
         // inside the mail has been closed.
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
 
@@ -1005,35 +1005,35 @@ public class Mail_Items_Get_responseTranslate : ResponseTranslate
     {
         if (target.id != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "id");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "id");
             for (int i = 0; i < target.id.Count; i++)
             {
                 string item = target.id[i];
                 if (item == null) continue;
                 ExecuteValueType(string.Empty, item, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "id");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "id");
         }
         // The local variable "item" in the loop shares its text with the list name "item" but is
         // unrelated to it. The script receives ids and items as two separate lists.
         if (target.item != null)
         {
-            object[] genericLuaRetVals = commandFunc.Call(4, "item");
+            object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_LIST_ARG, "item");
             for (int i = 0; i < target.item.Count; i++)
             {
                 PBMessage.PBPair item = target.item[i];
                 if (item == null) continue;
                 ParsePBPairObj(item, string.Empty, commandFunc);
             }
-            genericLuaRetVals = commandFunc.Call(3, "item");
+            genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, "item");
         }
     }
 
     private void ParsePBPairObj(PBMessage.PBPair obj, string fieldName, LuaInterface.LuaFunction commandFunc)
     {
-        object[] genericLuaRetVals = commandFunc.Call(2, fieldName);
+        object[] genericLuaRetVals = commandFunc.Call(GameConst.LUA_MSG_ARG, fieldName);
         ExecuteValueType("key", obj.key, commandFunc);
         ExecuteValueType("value", obj.value, commandFunc);
-        genericLuaRetVals = commandFunc.Call(3, fieldName);
+        genericLuaRetVals = commandFunc.Call(GameConst.LUA_END_ARG, fieldName);
     }
 }
