@@ -80,10 +80,10 @@ public class CharacterAiController
 
 	protected virtual void OnForceMoveMessage(CommandData data)
 	{
-		PBMessage.Update_position_response pBProtocolContent = data.GetPBProtocolContent<PBMessage.Update_position_response>();
-		if (pBProtocolContent != null && pBProtocolContent.infos.id == this.tu.GID)
+		PBMessage.Update_position_response response = data.GetPBProtocolContent<PBMessage.Update_position_response>();
+		if (response != null && response.infos.id == this.tu.GID)
 		{
-			PBMessage.SceneSpriteMove infos = pBProtocolContent.infos;
+			PBMessage.SceneSpriteMove infos = response.infos;
 			// Server coordinates are in hundredths of a unit, for example x = 1250 gives 12.5.
 			// Height is kept from the client.
 			Vector3 serverPos = new Vector3(infos.x / 100f, this.tu.Position.y, infos.y / 100f);

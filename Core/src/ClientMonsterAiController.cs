@@ -40,10 +40,10 @@ public class ClientMonsterAiController : CharacterAiController
 	/// </summary>
 	protected virtual void OnMoveMessage(CommandData data)
 	{
-		PBMessage.Move_broad_response pBProtocolContent = data.GetPBProtocolContent<PBMessage.Move_broad_response>();
-		if (pBProtocolContent != null && pBProtocolContent.infos.id == this.m_owner.GID)
+		PBMessage.Move_broad_response response = data.GetPBProtocolContent<PBMessage.Move_broad_response>();
+		if (response != null && response.infos.id == this.m_owner.GID)
 		{
-			PBMessage.SceneSpriteMove infos = pBProtocolContent.infos;
+			PBMessage.SceneSpriteMove infos = response.infos;
 			if (infos.moveing == 0)
 			{
 				this.m_owner.IsServerMoving = false;

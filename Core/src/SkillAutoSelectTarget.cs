@@ -995,11 +995,11 @@ public class SkillAutoSelectTarget
         {
 			if (param != null)
             {
-				Entity param2 = (Entity)param;
+				Entity target = (Entity)param;
 
-				if(!no_path_list.Contains(param2))
+				if(!no_path_list.Contains(target))
                 {
-					no_path_list.Add(param2);
+					no_path_list.Add(target);
                 }
 			}
 
