@@ -542,9 +542,9 @@ public class BattleState : IFSMState
                         break;
                     case AIConditionType.HpPercentBigger:
 
-                        float tmp1 = ((ur.HP / ur.MaxHP) * 100);
+                        float ownerHpPercent = ((ur.HP / ur.MaxHP) * 100);
 
-                        if (tmp1 <= conditionVo.param)
+                        if (ownerHpPercent <= conditionVo.param)
                         {
                             return false;
                         }
@@ -580,8 +580,8 @@ public class BattleState : IFSMState
                         {
                             // The target conditions read the target without a null check, so a
                             // chain using them needs a target type that always yields one.
-                            float tmp2 = ((target.HP / target.MaxHP) * 100);
-                            if (tmp2 >= conditionVo.param)
+                            float targetHpPercent = ((target.HP / target.MaxHP) * 100);
+                            if (targetHpPercent >= conditionVo.param)
                             {
                                 return false;
                             }
@@ -589,8 +589,8 @@ public class BattleState : IFSMState
                         break;
                     case AIConditionType.TargetHpPercentBigger:
                         {
-                            float tmp3 = ((target.HP / target.MaxHP) * 100);
-                            if (tmp3 <= conditionVo.param)
+                            float targetHpPercent = ((target.HP / target.MaxHP) * 100);
+                            if (targetHpPercent <= conditionVo.param)
                             {
                                 return false;
                             }

@@ -187,11 +187,11 @@ public class MoveComponment
             m_owner.RestLastPos();
             if (m_moveCallBack != null)
             {
-                var temp = m_moveCallBack;
-                var temp1 = m_param;
+                var callBack = m_moveCallBack;
+                var param = m_param;
                 m_moveCallBack = null;
                 m_param = null;
-                temp(m_owner, MoveResult.BREAK, temp1);
+                callBack(m_owner, MoveResult.BREAK, param);
             }
         }
         // Cleared after the callback; a move started from inside the callback is also discarded
@@ -237,11 +237,11 @@ public class MoveComponment
                     m_curMoveBehaviour = null;
                     if (m_moveCallBack != null)
                     {
-                        var temp = m_moveCallBack;
-                        var temp1 = m_param;
+                        var callBack = m_moveCallBack;
+                        var param = m_param;
                         m_moveCallBack = null;
                         m_param = null;
-                        temp(m_owner, ret, temp1);
+                        callBack(m_owner, ret, param);
                     }
                 }
             }
