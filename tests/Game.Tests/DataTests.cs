@@ -48,6 +48,13 @@ public class DataTests
 		TestGame.Frames(5);
 		Assert.IsType<WWW>(missing.data);
 		Assert.Null(cache.GetLoadData("Version/NoSuchFile.txt", CacheType.UNLOAD_ON_UI_CHANGE));
+
+		// A file-read item is started and finishes like the others.
+		LoadData read = null;
+		cache.LoadAsset(path, LoadType.FILE_READ, AssetType.TXT, CacheType.UNLOAD_ON_UI_CHANGE, d => read = d);
+		TestGame.Frames(5);
+		Assert.Contains("<FileList>", (string)read.data);
+		cache.ClearData(CacheType.UNLOAD_ON_UI_CHANGE);
 	}
 
 	// The config database the launch opened, read as typed rows, by query and cell by cell to a script.

@@ -287,10 +287,6 @@ namespace Core.Manager
                                     switch (item.loadType)
                                     {
                                         case LoadType.FILE_READ:
-                                            // FILE_READ items are never started and never finish,
-                                            // so a queue holding one never completes.
-                                            break;
-
                                         case LoadType.WWW_HTTP:
                                         case LoadType.WWW_LOCAL:
                                         case LoadType.WWW_TEMP:
@@ -382,6 +378,7 @@ namespace Core.Manager
             switch (item.loadType)
             {
                 case LoadType.WWW_LOCAL:
+                case LoadType.FILE_READ:
 
                     string path1 = GetLocalPath(item.path);
 
