@@ -21,15 +21,19 @@ public class RandomPointEvent : LogicEvent
     {
         // A new list on every start, so points from an earlier run are never handed out again.
         pointList = new List<Vector3>();
-        areaVo = (AreaCheckVo)GetProperty("CheckArea");
+        AreaCheckVo checkArea = (AreaCheckVo)GetProperty("CheckArea");
+        // A pooled skill keeps its events for the next cast, so the configured area is scaled on a
+        // copy.
+        areaVo = new AreaCheckVo { area = checkArea.area, cubeSize = checkArea.cubeSize, cubeOffPosition = checkArea.cubeOffPosition,
+            sectorRadius = checkArea.sectorRadius, sectorHeight = checkArea.sectorHeight, sectorAngle = checkArea.sectorAngle,
+            sectorOffAngle = checkArea.sectorOffAngle, sectorCleanRadius = checkArea.sectorCleanRadius, sectorOffPosition = checkArea.sectorOffPosition };
 
         // Every area size and offset is multiplied by the owner's scale; at scale 2 the cube is
-        // twice as large and twice as far offset.
+        // twice as large and twice as far offset. Angles are not scaled.
         areaVo.cubeSize *= item.Scale;
         areaVo.cubeOffPosition *= item.Scale;
         areaVo.sectorRadius *= item.Scale;
         areaVo.sectorHeight *= item.Scale;
-        areaVo.sectorOffAngle *= item.Scale;
         areaVo.sectorCleanRadius *= item.Scale;
         areaVo.sectorOffPosition *= item.Scale;
 
@@ -151,9 +155,9 @@ public class RandomPointEvent : LogicEvent
                         break;
                     }
                 }
-
-                overCount++;
             }
+
+            overCount++;
         }
     }
 
