@@ -98,19 +98,20 @@ public class AtlasUpdateHelper : UnityEngine.MonoBehaviour
                 fs.Dispose();
             }
             UnityEngine.Debug.Log("copy sucess!" + filename);
-
-            // Only files written without an exception count toward filecount.
-            curFileIndex++;
-            // Finishing runs once, when the last listed file has been written.
-            if (curFileIndex >= filecount)
-			{
-                CoypFinish();
-			}
         }
         catch (Exception e)
         {
             UnityEngine.Debug.Log("copy res error!" + e.ToString());
         }
+
+        // A file that fails to copy counts too, so the start goes on; an atlas missing from the
+        // copy is read from the streaming assets.
+        curFileIndex++;
+        // Finishing runs once, when the last listed file has been handled.
+        if (curFileIndex >= filecount)
+		{
+            CoypFinish();
+		}
     }
     IEnumerator LoadXml(string url) {
         UnityEngine.WWW www = new UnityEngine.WWW(url);
