@@ -106,19 +106,20 @@ public class HartedList
     }
 
     /// <summary>
-    /// Puts the target on top with 10 more than the current top weight. If the list is empty
-    /// nothing is added, even when the target was just removed.
+    /// Puts the target on top with 10 more than the top weight before the call. If the list was
+    /// empty nothing is added.
     /// </summary>
     public void AddHartedTargetToFirst(Entity tar)
     {
+        LinkedListNode<HartedNode> first = hartedList_.First;
         if (Contains(tar))
         {
             Remove(tar);
         }
 
-        if (hartedList_.First != null)
+        if (first != null)
         {
-            AddHartedTarget(tar, hartedList_.First.Value.Weight + 10f);
+            AddHartedTarget(tar, first.Value.Weight + 10f);
         }
 
     }

@@ -90,6 +90,9 @@ public class AiTests : IClassFixture<SkillTests.Connected>
 		EventManager.Instance.Trigger<Event_EntityDie>(new Event_EntityDie(b, 0), b.GID);
 		Assert.False(list.Contains(b));
 		Assert.Equal(2, list.Count);
+		EventManager.Instance.Trigger<Event_EntityDie>(new Event_EntityDie(c, 0), c.GID);
+		list.AddHartedTargetToFirst(a);
+		Assert.Same(a, list.First);
 		SkillTests.Remove(monster, a, b, c, friend);
 	}
 
