@@ -124,10 +124,11 @@ public class UiTests
 		lua.DoString(@"
 			function quest(m)
 				return m:IsClickCanAuto(1001), m:IsGetMissCanAuto(1001, 0), m:IsClickCanAuto(1001), m:IsNeedCompalteNpc(1001, 1),
-					m:IsAutoMissionComplete(1001, 1), m:IsMissionAttackMonster(1001), m:IsGetMissCanAuto(4040, 0)
+					m:IsAutoMissionComplete(1001, 1), m:IsMissionAttackMonster(1001), m:IsGetMissCanAuto(4040, 0),
+					m:IsCanBreakAutoSkill(0, 0)
 			end");
 		object[] r = lua.GetFunction("quest").Call(missions);
-		Assert.Equal(new object[] { false, true, true, false, true, true, false }, r);
+		Assert.Equal(new object[] { false, true, true, false, true, true, false, false }, r);
 		Assert.Equal(0, missions.clickmissid);
 		Assert.Equal("1,2001", missions.GetMissionTypeById(1001).value);
 		AutoTaskManager.GetInstance().SetAutoTaskState((int)AutoTaskState.Running);

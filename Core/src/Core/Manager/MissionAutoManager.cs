@@ -177,13 +177,16 @@ namespace Core.Manager
 			
 		}
 		/// <summary>
-		/// Reads miss.type without a null check, so a missing mission row throws here. Taken
-		/// missions with a missing or non-auto type are recorded so auto-combat can be restored on
-		/// completion.
+		/// A missing mission row gives false. Taken missions with a missing or non-auto type are
+		/// recorded so auto-combat can be restored on completion.
 		/// </summary>
 		public bool IsCanBreakAutoSkill(int missionid,int status)
 		{
 			mission miss = ConfigManager.Instance.CReadItem<mission>("mission","id",missionid);
+			if(miss == null)
+			{
+				return false;
+			}
 			string [] mytype = miss.type.Split(',');
 			mission_type mtype = ConfigManager.Instance.CReadItem<mission_type>("mission_type","id",mytype[0]);
 			if(mtype == null)
