@@ -3,11 +3,8 @@ using Fight.Core;
 
 public class TeamRobotBattleState : BattleState
 {
-    /// <summary>
-    /// Uses the same AI_STATE.ROBOT_BATTLE id as RobotBattleState.
-    /// </summary>
     public TeamRobotBattleState(Fight.Core.Entity owner)
-        : base(AI_STATE.ROBOT_BATTLE, owner)
+        : base(AI_STATE.TEAM_ROBOT_BATTLE, owner)
     {
     }
 

@@ -84,6 +84,7 @@ public class AiControllerTests : IClassFixture<SkillTests.Connected>
 
 		robot.hatredList.AddHartedTarget(role, 1);
 		Assert.True(AiTests.Until(() => Stunned(role), 4f));
+		Assert.Equal(AI_STATE.TEAM_ROBOT_BATTLE, robot.GetAI().CurState.StateId);
 		SkillTests.Remove(robot);
 		ClearBuffs(role);
 	}
