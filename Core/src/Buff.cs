@@ -27,7 +27,10 @@ public class Buff
 
     private ShieldEffectPlayer shieldEffectPlayer;
     //shader索引
-    private int m_shaderIndex=0;
+    private List<int> m_shaderIndexes = new List<int>();
+    //刚体buff前的刚体与碰撞体
+    private bool m_rigidBodyBefore;
+    private RigidCollider m_rigidColliderBefore;
     public float maxDuration;//技能最大持续时间
     public float maxTriggerNum;
 
@@ -321,10 +324,16 @@ public class Buff
                 {
                     if (m_owner.GetItemVo() != null)
                     {
+                        // The owner's own rigid flag and collider are kept for RevertProperties.
+                        if (m_rigidColliderBefore == null)
+                        {
+                            m_rigidBodyBefore = m_owner.GetItemVo().isRigidBody;
+                            m_rigidColliderBefore = m_owner.rigidCollider;
+                            m_owner.rigidCollider = new RigidCollider();
+                        }
                         m_owner.GetItemVo().isRigidBody = true;
                         // param1 is in hundredths. For example, 150 gives a radius and height of
-                        // 1.5. direction 1 makes the capsule's axis Y. This is not undone in
-                        // RevertProperties.
+                        // 1.5. direction 1 makes the capsule's axis Y.
                         m_owner.rigidCollider.radius = data.param1/100f;
                         m_owner.rigidCollider.center = Vector3.zero;
                         m_owner.rigidCollider.height = data.param1 / 100f;
@@ -381,8 +390,7 @@ public class Buff
                     }
                 }
                 // This runs for every action whose buffEffect row names a shader, whatever the
-                // effect type. Each push overwrites m_shaderIndex, so only the last pushed shader
-                // is removed in SetDone.
+                // effect type. Every pushed shader is kept and removed in SetDone.
                 if (string.IsNullOrEmpty(dbbuff.ShaderName) == false)
                 {
                     string[] shaderParamsArr=null;
@@ -431,8 +439,8 @@ public class Buff
                     }
                     ShaderParam param1 = new ShaderParam(m_owner, dbbuff.ShaderPriority, dbbuff.ShaderName, InitParamList, dbbuff.ShaderRequiredScript, RunParamList);
                     
-                    m_shaderIndex = m_owner.rendererManager.PushShader(param1);
-                    Debug.Log("PushShader " + m_shaderIndex + "  name:" + param1.m_shader.name);
+                    m_shaderIndexes.Add(m_owner.rendererManager.PushShader(param1));
+                    Debug.Log("PushShader " + param1.GUID + "  name:" + param1.m_shader.name);
                 }
             }
         }
@@ -527,6 +535,12 @@ public class Buff
         {
             m_owner.BuffCom.RemoveBuffChangeCameraTypeBuffmodifier(m_buffData.modelId);
         }
+        else if (data.effectType == 60 && m_rigidColliderBefore != null) //移除刚体
+        {
+            m_owner.GetItemVo().isRigidBody = m_rigidBodyBefore;
+            m_owner.rigidCollider = m_rigidColliderBefore;
+            m_rigidColliderBefore = null;
+        }
         
     }
 
@@ -557,12 +571,11 @@ public class Buff
     private void SetDone()
     {
         m_ended = true;
-        // The shader index 0 means no shader was pushed.
-        if (m_shaderIndex != 0)
+        for (int i = 0; i < m_shaderIndexes.Count; i++)
         {
-            m_owner.rendererManager.RemoveShader(m_shaderIndex);
+            m_owner.rendererManager.RemoveShader(m_shaderIndexes[i]);
         }
-        m_shaderIndex = 0;
+        m_shaderIndexes.Clear();
 
         //护盾
         if (shieldEffectPlayer != null)
