@@ -174,12 +174,12 @@ namespace Fight.Core
             this.isEffectMode = false;
             paramDic.Clear();
 
+            // The renderers are shown again with their default materials before the dictionaries
+            // are emptied.
+            ResetMaterials();
+
             m_effectMaterialDic.Clear();
             m_defaultMaterialDic.Clear();
-
-            // Both dictionaries are emptied first, so the reset has no material to restore and
-            // only makes renderers visible.
-            ResetMaterials();
         }
 
         Dictionary<Renderer, Material> m_effectMaterialDic = new Dictionary<Renderer, Material>();
