@@ -224,15 +224,16 @@ public class NUIWrapList : MonoBehaviour
                             newPos.x = i * m_posParam.x;
                             newPos.y = -j * m_posParam.y;
                         }
-                        // The position is stored even when the clone has no UIWidget, which leaves
-                        // the two lists with different lengths; ResetPositions then does nothing.
                         itemPositionList.Add(newPos);
 
+                        // A clone whose root has no UIWidget gets a plain one, so the view and
+                        // position lists stay the same length.
                         UIWidget widget = newGo.GetComponent<UIWidget>();
-                        if (widget != null)
+                        if (widget == null)
                         {
-                            m_itemList.Add(widget);
+                            widget = newGo.AddComponent<UIWidget>();
                         }
+                        m_itemList.Add(widget);
 
                         //item初始化位置调整
                         ResetPosition(m_itemList.Count - 1);
