@@ -86,6 +86,20 @@ namespace Fight.Core
                     UIUtility.AddChild(weaponGoBone, weaponGo);
                     weaponGo.transform.localRotation = new Quaternion();
 
+                    if (manager.sceneItem.GetComponent<UIModel>() != null)
+                    {
+                        // For UI models the weapon moves to layer 9 after 0.1 s, including
+                        // children, so a UI camera can draw it.
+                        global::Core.Manager.ISingleton<global::Core.Manager.TimerManager>.Instance.Add(0.1f, 1, delegate(object s)
+                        {
+                            if (weaponGo != null)
+                            {
+                                weaponGo.gameObject.layer = 9;
+                                GlobeUtility.SetAllTransFormLayer(weaponGo.gameObject, weaponGo.gameObject.layer);
+                            }
+                        }, null);
+                    }
+
                     // A skin loads only when the skin index is within the bundle's skin list.
                     if (CheckHasMaterial(boneItemComponent.skinList, weaponSkinIndex))
                     {
@@ -104,19 +118,6 @@ namespace Fight.Core
                             assetPath = FileUtility.GetModelWeapon03SkinAssetPath(assetName, weaponIndex, weaponSkinIndex);
                         }
 
-                        if (manager.sceneItem.GetComponent<UIModel>() != null)
-                        {
-                            // For UI models the weapon moves to layer 9 after 0.1 s, including
-                            // children, so a UI camera can draw it.
-                            global::Core.Manager.ISingleton<global::Core.Manager.TimerManager>.Instance.Add(0.1f, 1, delegate(object s)
-                            {
-                                if (weaponGo != null)
-                                {
-                                    weaponGo.gameObject.layer = 9;
-                                    GlobeUtility.SetAllTransFormLayer(weaponGo.gameObject, weaponGo.gameObject.layer);
-                                }
-                            }, null);
-                        }
                         CacheType cacheType = CacheType.FOREVER_EXIST;
                         if (manager.sceneItem.GetItemType() != EntityType.MAIN_ROLE)
                         {
