@@ -1602,12 +1602,9 @@ namespace Fight.Core
                 this.rendererManager.ResetMaterials();
             }
 
-            if (this == ISingleton<EntityManager>.Instance.mainRole || owner == ISingleton<EntityManager>.Instance.mainRole)
+            if (lifeBar != null)
             {
-                if (lifeBar != null)
-                {
-                    lifeBar.SetActive(!isCloak);
-                }
+                lifeBar.SetActive(!isCloak);
             }
         }
 
