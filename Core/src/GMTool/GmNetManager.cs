@@ -103,7 +103,10 @@ namespace GMTool
                 wResp.Close();
                 if (message.callback != null)
                 {
-                    m_callbacks.Enqueue(new CallBackNode() { result = true, response = responseStream.ToArray(), param = message.param, callback = message.callback });
+                    lock (m_callbacks)
+                    {
+                        m_callbacks.Enqueue(new CallBackNode() { result = true, response = responseStream.ToArray(), param = message.param, callback = message.callback });
+                    }
                 }
             }
             catch (Exception e)
@@ -117,7 +120,10 @@ namespace GMTool
                         param = message.param,
                         callback = message.callback
                     };
-                    m_callbacks.Enqueue(node);
+                    lock (m_callbacks)
+                    {
+                        m_callbacks.Enqueue(node);
+                    }
                 }
             }
         }
@@ -154,14 +160,17 @@ namespace GMTool
                 callback = _callback,
                 param = _param
             };
-            m_messages.Enqueue(node);
+            lock (m_messages)
+            {
+                m_messages.Enqueue(node);
+            }
         }
         //消息处理主线程
         public void Update()
         {   
             // Each RunAsyncPost starts a Commit on another thread, and that Commit dequeues one
-            // message. The loop keeps starting posts until the queue reads empty.
-            while(m_messages.Count > 0)
+            // message, so one post is started for each message queued now.
+            for (int i = m_messages.Count; i > 0; i--)
             {
                 RunAsyncPost();
             }
@@ -169,7 +178,11 @@ namespace GMTool
             // post.
             while (m_callbacks.Count > 0)
             {
-                CallBackNode node = m_callbacks.Dequeue();
+                CallBackNode node;
+                lock (m_callbacks)
+                {
+                    node = m_callbacks.Dequeue();
+                }
                 node.callback(node.result, node.reason, node.response, node.param);
             }            
         }
