@@ -27,11 +27,10 @@ public class IRefCounter : MonoBehaviour
         // Without an Entity both keys stay empty, and OnDestroy would then index a missing key and
         // throw.
         assetName = m_AttachedEntity.GetItemVo().assetName;
-        // SkinPath is built from skinId before skinId is overwritten below, so it uses the
-        // inspector value, not defaultSkinId.
+        // SkinPath is built from the entity's default skin, the one its model loads.
+        skinId = m_AttachedEntity.GetItemVo().defaultSkinId;
         SkinPath = FileUtility.GetModelRoleSkinAssetPath(assetName, skinId);
         assetName = FileUtility.GetModelAssetPath(assetName);
-        skinId = m_AttachedEntity.GetItemVo().defaultSkinId;
 
         if (!m_RefModelDic.ContainsKey(assetName))
         {
