@@ -94,12 +94,35 @@ public class PAttachPrefabEffectFunc : PEffectFunc
 	{
 		if(attachPrefab != null){
 			PAttachedPrefab attachedPrefab = null;
+			LinkedList<PAttachedPrefab> pool;
+			if (!PAttachPrefabFactory.instance.attachDic.TryGetValue(prefabName, out pool))
+			{
+				pool = new LinkedList<PAttachedPrefab>();
+				PAttachPrefabFactory.instance.attachDic[prefabName] = pool;
+			}
+			// A clone that its effects have ended and hidden is taken again; destroyed ones leave the pool.
+			LinkedListNode<PAttachedPrefab> node = pool.First;
+			while (node != null && attachedPrefab == null)
+			{
+				LinkedListNode<PAttachedPrefab> next = node.Next;
+				if (node.Value.obj == null)
+				{
+					pool.Remove(node);
+				}
+				else if (!node.Value.obj.activeSelf)
+				{
+					attachedPrefab = node.Value;
+					attachedPrefab.Reset(attachPrefab);
+				}
+				node = next;
+			}
 			if(attachedPrefab == null){
 				GameObject go = (GameObject)GameObject.Instantiate(attachPrefab);
 				//为了屏幕截图方便，需要把创建的对象所有子节点的layer赋值为10
 				GlobeUtility.SetAllTransFormLayer (go,10);
 				attachedPrefab = new PAttachedPrefab(); 
 				attachedPrefab.obj = go;
+				attachedPrefab.linkedPos = pool.AddLast(attachedPrefab);
 			}
 			GameObject newPrefab = attachedPrefab.obj;
  
