@@ -82,12 +82,10 @@ public class UIModelUtility
 
     public static void OnItemLoadDone(Fight.Core.Entity item, object param)
     {
+        // Every load that returns is counted off, a failed one with a null item too.
+        loadCount--;
         if (item != null)
         {
-            // Decremented only for a non-null item, so a failed load keeps loadCount above zero
-            // and Clear() keeps returning false.
-            loadCount--;
-
             itemList.Add(item);
 
             if (item.model.Idle == null)
