@@ -350,7 +350,7 @@ public class UiTests
 		GameObject tex = new GameObject("jui_tex", typeof(UITexture));
 		int index = render.CreateRenderTexture(tex, "Model_blankmonster", -1, 1, 1, -1, 256, new Vector3(0, 1, -5), new Vector3(0, 180, 0), 1.2f, Vector3.zero, null, false, 9901);
 		Assert.Equal(-1, render.CreateRenderTexture(null, "Model_blankmonster", -1, 1, 1, -1, 256, Vector3.zero, Vector3.zero, 1, Vector3.zero));
-		TestGame.Frames(5);
+		StoryTests.Until(() => tex.GetComponent<UITexture>().mainTexture is RenderTexture);
 		RenderTexture target = tex.GetComponent<UITexture>().mainTexture as RenderTexture;
 		Assert.NotNull(target);
 		Assert.Equal(256, target.width);
@@ -364,7 +364,7 @@ public class UiTests
 		Assert.False(slot.gameObject.activeSelf);
 		int again = render.CreateRenderTexture(tex, "Model_blankmonster", -1, 1, 1, -1, 128, Vector3.zero, Vector3.zero, 1, Vector3.zero, null, null, 9901, 9901);
 		Assert.Equal(index + 1, again);
-		TestGame.Frames(5);
+		StoryTests.Until(() => tex.GetComponent<UITexture>().mainTexture is RenderTexture);
 		Assert.Equal(128, (tex.GetComponent<UITexture>().mainTexture as RenderTexture).width);
 		render.ClearRenderTexture();
 		UnityEngine.Object.Destroy(tex);
