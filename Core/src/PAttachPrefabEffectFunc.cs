@@ -122,7 +122,7 @@ public class PAttachPrefabEffectFunc : PEffectFunc
 				GlobeUtility.SetAllTransFormLayer (go,10);
 				attachedPrefab = new PAttachedPrefab(); 
 				attachedPrefab.obj = go;
-				attachedPrefab.linkedPos = pool.AddLast(attachedPrefab);
+				pool.AddLast(attachedPrefab);
 			}
 			GameObject newPrefab = attachedPrefab.obj;
  
