@@ -204,6 +204,13 @@ public class NetworkServicesTests : IDisposable
 			Assert.True(ftp.Download(server + "/pub/save.bytes", into, "save.bytes", out error), error);
 			Assert.Equal("0123456789abc", File.ReadAllText(into + "save.bytes"));
 			Assert.False(ftp.Download(server + "/pub/save.bytes", into, "save.bytes", out error));
+
+			// Uploading into a folder leaves the same name in the server's root alone.
+			FtpUtil.Ftp inPub = new FtpUtil.Ftp(server + "/pub", "anonymous", "");
+			inPub.MakeDir("sub");
+			Assert.True(inPub.Upload(local, server + "/pub/sub", out error), error);
+			Assert.Equal("0123456789abc", File.ReadAllText(Path.Combine(root, "pub/sub/save.bytes")));
+			Assert.True(File.Exists(Path.Combine(root, "pub/save.bytes")));
 		}
 		finally
 		{

@@ -229,6 +229,7 @@ public class NetworkTests : IDisposable
 	}
 
 	// The setting may name an IPv6 address: reconnecting after the script drops the connection reaches it as connecting did.
+	// A server that closes the connection is a loss though nothing is sent.
 	[Fact]
 	public void ReConnectReachesAnIPv6Server()
 	{
@@ -238,10 +239,11 @@ public class NetworkTests : IDisposable
 		try
 		{
 			LuaInit("::1");
-			listener.AcceptTcpClient().Close();
+			TcpClient first = listener.AcceptTcpClient();
 			Until("connected == 1");
 			lua.DoString("ProtocolManager:SetIsConnect(false)");
 			Until("lost == 1");
+			first.Close();
 
 			lua.DoString("reconnected = 0 ProtocolManager:ReConnect(function() reconnected = reconnected + 1 end)");
 			Until("reconnected == 1");
@@ -251,6 +253,7 @@ public class NetworkTests : IDisposable
 				peer.GetStream().Write(frame, 0, frame.Length);
 				Until("got[1] == 9");
 			}
+			Until("lost == 2");
 		}
 		finally
 		{

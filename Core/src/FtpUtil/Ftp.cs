@@ -134,9 +134,9 @@ namespace FtpUtil
 
             string uri = "ftp://" + path + "/" + fileInf.Name;
 
-            // Deletes the same name in the server root first, not in the target folder; failures
-            // there are ignored.
-            DeleteFileName(fileInf.Name);
+            // Deletes the same name in the target folder first (path stands as the server there);
+            // failures there are ignored.
+            new Ftp(path, ftpUserID, ftpPassword, usePassive).DeleteFileName(fileInf.Name);
 
             Connect(uri);
 

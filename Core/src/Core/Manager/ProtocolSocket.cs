@@ -55,9 +55,15 @@ namespace Core.Manager
                             if (socket != null && socket.Connected)
                             {
                                 // Only bytes already buffered by the socket are read, so Read does
-                                // not block the loop while holding the lock.
+                                // not block the loop while holding the lock. A socket that polls
+                                // readable with nothing buffered was closed by the server.
+                                bool readable = socket.Poll(0, SelectMode.SelectRead);
                                 int readLen = socket.Available;
-                                if (readLen > 0)
+                                if (readable && readLen == 0)
+                                {
+                                    ConnectLost();
+                                }
+                                else if (readLen > 0)
                                 {
                                     // 读取字节流到缓冲区
                                     byte[] recvBytes = new byte[readLen];
