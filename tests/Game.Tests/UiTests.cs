@@ -364,7 +364,7 @@ public class UiTests
 		Assert.False(slot.gameObject.activeSelf);
 		int again = render.CreateRenderTexture(tex, "Model_blankmonster", -1, 1, 1, -1, 128, Vector3.zero, Vector3.zero, 1, Vector3.zero, null, null, 9901, 9901);
 		Assert.Equal(index + 1, again);
-		StoryTests.Until(() => tex.GetComponent<UITexture>().mainTexture is RenderTexture);
+		StoryTests.Until(() => tex.GetComponent<UITexture>().mainTexture is RenderTexture && tex.GetComponent<UITexture>().mainTexture != target);
 		Assert.Equal(128, (tex.GetComponent<UITexture>().mainTexture as RenderTexture).width);
 		render.ClearRenderTexture();
 		UnityEngine.Object.Destroy(tex);
